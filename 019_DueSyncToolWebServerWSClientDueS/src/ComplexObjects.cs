@@ -1,0 +1,11 @@
+namespace Due_SyncToolWebServerWSClient.Due_SyncToolWS {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.225")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GetMostRecentErrorsForClient_Result))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GetNextSyncToolPendingCommandsByUserId_Result))]
+    public abstract partial class ComplexObject : StructuralObject {
+    }
+}

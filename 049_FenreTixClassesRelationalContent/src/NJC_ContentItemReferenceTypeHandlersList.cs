@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+namespace FenreTix.Classes.RelationalContents
+{
+	/// <summary>
+	///		Dictionary of content item reference handlers for this provider
+	/// </summary>
+	public sealed class NJC_ContentItemReferenceTypeHandlersList : Dictionary<string, NJC_IContentItemReferenceTypeHandler>, NJC_IContentItemReferenceTypeHandlersList
+	{
+		/// <summary>
+		///		Add a reference type handler (it will be added by its handled type)
+		/// </summary>
+		public void Add(NJC_IContentItemReferenceTypeHandler handler)
+		{
+			if (handler == null) throw new Utils.NJC_ArgumentNullException(1396L, "handler", "Cannot add a null handler");
+			this.Add(handler.HandledType, handler);
+		}
+	}
+}
