@@ -14,7 +14,6 @@ namespace Due.SyncTool.Wpf
     using Due.Utils;
     using log4net;
     using Due.SyncTool;
-    using Due.Data.Entities;
     using FenreTix.Classes.GenericUtils;
     using Due.Web;
 

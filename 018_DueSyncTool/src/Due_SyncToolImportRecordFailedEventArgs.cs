@@ -2,7 +2,6 @@ using System;
 using Due.SyncTool.Properties;
 using Due.Events;
 using FenreTix.Classes.Windows;
-using Due.Entities;
 using FenreTix.Entities.DataAnnotations;
 using Due.Utils;
 using System.Data.Objects;

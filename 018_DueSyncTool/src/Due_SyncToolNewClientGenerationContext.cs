@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Due.Sys;
 using Due.Utils;
-using Due.Entities.Legacy;
 using Due.SyncTool.Web;
 
 namespace Due.SyncTool

@@ -1,6 +1,5 @@
 using System;
 
-using Due.Entities.Legacy;
 
 namespace Due.SyncTool
 {

@@ -4,7 +4,6 @@ using System.Data.Common;
 using Due.Data;
 
 using Due.Utils;
-using Due.Entities.Legacy;
 
 namespace Due.SyncTool
 {

@@ -11,7 +11,6 @@ namespace Due.Web
     using Due.Utils;
     using Due.MEF;
     using Due.Data;
-    using Due.Entities;
     using Due.Windows.Forms;
 
     /// <summary>

@@ -8,11 +8,9 @@ using System.Windows;
 using System.Windows.Controls.Primitives;
 
 using Due.Globalization;
-using Due.Extensions.Generic.Collections;
 using Due.Sys;
 using Due.Log;
 using Due.Utils;
-using Due.Sys.Extensions;
 using Due.Windows.Wpf;
 
 #endregion

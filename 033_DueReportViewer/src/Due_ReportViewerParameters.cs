@@ -160,9 +160,9 @@ namespace DueReportViewer
 
             ReportDatasourceName = Due_HashtableUtils.SafeGet<string>(Program.Parameters, "rdn"
                 , DefaultReportDatasourceName);
-            if (string.IsNullOrWhiteSpace(DatabasePassword))
+            if (string.IsNullOrWhiteSpace(ReportDatasourceName))
             {
-                throw new InvalidOperationException("E' necessario specificare una password del database in cui eseguire la query");
+                throw new InvalidOperationException("E' necessario specificare il nome del datasource da utilizzare nel report");
             }
 
             SqlParameters = new List<SqlParameter>();

@@ -1,9 +1,6 @@
 using Due.MEF;
 using System.ComponentModel.Composition;
-using Due.Misc.Wpf;
 using System.Windows;
-using Due.Import.Wpf.Custom;
-using Due.Enums.PluginImport;
 using System.Windows.Controls;
 using System.Windows.Interop;
 

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel.Composition;
 
-using Due.Utils.Extensions;
-using Due.Utils.Logging;
 using Due.MEF;
 using log4net;
 

@@ -6,7 +6,6 @@ using System.Xml;
 using System.Runtime.Serialization;
 
 using FenreTix.Classes.Xml;
-using FenreTix.Classes.Environment;
 using FenreTix.Classes.GenericInterfaces;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.Utils;

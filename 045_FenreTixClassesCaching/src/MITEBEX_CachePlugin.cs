@@ -5,7 +5,6 @@ using log4net;
 
 using FenreTix.Classes.Plugins;
 using FenreTix.Classes.Codes;
-using FenreTix.Classes.Environment;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Xml;
 using FenreTix.Classes.Utils;

@@ -9,7 +9,6 @@ using System.Xml;
 
 using FenreTix.Classes.Geo;
 using FenreTix.Classes.Codes;
-using FenreTix.Classes.Chronos;
 using FenreTix.Classes.DataSource;
 using FenreTix.Classes.MetaData;
 using FenreTix.Classes.DesignPatterns.Adapter;
@@ -1779,6 +1778,16 @@ namespace FenreTix.Classes.Business
             set { _webPage = value; }
         }
         #endregion
+        #region ExtendedProperties
+        /// <summary>
+        /// The named extended properties of the contact, saved with it.
+        /// </summary>
+        public MITEBEX_XmlSerializablePropertyBag ExtendedProperties
+        {
+            get { return _extendedProperties; }
+        }
+        #endregion
+
         #region GeoLocation
         /// <summary>
         /// Gets & Sets Geo Location info

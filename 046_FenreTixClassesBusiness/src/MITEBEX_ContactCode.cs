@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 
 using FenreTix.Classes.Codes;
-using FenreTix.Classes.Diagnostics;
 
 #endregion
 

@@ -3,9 +3,9 @@ namespace FenreTix.Classes.RelationalContents
 	/// <summary>
 	/// Handler for "Bibliography" references; these are never packed as embedded streams.
 	/// </summary>
-	public sealed class NJC_ContentItemReferenceTypeHandlerBibliography : NJC_ContentItemReferenceTypeHandler
+	public sealed class MITEBEX_ContentItemReferenceTypeHandlerBibliography : MITEBEX_ContentItemReferenceTypeHandler
 	{
-		public NJC_ContentItemReferenceTypeHandlerBibliography(Classes.Services.NJC_IService parent) : base(parent)
+		public MITEBEX_ContentItemReferenceTypeHandlerBibliography(Classes.Services.MITEBEX_IService parent) : base(parent)
 		{}
 
 		public override string HandledType
@@ -20,7 +20,7 @@ namespace FenreTix.Classes.RelationalContents
 		{
 			get
 			{
-				return LorneRex.Resources.NJC_ContentItemReferenceTypeHandlerBibliography;
+				return LorneRex.Resources.MITEBEX_ContentItemReferenceTypeHandlerBibliography;
 			}
 		}
 	}

@@ -3,9 +3,9 @@ namespace FenreTix.Classes.RelationalContents
 	/// <summary>
 	/// Handler for references of type "ContentItem", which link to another content item.
 	/// </summary>
-	public sealed class NJC_ContentItemReferenceTypeHandlerContentItem : NJC_ContentItemReferenceTypeHandler
+	public sealed class MITEBEX_ContentItemReferenceTypeHandlerContentItem : MITEBEX_ContentItemReferenceTypeHandler
 	{
-		public NJC_ContentItemReferenceTypeHandlerContentItem(Classes.Services.NJC_IService parent) : base(parent)
+		public MITEBEX_ContentItemReferenceTypeHandlerContentItem(Classes.Services.MITEBEX_IService parent) : base(parent)
 		{}
 
 		public override string HandledType
@@ -20,7 +20,7 @@ namespace FenreTix.Classes.RelationalContents
 		{
 			get
 			{
-				return LorneRex.Resources.NJC_ContentItemReferenceTypeHandlerContentItem;
+				return LorneRex.Resources.MITEBEX_ContentItemReferenceTypeHandlerContentItem;
 			}
 		}
 	}

@@ -3,9 +3,9 @@ namespace FenreTix.Classes.RelationalContents
 	/// <summary>
 	/// Handler for "Download" references, which pack and unpack as "DownloadStream".
 	/// </summary>
-	public sealed class NJC_ContentItemReferenceTypeHandlerDownload : NJC_ContentItemReferenceTypeHandler
+	public sealed class MITEBEX_ContentItemReferenceTypeHandlerDownload : MITEBEX_ContentItemReferenceTypeHandler
 	{
-		public NJC_ContentItemReferenceTypeHandlerDownload(Classes.Services.NJC_IService parent) : base(parent)
+		public MITEBEX_ContentItemReferenceTypeHandlerDownload(Classes.Services.MITEBEX_IService parent) : base(parent)
 		{}
 
 		public override string HandledType
@@ -20,7 +20,7 @@ namespace FenreTix.Classes.RelationalContents
 		{
 			get
 			{
-				return LorneRex.Resources.NJC_ContentItemReferenceTypeHandlerDownload;
+				return LorneRex.Resources.MITEBEX_ContentItemReferenceTypeHandlerDownload;
 			}
 		}
 	}

@@ -3,9 +3,9 @@ namespace FenreTix.Classes.RelationalContents
 	/// <summary>
 	/// Handler for "Image" references; only these get thumbnails when unpacked.
 	/// </summary>
-	public sealed class NJC_ContentItemReferenceTypeHandlerImage : NJC_ContentItemReferenceTypeHandler
+	public sealed class MITEBEX_ContentItemReferenceTypeHandlerImage : MITEBEX_ContentItemReferenceTypeHandler
 	{
-		public NJC_ContentItemReferenceTypeHandlerImage(Classes.Services.NJC_IService parent) : base(parent)
+		public MITEBEX_ContentItemReferenceTypeHandlerImage(Classes.Services.MITEBEX_IService parent) : base(parent)
 		{}
 
 		public override string HandledType
@@ -20,7 +20,7 @@ namespace FenreTix.Classes.RelationalContents
 		{
 			get
 			{
-				return LorneRex.Resources.NJC_ContentItemReferenceTypeHandlerImage;
+				return LorneRex.Resources.MITEBEX_ContentItemReferenceTypeHandlerImage;
 			}
 		}
 	}

@@ -3,9 +3,9 @@ namespace FenreTix.Classes.RelationalContents
 	/// <summary>
 	/// Handler for "Media" references, which pack and unpack as "MediaStream".
 	/// </summary>
-	public sealed class NJC_ContentItemReferenceTypeHandlerMedia : NJC_ContentItemReferenceTypeHandler
+	public sealed class MITEBEX_ContentItemReferenceTypeHandlerMedia : MITEBEX_ContentItemReferenceTypeHandler
 	{
-		public NJC_ContentItemReferenceTypeHandlerMedia(Classes.Services.NJC_IService parent) : base(parent)
+		public MITEBEX_ContentItemReferenceTypeHandlerMedia(Classes.Services.MITEBEX_IService parent) : base(parent)
 		{}
 
 		public override string HandledType
@@ -20,7 +20,7 @@ namespace FenreTix.Classes.RelationalContents
 		{
 			get
 			{
-				return LorneRex.Resources.NJC_ContentItemReferenceTypeHandlerMedia;
+				return LorneRex.Resources.MITEBEX_ContentItemReferenceTypeHandlerMedia;
 			}
 		}
 	}

@@ -4,9 +4,9 @@ namespace FenreTix.Classes.RelationalContents
 	/// Handler for references whose type string is "Thumbnail", the type given to generated image
 	/// resamples.
 	/// </summary>
-	public sealed class NJC_ContentItemReferenceTypeHandlerThumbnail : NJC_ContentItemReferenceTypeHandler
+	public sealed class MITEBEX_ContentItemReferenceTypeHandlerThumbnail : MITEBEX_ContentItemReferenceTypeHandler
 	{
-		public NJC_ContentItemReferenceTypeHandlerThumbnail(Classes.Services.NJC_IService parent) : base(parent)
+		public MITEBEX_ContentItemReferenceTypeHandlerThumbnail(Classes.Services.MITEBEX_IService parent) : base(parent)
 		{}
 
 		public override string HandledType
@@ -21,7 +21,7 @@ namespace FenreTix.Classes.RelationalContents
 		{
 			get
 			{
-				return LorneRex.Resources.NJC_ContentItemReferenceTypeHandlerThumbnail;
+				return LorneRex.Resources.MITEBEX_ContentItemReferenceTypeHandlerThumbnail;
 			}
 		}
 	}

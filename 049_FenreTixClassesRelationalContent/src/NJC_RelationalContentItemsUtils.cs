@@ -7,9 +7,9 @@ namespace FenreTix.Classes.RelationalContents
 	/// Extension helpers over the application location descriptor and content items: link
 	/// placeholders, item URLs, code lookup, packing of attached files and reference attachment.
 	/// </summary>
-	public static class NJC_RelationalContentItemsUtils
+	public static class MITEBEX_RelationalContentItemsUtils
 	{
-		private static log4net.ILog _log = log4net.LogManager.GetLogger(typeof(NJC_RelationalContentItemsUtils));
+		private static log4net.ILog _log = log4net.LogManager.GetLogger(typeof(MITEBEX_RelationalContentItemsUtils));
 
 		public const string BASE_PATH = "Modules/ContentItems/Public/ContentItems_View.aspx?RCICode=";
 		public const string RENDERING_STYLE_PARAM_NAME = "renderingStyle";
@@ -19,19 +19,19 @@ namespace FenreTix.Classes.RelationalContents
 		/// Convenience overload that takes the owner's code string and delegates; its null checks
 		/// use their own error codes.
 		/// </summary>
-		public static string GetReferencePlaceHolder(this Classes.Web.NJC_IApplicationLocationDescriptor applicationLocationDescriptor, NJC_IRelationalContentItem ownerRCI, NJC_IContentItemReference reference)
+		public static string GetReferencePlaceHolder(this Classes.Web.MITEBEX_IApplicationLocationDescriptor applicationLocationDescriptor, MITEBEX_IRelationalContentItem ownerRCI, MITEBEX_IContentItemReference reference)
 		{
 			if (applicationLocationDescriptor == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(3209L, "applicationLocationDescriptor", "Cannot get the reference place holder for a null Application Location Descriptor");
+				throw new Utils.MITEBEX_ArgumentNullException(3209L, "applicationLocationDescriptor", "Cannot get the reference place holder for a null Application Location Descriptor");
 			}
 			if (ownerRCI == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(3210L, "ownerRCI", "Cannot get the reference place holder for a null owner RCI");
+				throw new Utils.MITEBEX_ArgumentNullException(3210L, "ownerRCI", "Cannot get the reference place holder for a null owner RCI");
 			}
 			if (reference == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(3212L, "reference", "Cannot get the reference place holder for a null reference");
+				throw new Utils.MITEBEX_ArgumentNullException(3212L, "reference", "Cannot get the reference place holder for a null reference");
 			}
 			string ownerICCCodeString = ownerRCI.CodeString;
 			return GetReferencePlaceHolder(applicationLocationDescriptor, ownerICCCodeString, reference);
@@ -41,19 +41,19 @@ namespace FenreTix.Classes.RelationalContents
 		/// Throws on a null descriptor, a code without readable content, or a null reference; the
 		/// owner code goes into the RCICode parameter.
 		/// </summary>
-		public static string GetReferencePlaceHolder(this Classes.Web.NJC_IApplicationLocationDescriptor applicationLocationDescriptor, string ownerRCICodeString, NJC_IContentItemReference reference)
+		public static string GetReferencePlaceHolder(this Classes.Web.MITEBEX_IApplicationLocationDescriptor applicationLocationDescriptor, string ownerRCICodeString, MITEBEX_IContentItemReference reference)
 		{
 			if (applicationLocationDescriptor == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(3208L, "applicationLocationDescriptor", "Cannot get the reference place holder for a null Application Location Descriptor");
+				throw new Utils.MITEBEX_ArgumentNullException(3208L, "applicationLocationDescriptor", "Cannot get the reference place holder for a null Application Location Descriptor");
 			}
-			if (!Utils.NJC_Utils.HasReadableContent(ownerRCICodeString))
+			if (!Utils.MITEBEX_Utils.HasReadableContent(ownerRCICodeString))
 			{
-				throw new Utils.NJC_ArgumentNullException(3211L, "ownerRCI", "Cannot get the reference place holder for a null owner RCI code string");
+				throw new Utils.MITEBEX_ArgumentNullException(3211L, "ownerRCI", "Cannot get the reference place holder for a null owner RCI code string");
 			}
 			if (reference == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(3213L, "reference", "Cannot get the reference place holder for a null reference");
+				throw new Utils.MITEBEX_ArgumentNullException(3213L, "reference", "Cannot get the reference place holder for a null reference");
 			}
 			// Codes are URL-encoded and the name HTML-encoded, so a name with markup or a code
 			// with '&' cannot break the anchor or the query string. The application URL is
@@ -66,26 +66,26 @@ namespace FenreTix.Classes.RelationalContents
 			return ph;
 		}
 
-		public static string GetBaseUrl(this Classes.Web.NJC_IApplicationLocationDescriptor applicationLocationDescriptor)
+		public static string GetBaseUrl(this Classes.Web.MITEBEX_IApplicationLocationDescriptor applicationLocationDescriptor)
 		{
 			if (applicationLocationDescriptor == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(3207L, "applicationLocationDescriptor", "Cannot get the base url for a null Application Location Descriptor");
+				throw new Utils.MITEBEX_ArgumentNullException(3207L, "applicationLocationDescriptor", "Cannot get the base url for a null Application Location Descriptor");
 			}
 			// BASE_PATH ends with "RCICode=", so callers append the encoded code directly after
 			// the result.
-			return System.Web.NJC_UrlPath.SimpleCombine(applicationLocationDescriptor.ApplicationUrl, BASE_PATH);
+			return System.Web.MITEBEX_UrlPath.SimpleCombine(applicationLocationDescriptor.ApplicationUrl, BASE_PATH);
 		}
 
-		public static string GetUrl(this Classes.Web.NJC_IApplicationLocationDescriptor applicationLocationDescriptor, string rciCode)
+		public static string GetUrl(this Classes.Web.MITEBEX_IApplicationLocationDescriptor applicationLocationDescriptor, string rciCode)
 		{
 			if (applicationLocationDescriptor == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(3205L, "applicationLocationDescriptor", "Cannot get the url for a null Application Location Descriptor");
+				throw new Utils.MITEBEX_ArgumentNullException(3205L, "applicationLocationDescriptor", "Cannot get the url for a null Application Location Descriptor");
 			}
-			if (!Utils.NJC_Utils.HasReadableContent(rciCode))
+			if (!Utils.MITEBEX_Utils.HasReadableContent(rciCode))
 			{
-				throw new Utils.NJC_ArgumentNullException(3244L, "rciCode", "Cannot get the url for a null or empty RCI code");
+				throw new Utils.MITEBEX_ArgumentNullException(3244L, "rciCode", "Cannot get the url for a null or empty RCI code");
 			}
 			// Only the code is URL-encoded; the base URL already carries the query parameter name.
 			return GetBaseUrl(applicationLocationDescriptor) + System.Web.HttpUtility.UrlEncode(rciCode);
@@ -95,10 +95,10 @@ namespace FenreTix.Classes.RelationalContents
 		/// The query string wins when it has readable content; otherwise the value is looked up
 		/// through the page's route. The page and key are not null-checked.
 		/// </summary>
-		public static string GetContentItemCodeFromQueryString(this Classes.Web.NJC_IApplicationLocationDescriptor applicationLocationDescriptor, System.Web.UI.Page p, string contentItemCodeQueryStringKey)
+		public static string GetContentItemCodeFromQueryString(this Classes.Web.MITEBEX_IApplicationLocationDescriptor applicationLocationDescriptor, System.Web.UI.Page p, string contentItemCodeQueryStringKey)
 		{
-			var rciCodeString = Utils.NJC_Utils.SafeCastToString(p.Request.QueryString[contentItemCodeQueryStringKey]);
-			if (Utils.NJC_Utils.HasReadableContent(rciCodeString))
+			var rciCodeString = Utils.MITEBEX_Utils.SafeCastToString(p.Request.QueryString[contentItemCodeQueryStringKey]);
+			if (Utils.MITEBEX_Utils.HasReadableContent(rciCodeString))
 			{
 				return rciCodeString;
 			}
@@ -112,7 +112,7 @@ namespace FenreTix.Classes.RelationalContents
 		/// Returns an empty string rather than null when the page was not routed through a
 		/// PageRouteHandler or its virtual path is empty.
 		/// </summary>
-		public static string GetRoutedContentItemCode(this Classes.Web.NJC_IApplicationLocationDescriptor applicationLocationDescriptor, System.Web.UI.Page p, string contentItemCodeQueryStringKey)
+		public static string GetRoutedContentItemCode(this Classes.Web.MITEBEX_IApplicationLocationDescriptor applicationLocationDescriptor, System.Web.UI.Page p, string contentItemCodeQueryStringKey)
 		{
 			if (p.RouteData != null && p.RouteData.Route != null)
 			{
@@ -123,10 +123,10 @@ namespace FenreTix.Classes.RelationalContents
 					if (h != null)
 					{
 						var path = h.VirtualPath;
-						if (Utils.NJC_Utils.HasReadableContent(path))
+						if (Utils.MITEBEX_Utils.HasReadableContent(path))
 						{
 							// try the url as a route using the reference "urlPath"
-							var materializedUrl = new Classes.Web.NJC_UrlBuilder(applicationLocationDescriptor.ApplicationUrl, path);
+							var materializedUrl = new Classes.Web.MITEBEX_UrlBuilder(applicationLocationDescriptor.ApplicationUrl, path);
 							// The key is read from a URL built from the application URL and the
 							// handler's virtual path, not from the incoming request URL.
 							var routingResult = materializedUrl[contentItemCodeQueryStringKey];
@@ -138,32 +138,32 @@ namespace FenreTix.Classes.RelationalContents
 			return String.Empty;
 		}
 
-		public static string GetUrl(this Classes.Web.NJC_IApplicationLocationDescriptor applicationLocationDescriptor, Classes.Codes.NJC_ICode rciCode)
+		public static string GetUrl(this Classes.Web.MITEBEX_IApplicationLocationDescriptor applicationLocationDescriptor, Classes.Codes.MITEBEX_ICode rciCode)
 		{
 			if (applicationLocationDescriptor == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(3206L, "applicationLocationDescriptor", "Cannot get the url for a null Application Location Descriptor");
+				throw new Utils.MITEBEX_ArgumentNullException(3206L, "applicationLocationDescriptor", "Cannot get the url for a null Application Location Descriptor");
 			}
 			if (rciCode == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(3245L, "rciCode", "Cannot get the url for a null RCI code");
+				throw new Utils.MITEBEX_ArgumentNullException(3245L, "rciCode", "Cannot get the url for a null RCI code");
 			}
 			// Unlike the string overload, the code is appended through its ToString without URL
 			// encoding, and inside the combine call.
-			return System.Web.NJC_UrlPath.SimpleCombine(applicationLocationDescriptor.ApplicationUrl, BASE_PATH + rciCode);
+			return System.Web.MITEBEX_UrlPath.SimpleCombine(applicationLocationDescriptor.ApplicationUrl, BASE_PATH + rciCode);
 		}
 
 		/// <summary>
 		///		For all references that have an embedded stream, pull the value bytes from its resource and embed it (after base encoding it) in the reference
 		/// </summary>
-		public static void PackFilesInStreamReferences(this NJC_RelationalContentItem rci)
+		public static void PackFilesInStreamReferences(this MITEBEX_RelationalContentItem rci)
 		{
 			if (rci == null)
 			{
 				// Shares its error code and "unpack" message with UnpackImageStreamsInReferences.
-				throw new Utils.NJC_ArgumentNullException(34956907923736L, "rci", "Cannot unpack references from a null RCI");
+				throw new Utils.MITEBEX_ArgumentNullException(34956907923736L, "rci", "Cannot unpack references from a null RCI");
 			}
-			foreach (NJC_ContentItemReference r in rci.ReferencesList)
+			foreach (MITEBEX_ContentItemReference r in rci.ReferencesList)
 			{
 				string streamType = null;
 				switch (r.ValueContentType)
@@ -185,7 +185,7 @@ namespace FenreTix.Classes.RelationalContents
 				{
 					// The resource is looked up by the reference name, so the name must match the
 					// stored resource code.
-					var resource = rci.CreatorFactory.Source.FindResourceByCode(rci.Code, new Classes.Codes.NJC_StringCode(r.Name), false) as Classes.DataSource.NJC_WebFSResource;
+					var resource = rci.CreatorFactory.Source.FindResourceByCode(rci.Code, new Classes.Codes.MITEBEX_StringCode(r.Name), false) as Classes.DataSource.MITEBEX_WebFSResource;
 					if (resource != null && resource.FilePath != null && resource.FilePath.Exists)
 					{
 						var resourceContent = System.IO.File.ReadAllBytes(resource.FilePath.FullName);
@@ -204,13 +204,13 @@ namespace FenreTix.Classes.RelationalContents
 		/// <summary>
 		///		Decodes and saves to the content reference resources the image streams embedded in the image reference
 		/// </summary>
-		public static void UnpackImageStreamsInReferences(this NJC_RelationalContentItem rci, Classes.Drawing.NJC_ThumbnailService ts)
+		public static void UnpackImageStreamsInReferences(this MITEBEX_RelationalContentItem rci, Classes.Drawing.MITEBEX_ThumbnailService ts)
 		{
 			if (rci == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(34956907923736L, "rci", "Cannot unpack references from a null RCI");
+				throw new Utils.MITEBEX_ArgumentNullException(34956907923736L, "rci", "Cannot unpack references from a null RCI");
 			}
-			foreach (NJC_ContentItemReference r in rci.ReferencesList)
+			foreach (MITEBEX_ContentItemReference r in rci.ReferencesList)
 			{
 				string valueType = null;
 				switch (r.ValueContentType)
@@ -238,18 +238,18 @@ namespace FenreTix.Classes.RelationalContents
 					r.SetValue(r.Name);
 					using (var resourceStream = new System.IO.MemoryStream(unpackedResourceContent))
 					{
-						var p = rci.CreatorFactory.Source.SaveResource(rci.Code, new Classes.Codes.NJC_StringCode(r.Name), resourceStream);
+						var p = rci.CreatorFactory.Source.SaveResource(rci.Code, new Classes.Codes.MITEBEX_StringCode(r.Name), resourceStream);
 						if (p == null || p.Length == 0)
 						{
-							throw new Utils.NJC_InvalidOperationException(78434563452323776L, "Cannot save the resource " + r.Name);
+							throw new Utils.MITEBEX_InvalidOperationException(78434563452323776L, "Cannot save the resource " + r.Name);
 						}
 						// Only the first saved resource is used when SaveResource returns several.
-						var resource = p[0] as Classes.DataSource.NJC_WebFSResource;
+						var resource = p[0] as Classes.DataSource.MITEBEX_WebFSResource;
 						if (resource == null)
 						{
-							throw new Utils.NJC_InvalidOperationException(89223457005675534L, "Cannot get a valid Web File System resource descriptor for resource " + r.Name);
+							throw new Utils.MITEBEX_InvalidOperationException(89223457005675534L, "Cannot get a valid Web File System resource descriptor for resource " + r.Name);
 						}
-						r.SetValue(Utils.NJC_Utils.SafeCastToString(resource.UriPath));
+						r.SetValue(Utils.MITEBEX_Utils.SafeCastToString(resource.UriPath));
 						r.ValueContentType = valueType;
 						// Thumbnails are made only for Image references and only when a service is
 						// given. Example: format name "small", file "a.jpg", extension "png" gives
@@ -274,15 +274,15 @@ namespace FenreTix.Classes.RelationalContents
 		/// <summary>
 		///		Apply the web configuration security file criteria to the RCI right authorization set
 		/// </summary>
-		public static void ApplySecuritySet(this NJC_IRelationalContentItem rci, Classes.Security.NJC_WebSecuritySet set)
+		public static void ApplySecuritySet(this MITEBEX_IRelationalContentItem rci, Classes.Security.MITEBEX_WebSecuritySet set)
 		{
 			if (rci == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(8344587649L, "rci", "Cannot apply a security set to a null relational content item");
+				throw new Utils.MITEBEX_ArgumentNullException(8344587649L, "rci", "Cannot apply a security set to a null relational content item");
 			}
 			if (set == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(8344587645L, "set", "Cannot apply a null security set to " + rci);
+				throw new Utils.MITEBEX_ArgumentNullException(8344587645L, "set", "Cannot apply a null security set to " + rci);
 			}
 			// The stored security XML is wrapped in a single root element so several sibling nodes
 			// can be parsed as one document.
@@ -295,22 +295,22 @@ namespace FenreTix.Classes.RelationalContents
 			webConfigDoc.LoadXml(set.WebConfigSecurityXml);
 			// Direct cast: throws InvalidCastException if the item's manager is not a web
 			// authorization manager.
-			var webAuthorizationManager = (Classes.Security.NJC_WebAuthorizationManager)rci.AuthorizationManager;
+			var webAuthorizationManager = (Classes.Security.MITEBEX_WebAuthorizationManager)rci.AuthorizationManager;
 			webAuthorizationManager.SetAuthorizationRulesXmlDocument(rci.Code, webConfigDoc);
 		}
 
 		/// <summary>
 		///		Adds a file as an image to the offered RCI by generating its image resamples on the fly (such as for thumbnails)
 		/// </summary>
-		public static void AddImageReference(this NJC_RelationalContentItem rci, Classes.IO.NJC_FileDescriptor fileDescriptor, string fileName, System.Drawing.Size imageResampleSize, string referenceType, Classes.Drawing.NJC_ThumbnailService ts, bool useFileNamesForUnivoqueComparation)
+		public static void AddImageReference(this MITEBEX_RelationalContentItem rci, Classes.IO.MITEBEX_FileDescriptor fileDescriptor, string fileName, System.Drawing.Size imageResampleSize, string referenceType, Classes.Drawing.MITEBEX_ThumbnailService ts, bool useFileNamesForUnivoqueComparation)
 		{
 			if (rci == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(3949485234111L, "rci", "Cannot add an image reference to a null relational content item");
+				throw new Utils.MITEBEX_ArgumentNullException(3949485234111L, "rci", "Cannot add an image reference to a null relational content item");
 			}
 			if (fileDescriptor == null || !fileDescriptor.HasValue)
 			{
-				throw new Utils.NJC_ArgumentException(24565887934L, "fileDescriptor", "Cannot add an image reference to '" + rci + "' without a valid file descriptor");
+				throw new Utils.MITEBEX_ArgumentException(24565887934L, "fileDescriptor", "Cannot add an image reference to '" + rci + "' without a valid file descriptor");
 			}
 			if (_log.IsInfoEnabled)
 			{
@@ -323,19 +323,19 @@ namespace FenreTix.Classes.RelationalContents
 			ts.GenerateThumbnail(img, res, System.Drawing.Color.Transparent, imageResampleSize);
 			// save the main image
 			var resappedResourceCodes = rci.CreatorFactory.Source.SaveResource(rci.Code,
-			                                                          new Classes.Codes.NJC_StringCode(fileName),
+			                                                          new Classes.Codes.MITEBEX_StringCode(fileName),
 			                                                          res);
 			foreach (var resourceCode in resappedResourceCodes)
 			{
 				var savedResource = rci.CreatorFactory.Source.FindResourceByCode(rci.Code, resourceCode, false);
 				if (savedResource != null)
 				{
-					var webFSResource = savedResource as Classes.DataSource.NJC_WebFSResource;
+					var webFSResource = savedResource as Classes.DataSource.MITEBEX_WebFSResource;
 					if (webFSResource != null)
 					{
 						var basePath = webFSResource.UriPath.ToString();
 						// now check if a reference with the same value exists in RCI
-						NJC_IContentItemReference reference = null;
+						MITEBEX_IContentItemReference reference = null;
 						// With comparison on, an existing reference with the same URI value is
 						// updated instead of duplicated; with it off, a new reference is always
 						// added.
@@ -345,7 +345,7 @@ namespace FenreTix.Classes.RelationalContents
 						if (reference == null)
 						{
 							if (_log.IsDebugEnabled) _log.DebugFormat("Resource '{0}' is new in '{1}'", resourceCode, rci.Code);
-							reference = new NJC_ContentItemReference(rci,
+							reference = new MITEBEX_ContentItemReference(rci,
 							                                         webFSResource.FilePath.Name,
 							                                         basePath,
 							                                         referenceType);
@@ -361,7 +361,7 @@ namespace FenreTix.Classes.RelationalContents
 						// actually produced.
 						reference.ExtendedProperties["width"] = imageResampleSize.Width.ToString();
 						reference.ExtendedProperties["height"] = imageResampleSize.Height.ToString();
-						reference.ExtendedProperties["didascaly"] = Utils.NJC_Utils.SafeCastToString(fileDescriptor.ShortDescription);
+						reference.ExtendedProperties["didascaly"] = Utils.MITEBEX_Utils.SafeCastToString(fileDescriptor.ShortDescription);
 						reference.ExtendedMetadata = fileDescriptor.ToXmlDomNoValue();
 						// Only new references are added; existing ones were changed in place.
 						if (isNew)
@@ -387,7 +387,7 @@ namespace FenreTix.Classes.RelationalContents
 		/// <summary>
 		///		Adds one or more files as image or other to the offered RCI, by generating its image resamples on the fly (such as for thumbnails)
 		/// </summary>
-		public static void AddFiles(this NJC_RelationalContentItem rci, Classes.IO.NJC_FileDescriptor[] files, Classes.Drawing.NJC_ThumbnailService ts)
+		public static void AddFiles(this MITEBEX_RelationalContentItem rci, Classes.IO.MITEBEX_FileDescriptor[] files, Classes.Drawing.MITEBEX_ThumbnailService ts)
 		{
 			AddFiles(rci, files, ts, true);
 		}
@@ -395,7 +395,7 @@ namespace FenreTix.Classes.RelationalContents
 		/// <summary>
 		///		Removes the files of the selected types from an RCI
 		/// </summary>
-		public static void RemoveFiles(this NJC_RelationalContentItem rci, bool removeImages, bool removeMedia, bool removeDownload, bool removeThumbnails)
+		public static void RemoveFiles(this MITEBEX_RelationalContentItem rci, bool removeImages, bool removeMedia, bool removeDownload, bool removeThumbnails)
 		{
 			_log.Info("GenerateProductAsset: removing files from " + rci);
 			var array = rci.ReferencesList.ToArray();
@@ -417,11 +417,11 @@ namespace FenreTix.Classes.RelationalContents
 		/// <summary>
 		///		Adds one or more files as image or other to the offered RCI, by generating its image resamples on the fly (such as for thumbnails)
 		/// </summary>
-		public static void AddFiles(this NJC_RelationalContentItem rci, Classes.IO.NJC_FileDescriptor[] files, Classes.Drawing.NJC_ThumbnailService ts, bool useFileNamesForUnivoqueComparation)
+		public static void AddFiles(this MITEBEX_RelationalContentItem rci, Classes.IO.MITEBEX_FileDescriptor[] files, Classes.Drawing.MITEBEX_ThumbnailService ts, bool useFileNamesForUnivoqueComparation)
 		{
 			if (rci == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(3949485234111L, "rci", "Cannot add files references to a null relational content item");
+				throw new Utils.MITEBEX_ArgumentNullException(3949485234111L, "rci", "Cannot add files references to a null relational content item");
 			}
 			if (files == null || files.Length == 0)
 			{
@@ -441,7 +441,7 @@ namespace FenreTix.Classes.RelationalContents
 				{
 					// Thrown only when an image is met, so a batch of non-images works without a
 					// thumbnail service.
-					if (ts == null) throw new Utils.NJC_InvalidOperationException(302537234L, "Cannot generate a thumbnail image without a valid thumbnail service");
+					if (ts == null) throw new Utils.MITEBEX_InvalidOperationException(302537234L, "Cannot generate a thumbnail image without a valid thumbnail service");
 					if (_log.IsDebugEnabled) _log.Debug("File IS IMAGE: " + f);
 					// prepare and add thumbnail list
 					foreach (var format in ts.DefaultFormats)
@@ -466,7 +466,7 @@ namespace FenreTix.Classes.RelationalContents
 		/// <summary>
 		///		Adds a file to an RCI, by doing its best guess about the actual type of content in the file
 		/// </summary>
-		public static void AddFileReference(this NJC_RelationalContentItem rci, Classes.IO.NJC_FileDescriptor fileDescriptor)
+		public static void AddFileReference(this MITEBEX_RelationalContentItem rci, Classes.IO.MITEBEX_FileDescriptor fileDescriptor)
 		{
 			AddFileReference(rci, fileDescriptor, true);
 		}
@@ -474,36 +474,36 @@ namespace FenreTix.Classes.RelationalContents
 		/// <summary>
 		///		Adds a file to an RCI, by doing its best guess about the actual type of content in the file
 		/// </summary>
-		public static void AddFileReference(this NJC_RelationalContentItem rci, Classes.IO.NJC_FileDescriptor fileDescriptor, bool useFileNamesForUnivoqueComparation)
+		public static void AddFileReference(this MITEBEX_RelationalContentItem rci, Classes.IO.MITEBEX_FileDescriptor fileDescriptor, bool useFileNamesForUnivoqueComparation)
 		{
 			if (rci == null)
 			{
-				throw new Utils.NJC_ArgumentNullException(3949485234111L, "rci", "Cannot add a file reference to a null relational content item");
+				throw new Utils.MITEBEX_ArgumentNullException(3949485234111L, "rci", "Cannot add a file reference to a null relational content item");
 			}
 			if (fileDescriptor == null || !fileDescriptor.HasValue)
 			{
-				throw new Utils.NJC_ArgumentException(14565887934L, "fileDescriptor", "Cannot add a file reference to '" + rci + "' without a valid file descriptor");
+				throw new Utils.MITEBEX_ArgumentException(14565887934L, "fileDescriptor", "Cannot add a file reference to '" + rci + "' without a valid file descriptor");
 			}
 			var ms = new System.IO.MemoryStream(fileDescriptor.Value);
 			// The resource is stored under the file's short name; a resource that cannot be found
 			// or is not a web file system one is skipped without logging.
-			var resourceCodes = rci.CreatorFactory.Source.SaveResource(rci.Code, new Classes.Codes.NJC_StringCode(fileDescriptor.ShortName), ms);
+			var resourceCodes = rci.CreatorFactory.Source.SaveResource(rci.Code, new Classes.Codes.MITEBEX_StringCode(fileDescriptor.ShortName), ms);
 			foreach (var resourceCode in resourceCodes)
 			{
 				var savedResource = rci.CreatorFactory.Source.FindResourceByCode(rci.Code, resourceCode, false);
 				if (savedResource != null)
 				{
-					var webFSResource = savedResource as Classes.DataSource.NJC_WebFSResource;
+					var webFSResource = savedResource as Classes.DataSource.MITEBEX_WebFSResource;
 					if (webFSResource != null)
 					{
 						var basePath = webFSResource.UriPath.ToString();
-						NJC_IContentItemReference reference = null;
+						MITEBEX_IContentItemReference reference = null;
 						if (useFileNamesForUnivoqueComparation)
 							reference = rci.ReferencesList.Where(r => r.Value == basePath).FirstOrDefault();
 						bool isNew = true;
 						if (reference == null)
 						{
-							reference = new NJC_ContentItemReference(rci,
+							reference = new MITEBEX_ContentItemReference(rci,
 							                                         webFSResource.FilePath.Name,
 							                                         basePath);
 						}

@@ -11,7 +11,6 @@ using FenreTix.Classes.Xml;
 using FenreTix.Classes.Utils;
 using Due.Sys.Data;
 using System.Data.Entity;
-using Due.Sys.Utils;
 using Due.Amazon.Feeds;
 using Due.Data;
 using Due.Utils;

@@ -8,7 +8,6 @@ using Due.Utils;
 using log4net;
 using System.ComponentModel.Composition;
 using System.Collections.Concurrent;
-using Due.Collections;
 using Due.Windows.Forms;
 
 namespace Due.WebBones

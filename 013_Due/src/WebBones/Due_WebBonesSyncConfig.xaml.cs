@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Windows;
 using System.Windows.Controls;
-using Due.Collections;
 using Due.Sys;
 using Due.Utils;
 using log4net;

@@ -10,7 +10,6 @@ namespace Due.Web.WS
 	using log4net;
 
     using Due.Data;
-    using Due.Entities;
     using Due.Sys;
     using Due.Utils;
 

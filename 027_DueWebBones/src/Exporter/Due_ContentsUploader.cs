@@ -1,5 +1,4 @@
 using Due.Data;
-using Due.Extensions.Utils;
 using Due.Managers;
 using Due.Managers.Base;
 using Due.Managers.Manager;

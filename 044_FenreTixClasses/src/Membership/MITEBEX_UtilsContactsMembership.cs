@@ -48,7 +48,7 @@ namespace FenreTix.Classes.Membership
         {
             MITEBEX_XmlUser xmlUser = GetUser(membershipProvider, user.UserName);
 
-            MITEBEX_IItemHandler contact = contactService.GetNewItem(identity, user, true);
+            MITEBEX_IItemHandler contact = contactService.GetNewItem(identity, user, true, contactService.DefaultNewlyLoadedItemBehaviour);
 
             xmlUser.ContactCode = new MITEBEX_StringCode(contact.Code.Value);
             membershipProvider.UpdateUser(xmlUser, identity);

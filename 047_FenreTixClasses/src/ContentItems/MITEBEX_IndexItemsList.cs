@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FenreTix.Classes.Xml;
-using FenreTix.Classes.Platform;
 using FenreTix.Classes.Codes;
 using System.Xml;
 using FenreTix.Classes.SystemCore;

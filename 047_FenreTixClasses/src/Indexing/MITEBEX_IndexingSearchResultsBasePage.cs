@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.SystemCore;
-using FenreTix.Classes.Platform;
 using FenreTix.Classes.Events;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.Web;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.Globalization;
+using System.Linq;
+using System.Text;
 
 namespace Due.Utils
 {
@@ -11,7 +13,7 @@ namespace Due.Utils
         /// <paramref name="defaultValue"/> when the key is missing or its value can't be converted.
         /// A switch given without a value (an empty string) reads as true.
         /// </summary>
-        public static T SafeGet<T>(Hashtable table, object key, T defaultValue)
+        public static T SafeGet<T>(this Hashtable table, object key, T defaultValue)
         {
             if (table == null || key == null || !table.ContainsKey(key))
                 return defaultValue;
@@ -47,6 +49,25 @@ namespace Due.Utils
             {
                 return defaultValue;
             }
+        }
+
+        /// <summary>
+        /// One "key=value" line for each entry, sorted by key (a null value reads as an empty
+        /// string); an empty string for a null or empty table.
+        /// </summary>
+        public static string ToString(Hashtable table)
+        {
+            if (table == null || table.Count == 0)
+                return string.Empty;
+
+            StringBuilder sb = new StringBuilder();
+            foreach (DictionaryEntry entry in table.Cast<DictionaryEntry>().OrderBy(e => e.Key.ToString(), StringComparer.OrdinalIgnoreCase))
+            {
+                if (sb.Length > 0)
+                    sb.Append(Environment.NewLine);
+                sb.Append(entry.Key).Append('=').Append(entry.Value == null ? string.Empty : entry.Value.ToString());
+            }
+            return sb.ToString();
         }
     }
 }

@@ -11,7 +11,6 @@ using FenreTix.Classes;
 using FenreTix.Classes.Globalization;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Xml;
-using FenreTix.Classes.Data;
 
 using Due.Utils;
 using Due.Data;

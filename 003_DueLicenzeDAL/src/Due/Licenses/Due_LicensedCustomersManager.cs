@@ -35,6 +35,41 @@ namespace Due.Licenses
 		}
 
 		/// <summary>
+		/// Restituisce le informazioni sulla licenza di un'installazione, cercata per la sua chiave di licenza.
+		/// </summary>
+		/// <param name="softwareInstanceInfo">Le informazioni dell'installazione.</param>
+		/// <returns>Le informazioni sulla licenza o <c>null</c> se la licenza non è stata trovata.</returns>
+		public Due_LicenseInfo GetLicenseInfo(Due_SoftwareInstanceInfo softwareInstanceInfo)
+		{
+			if (softwareInstanceInfo == null) {
+				throw new ArgumentNullException("softwareInstanceInfo", "Cannot get license info without a software instance info");
+			}
+			if (!Due.Utils.Due_StringUtils.HasContent(softwareInstanceInfo.LicenseKey)) {
+				throw new ArgumentException("Cannot get license info for an invalid license key", "softwareInstanceInfo");
+			}
+			if (ConnectionProvider == null) {
+				throw new InvalidOperationException("Cannot get license info without a valid connection provider");
+			}
+			Due_LicensesManager licensesManager = Due_ManagersPool.GetManager<Due_LicensesManager>();
+			if (licensesManager == null) {
+				throw new InvalidOperationException("Cannot get license info without a valid Licenses Manager");
+			}
+
+			// The customer is the one the key was activated for; the license itself is then read
+			// as for any customer and key.
+			int? customerId;
+			using (LicenzeEntities contesto = new LicenzeEntities(ConnectionProvider.GetNewConnection() as System.Data.EntityClient.EntityConnection)) {
+				customerId = (from al in contesto.tblLicenzeAttivates
+							  where al.chiaveLicenza == softwareInstanceInfo.LicenseKey
+							  select (int?)al.idCliente).FirstOrDefault();
+			}
+			if (customerId == null) {
+				return null;
+			}
+			return licensesManager.GetLicenseInfo(customerId.Value, softwareInstanceInfo.LicenseKey);
+		}
+
+		/// <summary>
 		/// Restituisce le informazioni relative alle versioni di software distribuite ad un determinato cliente.
 		/// </summary>
 		/// <param name="customerId">Il codice identificativo del cliente.</param>

@@ -1,7 +1,6 @@
 using System.Windows;
 using log4net;
 using Due.Utils;
-using Due.Extensions;
 using Due.Windows.Forms;
 using Due.Sys;
 using System.ComponentModel;

@@ -1,5 +1,4 @@
 using System;
-using Due.Extensions;
 using FenreTix.Classes.Utils;
 
 namespace Due.DigitalSignage

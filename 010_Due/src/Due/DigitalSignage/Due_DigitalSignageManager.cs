@@ -5,7 +5,6 @@ using System.Linq;
 using Due.Windows.Forms;
 using System.IO;
 using System.ComponentModel;
-using Due.Extensions;
 using log4net;
 using Due.Utils;
 namespace Due.DigitalSignage

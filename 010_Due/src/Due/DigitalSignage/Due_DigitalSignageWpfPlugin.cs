@@ -3,7 +3,6 @@ using System.Linq;
 using Due.MEF;
 using System.ComponentModel.Composition;
 using Due.Sys;
-using Due.Entities.Legacy;
 using System.Windows;
 using Due.Events;
 using System.Windows.Threading;

@@ -9,7 +9,6 @@ using FenreTix.Classes.Web;
 
 using log4net;
 using Due.Log;
-using Due.Sys.Extensions;
 using Due.Utils;
 
 using FenreTix_WebBones_System_ServicesProxy;

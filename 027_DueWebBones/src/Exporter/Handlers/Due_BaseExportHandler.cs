@@ -2,15 +2,10 @@ using System;
 using System.Linq;
 
 using Due.Data;
-using Due.Extensions;
-using Due.Extensions.Data;
 using Due.Globalization;
 using Due.Log;
 using Due.Utils;
 using Due.Sys;
-using Due.Sys.Extensions;
-using Due.Sys.Helpers;
-using Due.Extensions.Generic.Functions;
 using Due.WebBones.Exporter.Core;
 
 namespace Due.WebBones.Exporter.Handlers

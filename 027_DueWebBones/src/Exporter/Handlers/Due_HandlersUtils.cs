@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using FenreTix.Classes.IO;
-using Due.Classes.Utils;
 using log4net;
 using Due.Data;
 using Due.Utils;

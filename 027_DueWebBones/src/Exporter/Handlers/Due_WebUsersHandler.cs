@@ -12,7 +12,6 @@ using FenreTix_WebBones_ECommerce_ServicesProxy.ECommerceMachinesWebService;
 using System.Linq;
 
 using Due.Data;
-using Due.Extensions.Generic.Functions;
 using Due.Globalization;
 using Due.Log;
 using Due.Sys;
@@ -34,15 +33,9 @@ using FenreTix.Classes.RelationalContents;
 using FenreTix_WebBones_ContentItems_ServicesProxy;
 using FenreTix.Classes.Sys.Web;
 using FenreTix.Classes.Sys;
-using Due.Extensions.Drawing;
 using FenreTix_WebBones_ContentItems_ServicesProxy.ContentItemsWebService;
-using Due.Sys.Helpers;
-using Due.Sys.Extensions;
-using Due.Extensions.Generic.Collections;
 using System.Data.Objects.DataClasses;
 using FenreTix.Classes.Products.Web.CatalogTranslationsSheets;
-using Due.Extensions.Data;
-using Due.Extensions;
 
 #endregion
 

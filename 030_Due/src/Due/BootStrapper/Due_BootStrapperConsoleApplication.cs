@@ -50,6 +50,11 @@ namespace Due.BootStrapper
 			Due_ManagersPool.AddManager(new Due.ApplicationInfo.Due_SoftwareInstanceInfoManager());
 			Due_ManagersPool.AddManager(new Due_UpgradeServerProxyManager());
 			Due_ManagersPool.AddManager(new Due.Crypto.Due_CryptographyManager());
+			Due_ManagersPool.AddManager(new Due.ApplicationInfo.Due_SpecificSoftwareInfoManager());
+			Due_ManagersPool.AddManager(new Due_SqlServerInfoManager());
+			Due_ManagersPool.AddManager(new Due_SqlServerBackupRestoreManager());
+			Due_ManagersPool.AddManager(new Due_SqlScriptsManager());
+			Due_ManagersPool.AddManager(new Due.Compression.Due_CompressionManager());
 		}
 
         protected override void InitializeSettings()

@@ -1062,7 +1062,7 @@ namespace Due.BootStrapper {
 					string username = string.Empty;
 					string oldDbname = string.Empty;
 
-					Due_DbUtils.TryParseSqlConnectionString(connection.ConnectionString, out serverOrInstance, out oldDbname, out password, out username);
+					Due_DbUtils.TryParseSqlConnectionString(connection.ConnectionString, out serverOrInstance, out oldDbname, out username, out password);
 					dbConnectionString = Due_DbUtils.GetNewSqlConnectionString(serverOrInstance, databaseName, username, password);
 				} else {
 					dbConnectionString = connection.ConnectionString;

@@ -4,9 +4,6 @@ using System.Data.SqlClient;
 using Due.Crypto;
 using Due.Sys;
 using Due.Utils;
-using Due_VB6BLImport.Due.Crypto;
-using Due_VB6BLImport.Due.Data;
-using Due_VB6BLImport.Due.UpgradeServerProxy;
 
 namespace Due.Data
 {

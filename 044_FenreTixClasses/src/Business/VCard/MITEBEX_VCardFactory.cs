@@ -194,11 +194,11 @@ namespace FenreTix.Classes.Business.VCard
                 ctcCode.Value = contactCode;
                 ih = service.Find(p => p.Code.Value == ctcCode.Value, identity);
                 if (ih == null)
-                    ih = service.GetNewItem(Identity, ctcCode, String.Empty, String.Empty, String.Empty, String.Empty, String.Empty, String.Empty, true);
+                    ih = service.GetNewItem(Identity, ctcCode, String.Empty, String.Empty, String.Empty, String.Empty, String.Empty, String.Empty, true, service.DefaultNewlyLoadedItemBehaviour);
             }
             else
             {
-                ih = service.GetNewItem(Identity, String.Empty, true);
+                ih = service.GetNewItem(Identity, String.Empty, true, service.DefaultNewlyLoadedItemBehaviour);
             }
             MITEBEX_Contact contact = (MITEBEX_Contact)ih.DynamicReference;
 

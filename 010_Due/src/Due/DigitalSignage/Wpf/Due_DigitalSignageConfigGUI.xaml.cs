@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.ComponentModel.Composition;
 using System.Windows;
-using Due.Extensions;
 using Due.Sys;
 using Due.Utils;
 using Due.Windows.Forms;

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="Due.UpgradeServer.WS.Due_DownloadService, DueUpgradeServerWS" %>

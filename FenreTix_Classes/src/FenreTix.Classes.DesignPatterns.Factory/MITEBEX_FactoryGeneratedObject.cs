@@ -1,0 +1,101 @@
+using System;
+using System.Runtime.Serialization;
+using System.Xml;
+using FenreTix.Classes.Codes;
+using FenreTix.Classes.DataSource;
+using FenreTix.Classes.Security;
+using FenreTix.Classes.Utils;
+using FenreTix.Classes.Xml;
+
+namespace FenreTix.Classes.DesignPatterns.Factory
+{
+    /// <summary>
+    /// Base of the objects built by a factory: the object has a code (of the kind
+    /// <see cref="GetNewCodeInstance"/> gives) and saves its XML into the data source of the
+    /// factory that built it.
+    /// </summary>
+    [Serializable]
+    public abstract class MITEBEX_FactoryGeneratedObject : MITEBEX_XmlSerializableDeserializable, MITEBEX_IFactoryGeneratedObject
+    {
+        private const string _codeTagName = "code";
+
+        [NonSerialized]
+        private MITEBEX_IAbstractFactory _creatorFactory;
+
+        /// <summary>The code of the object (null until it is first read or set).</summary>
+        protected MITEBEX_ICode _code;
+
+        protected MITEBEX_FactoryGeneratedObject()
+        {
+        }
+
+        protected MITEBEX_FactoryGeneratedObject(MITEBEX_IAbstractFactory creatorFactory)
+        {
+            _creatorFactory = creatorFactory;
+        }
+
+        protected MITEBEX_FactoryGeneratedObject(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        /// <summary>A new, empty code of the kind the object uses.</summary>
+        protected abstract MITEBEX_ICode GetNewCodeInstance();
+
+        /// <summary>The factory that built the object.</summary>
+        public MITEBEX_IAbstractFactory CreatorFactory
+        {
+            get { return _creatorFactory; }
+        }
+
+        /// <summary>The code of the object: a new one of its kind when none is set.</summary>
+        public virtual MITEBEX_ICode Code
+        {
+            get
+            {
+                if (_code == null)
+                    _code = GetNewCodeInstance();
+                return _code;
+            }
+            set { _code = value; }
+        }
+
+        /// <summary>The value of the code.</summary>
+        public virtual string CodeString
+        {
+            get { return Code.Value; }
+            set { Code.Value = value; }
+        }
+
+        /// <summary>The name of the element the object is written under.</summary>
+        public virtual string XmlNodeTagName
+        {
+            get { return GetType().Name; }
+        }
+
+        protected override string XmlRootElementName
+        {
+            get { return XmlNodeTagName; }
+        }
+
+        /// <summary>Writes the object's XML into the data source of its factory, under its code.</summary>
+        public virtual void SaveData(MITEBEX_DataSourceSaveMode saveMode, MITEBEX_IIdentityProfile identity)
+        {
+            if (_creatorFactory == null)
+                throw new MITEBEX_InvalidOperationException(1531, "Cannot save " + GetType().Name + " " + CodeString + ": it was not built by a factory");
+            _creatorFactory.Source.SaveData(ToXmlDom(), Code, saveMode, identity);
+        }
+
+        public override void SerializeIntoXmlNode(XmlNode parentNode)
+        {
+            base.SerializeIntoXmlNode(parentNode);
+            SerializationProcessor.SerializeIntoXmlNode(parentNode, Code, _codeTagName);
+        }
+
+        public override void FromXmlNode(XmlNode nodo)
+        {
+            base.FromXmlNode(nodo);
+            _code = SerializationProcessor.FromParentXmlNode(nodo, Code, _codeTagName);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace FenreTix.Classes.Events
+{
+    /// <summary>
+    /// Event data that carries one value (e.g. the new value of a changed property).
+    /// </summary>
+    public class MITEBEX_EventArgs<T> : EventArgs
+    {
+        public MITEBEX_EventArgs(T value)
+        {
+            Value = value;
+        }
+
+        public T Value { get; private set; }
+    }
+}

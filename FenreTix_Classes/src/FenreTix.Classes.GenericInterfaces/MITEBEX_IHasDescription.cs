@@ -1,0 +1,10 @@
+namespace FenreTix.Classes.GenericInterfaces
+{
+    /// <summary>
+    /// An object with a description.
+    /// </summary>
+    public interface MITEBEX_IHasDescription
+    {
+        string Description { get; set; }
+    }
+}

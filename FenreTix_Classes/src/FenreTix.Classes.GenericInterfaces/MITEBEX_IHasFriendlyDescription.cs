@@ -1,0 +1,10 @@
+namespace FenreTix.Classes.GenericInterfaces
+{
+    /// <summary>
+    /// An object with a friendly description.
+    /// </summary>
+    public interface MITEBEX_IHasFriendlyDescription
+    {
+        string FriendlyDescription { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FenreTix.Classes.GenericInterfaces
+{
+    /// <summary>
+    /// An object with a short description.
+    /// </summary>
+    public interface MITEBEX_IHasShortDescription
+    {
+        string ShortDescription { get; }
+    }
+}

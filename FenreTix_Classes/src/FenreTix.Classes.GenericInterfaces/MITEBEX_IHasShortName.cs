@@ -1,0 +1,10 @@
+namespace FenreTix.Classes.GenericInterfaces
+{
+    /// <summary>
+    /// An object with a short name.
+    /// </summary>
+    public interface MITEBEX_IHasShortName
+    {
+        string ShortName { get; }
+    }
+}

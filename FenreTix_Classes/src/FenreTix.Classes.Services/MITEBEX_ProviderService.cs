@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using log4net;
+using FenreTix.Classes.Codes;
+using FenreTix.Classes.DataSource;
+using FenreTix.Classes.DesignPatterns.Factory;
+using FenreTix.Classes.DesignPatterns.Provider;
+using FenreTix.Classes.Security;
+using FenreTix.Classes.Utils;
+
+namespace FenreTix.Classes.Services
+{
+    /// <summary>
+    /// Base of the services that provide items: each data source added to the service gets its
+    /// own factory (<see cref="AllocatesFactory"/>), and the service's provider reads the items
+    /// from the sources of all its factories.
+    /// </summary>
+    public abstract class MITEBEX_ProviderService<T> : MITEBEX_Service, MITEBEX_IProviderService<T>
+    {
+        private static readonly ILog _log = LogManager.GetLogger(typeof(MITEBEX_ProviderService<T>));
+
+        private MITEBEX_Provider _provider;
+        private readonly List<MITEBEX_IDAL> _dataSourcesList = new List<MITEBEX_IDAL>();
+        private MITEBEX_IRoleSubSystem _lazyRoleSubSystem;
+
+        protected MITEBEX_ProviderService(MITEBEX_IService parent)
+            : base(parent)
+        {
+            DefaultNewlyLoadedItemBehaviour = MITEBEX_CacheBehaviour.CacheManaged;
+        }
+
+        #region Abstract members
+        /// <summary>The factory that builds the service's items over the given data source.</summary>
+        protected abstract MITEBEX_IAbstractFactory AllocatesFactory(MITEBEX_IDAL appoDS);
+
+        /// <summary>The provider the service reads its items through.</summary>
+        protected abstract MITEBEX_Provider GetNewItemsProviderInstance();
+
+        /// <summary>The items whose content matches the search string.</summary>
+        public abstract T[] FindAsArrayBySearchString(string searchString, MITEBEX_IIdentityProfile identity);
+        #endregion
+
+        #region Properties
+        /// <summary>The provider of the service's items.</summary>
+        public MITEBEX_Provider Provider
+        {
+            get
+            {
+                if (_provider == null)
+                    _provider = GetNewItemsProviderInstance();
+                return _provider;
+            }
+        }
+
+        /// <summary>The factories, one per data source, in the order the sources were added.</summary>
+        public List<MITEBEX_IAbstractFactory> Factories
+        {
+            get { return Provider.Factories; }
+        }
+
+        /// <summary>The data sources of the service.</summary>
+        public List<MITEBEX_IDAL> DataSourcesList
+        {
+            get { return _dataSourcesList; }
+        }
+
+        /// <summary>How newly created or loaded items are cached (CacheManaged unless set).</summary>
+        public MITEBEX_CacheBehaviour DefaultNewlyLoadedItemBehaviour { get; set; }
+
+        /// <summary>The evaluator attached to the item handlers the service hands out.</summary>
+        public MITEBEX_IItemHandlerEvaluator DefaultItemEvaluator { get; set; }
+
+        /// <summary>The role sub system of the host (null when there is none).</summary>
+        public MITEBEX_IRoleSubSystem RoleSubSystem
+        {
+            get
+            {
+                if (_lazyRoleSubSystem == null)
+                    _lazyRoleSubSystem = FindService<MITEBEX_IRoleSubSystem>();
+                return _lazyRoleSubSystem;
+            }
+        }
+        #endregion
+
+        #region Data sources
+        /// <summary>Adds a data source (once) and the factory that builds the items kept in it.</summary>
+        public void AddDataSource(MITEBEX_IDAL appoDS)
+        {
+            if (appoDS == null)
+                throw new MITEBEX_ArgumentNullException(1550, "appoDS", "Cannot add a null data source to " + Name);
+            if (_dataSourcesList.Contains(appoDS))
+                return;
+
+            MITEBEX_IAbstractFactory factory = AllocatesFactory(appoDS);
+            _dataSourcesList.Add(appoDS);
+            Factories.Add(factory);
+            appoDS.DataSaved += appoDS_DataSaved;
+            appoDS.DataDeleted += appoDS_DataDeleted;
+            _log.Info("Data source " + appoDS + " added to " + Name);
+        }
+
+        /// <summary>An item was written into one of the data sources.</summary>
+        protected virtual void appoDS_DataSaved(object sender, MITEBEX_DataSourceSavedEventArgs e)
+        {
+        }
+
+        /// <summary>An item was deleted from one of the data sources: it leaves the cache.</summary>
+        protected virtual void appoDS_DataDeleted(object sender, MITEBEX_DataSourceDeletedEventArgs e)
+        {
+            Provider.RemoveFromCache(e.Code);
+        }
+        #endregion
+
+        #region Items
+        public MITEBEX_IItemHandler GetItem(MITEBEX_ICode code, MITEBEX_IIdentityProfile identity)
+        {
+            return Provider.GetItem(code, DefaultNewlyLoadedItemBehaviour, DefaultItemEvaluator, identity);
+        }
+
+        public MITEBEX_IItemHandler GetItem(MITEBEX_ICode code, MITEBEX_CacheBehaviour cacheBehaviour, MITEBEX_IIdentityProfile identity)
+        {
+            return Provider.GetItem(code, cacheBehaviour, DefaultItemEvaluator, identity);
+        }
+
+        public MITEBEX_IItemHandler GetItem(MITEBEX_ICode code, MITEBEX_CacheBehaviour cacheBehaviour, MITEBEX_IItemHandlerEvaluator r, MITEBEX_IIdentityProfile identity)
+        {
+            return Provider.GetItem(code, cacheBehaviour, r, identity);
+        }
+
+        public bool Exists(MITEBEX_ICode code, MITEBEX_IIdentityProfile identity)
+        {
+            return Provider.Exists(code, identity);
+        }
+
+        public MITEBEX_IItemHandler[] FindAll(MITEBEX_IIdentityProfile identity)
+        {
+            return Provider.FindAll(identity);
+        }
+
+        public MITEBEX_IItemHandler[] FindAll(Predicate<MITEBEX_IItemHandler> match, MITEBEX_IIdentityProfile identity)
+        {
+            return Provider.FindAll(match, identity);
+        }
+
+        public MITEBEX_IItemHandler Find(Predicate<MITEBEX_IItemHandler> match, MITEBEX_IIdentityProfile identity)
+        {
+            return Provider.Find(match, identity);
+        }
+        #endregion
+    }
+}

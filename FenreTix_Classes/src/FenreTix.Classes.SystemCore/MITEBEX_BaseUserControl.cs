@@ -1,0 +1,55 @@
+using System;
+using System.Web.Security;
+using System.Web.UI;
+using FenreTix.Classes.Security;
+using FenreTix.Classes.Utils;
+
+namespace FenreTix.Classes.SystemCore
+{
+    /// <summary>
+    /// Base of the framework's user controls: the control finds the services of the running
+    /// system core, works as the identity of the signed-in user, and checks its working context
+    /// (the services it needs) when it loads.
+    /// </summary>
+    public abstract class MITEBEX_BaseUserControl : UserControl
+    {
+        /// <summary>The system core of the site (null while it has not started).</summary>
+        public MITEBEX_SystemCore SystemCore
+        {
+            get { return MITEBEX_SystemCoreHost.SystemCore; }
+        }
+
+        /// <summary>The service of the system core that is a <typeparamref name="T"/>, or null.</summary>
+        public T FindService<T>() where T : class
+        {
+            MITEBEX_SystemCore core = SystemCore;
+            return core != null ? core.FindService<T>() : null;
+        }
+
+        /// <summary>The identity of the signed-in user (the anonymous user when nobody is signed in).</summary>
+        public MITEBEX_IIdentityProfile Identity
+        {
+            get
+            {
+                if (Context == null || Context.User == null || !Context.User.Identity.IsAuthenticated)
+                    return MITEBEX_IdentityProfile.CreateAnonymousUser();
+                MITEBEX_IRoleSubSystem roles = FindService<MITEBEX_IRoleSubSystem>();
+                return new MITEBEX_IdentityProfile(Context.User.Identity.Name,
+                    roles != null ? roles.Provider : (Roles.Enabled ? Roles.Provider : null));
+            }
+        }
+
+        /// <summary>Throws when the control cannot work: the base needs a started system core.</summary>
+        protected virtual void CheckWorkingContext()
+        {
+            if (SystemCore == null)
+                throw new MITEBEX_WorkingContextException(1570, "Cannot load " + GetType().Name + " before the system core has started");
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            CheckWorkingContext();
+            base.OnLoad(e);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace FenreTix.Classes.Xml
+{
+    /// <summary>
+    /// A bag of named string properties that serializes itself to XML.
+    /// </summary>
+    public interface MITEBEX_IXmlSerializablePropertyBag : MITEBEX_IXmlSerializableDeserializable
+    {
+        string this[string key] { get; set; }
+        bool ContainsKey(string key);
+        void Clear();
+    }
+}

@@ -1,0 +1,148 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.IO;
+using Due.Sys;
+using Due.Windows.Forms;
+using Xunit;
+
+namespace DueCore.Tests
+{
+    /// <summary>Keeps the test settings in memory instead of the user's configuration file.</summary>
+    public class MemorySettingsProvider : SettingsProvider
+    {
+        public static readonly Dictionary<string, object> Store = new Dictionary<string, object>();
+
+        public override string ApplicationName { get; set; }
+
+        public override void Initialize(string name, NameValueCollection config)
+        {
+            base.Initialize("MemorySettingsProvider", config);
+        }
+
+        public override SettingsPropertyValueCollection GetPropertyValues(SettingsContext context, SettingsPropertyCollection collection)
+        {
+            var values = new SettingsPropertyValueCollection();
+            foreach (SettingsProperty property in collection)
+            {
+                var value = new SettingsPropertyValue(property);
+                object stored;
+                if (Store.TryGetValue(property.Name, out stored))
+                    value.PropertyValue = stored;
+                value.IsDirty = false;
+                values.Add(value);
+            }
+            return values;
+        }
+
+        public override void SetPropertyValues(SettingsContext context, SettingsPropertyValueCollection collection)
+        {
+            foreach (SettingsPropertyValue value in collection)
+                Store[value.Name] = value.PropertyValue;
+        }
+    }
+
+    /// <summary>An application's settings, as the generated Settings classes of 030 and 031.</summary>
+    [SettingsProvider(typeof(MemorySettingsProvider))]
+    public class TestApplicationSettings : ApplicationSettingsBase
+    {
+        [UserScopedSetting, DefaultSettingValue("")]
+        public string GlobalConnectionString
+        {
+            get { return (string)this["GlobalConnectionString"]; }
+            set { this["GlobalConnectionString"] = value; }
+        }
+
+        [UserScopedSetting, DefaultSettingValue("3")]
+        public int RetryCount
+        {
+            get { return (int)this["RetryCount"]; }
+            set { this["RetryCount"] = value; }
+        }
+
+        [UserScopedSetting]
+        public Hashtable DynamicSettings
+        {
+            get { return (Hashtable)this["DynamicSettings"]; }
+            set { this["DynamicSettings"] = value; }
+        }
+    }
+
+    /// <summary>
+    /// The application settings the managers read and write (J3/J4 start-ups load them, the
+    /// configuration screens of J18, J22-J28 save them).
+    /// </summary>
+    [Collection("ManagersPool")]
+    public class SysSettingsTests
+    {
+        [Fact]
+        public void ManagersReadTheLoadedSettingsAndTheirChangesAreSavedAndReloaded()
+        {
+            MemorySettingsProvider.Store.Clear();
+            MemorySettingsProvider.Store["GlobalConnectionString"] = "Data Source=one";
+            var settings = new TestApplicationSettings();
+            Due_SettingsHandler.Initialize(settings);
+
+            var configuration = new Due_ConfigurationManager().ManagerConfigurationSettings;
+            Assert.Equal("Data Source=one", configuration["GlobalConnectionString"]);
+            Assert.Equal("3", configuration["RetryCount"]);
+
+            var ux = new Due_UXManager();
+            Assert.Equal(Due_UXMode.Normal, ux.UserExperienceMode);
+            string changed = null;
+            ux.PropertyChanged += (s, e) => changed = e.PropertyName;
+            ux.UserExperienceMode = Due_UXMode.Advanced;
+            Assert.Equal("UserExperienceMode", changed);
+            configuration["GlobalConnectionString"] = "Data Source=two";
+            configuration["RetryCount"] = "5";
+
+            Due_SettingsHandler.SaveFromManagersAndReload();
+
+            // Declared settings go to their property, the managers' own keys to the dynamic bag.
+            Assert.Equal("Data Source=two", MemorySettingsProvider.Store["GlobalConnectionString"]);
+            Assert.Equal(5, MemorySettingsProvider.Store["RetryCount"]);
+            var bag = (Hashtable)MemorySettingsProvider.Store["DynamicSettings"];
+            Assert.Equal("Advanced", bag["Due_Sys_Due_UXManager_UserExperienceMode"]);
+
+            // A new start reads them back.
+            Due_SettingsHandler.Initialize(new TestApplicationSettings());
+            Assert.Equal(Due_UXMode.Advanced, new Due_UXManager().UserExperienceMode);
+            Assert.Equal(5, new TestApplicationSettings().RetryCount);
+        }
+
+        [Fact]
+        public void SettingsFileImportCountsLoadedDiscardedAndSkippedEntries()
+        {
+            MemorySettingsProvider.Store.Clear();
+            var settings = new TestApplicationSettings();
+            Due_SettingsHandler.Initialize(settings);
+
+            string file = Path.Combine(Path.GetTempPath(), "coresys_import_" + Guid.NewGuid().ToString("N") + ".config");
+            File.WriteAllText(file,
+                "<configuration><userSettings><TelroVex.Properties.Settings>" +
+                "<setting name=\"GlobalConnectionString\" serializeAs=\"String\"><value>Data Source=imported</value></setting>" +
+                "<setting name=\"RetryCount\" serializeAs=\"String\"><value>many</value></setting>" +
+                "<setting name=\"Due_Sys_Due_UXManager_UserExperienceMode\" serializeAs=\"String\"><value>Expert</value></setting>" +
+                "<setting name=\"MachineKey\" serializeAs=\"String\"><value>x</value></setting>" +
+                "</TelroVex.Properties.Settings></userSettings></configuration>");
+            try
+            {
+                var result = Due_SettingsHandler.LoadSettingsFromFile(file, true, new[] { "MachineKey" });
+
+                Assert.Equal(4, result.Total);
+                Assert.Equal(2, result.Loaded);
+                Assert.Equal(1, result.Discarded);   // "many" is not a number
+                Assert.Equal(1, result.Skipped);
+                Assert.Equal("Data Source=imported", new Due_ConfigurationManager().ManagerConfigurationSettings["GlobalConnectionString"]);
+                Assert.Equal(Due_UXMode.Expert, new Due_UXManager().UserExperienceMode);
+                Assert.Equal("Data Source=imported", MemorySettingsProvider.Store["GlobalConnectionString"]);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}

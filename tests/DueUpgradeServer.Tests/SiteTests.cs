@@ -1,0 +1,135 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+namespace DueUpgradeServer.Tests
+{
+    /// <summary>
+    /// The upgrade server site as its clients reach it: started by its run.sh (fastcgi-mono-server4
+    /// behind nginx on 127.0.0.1), called over HTTP and SOAP.
+    /// </summary>
+    [Collection("UpgradeServer")]
+    public class SiteTests
+    {
+        const string LookupPath = "/Modules/SoftwareUpgrades/WebServices/Lookup.asmx";
+
+        static string FindSiteFolder()
+        {
+            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
+            {
+                string site = Path.Combine(dir.FullName, "021_DueUpgradeServerWS", "site");
+                if (File.Exists(Path.Combine(site, "run.sh")))
+                    return site;
+            }
+            throw new InvalidOperationException("Cannot find the site folder 021_DueUpgradeServerWS/site");
+        }
+
+        static bool IsFree(int port)
+        {
+            try
+            {
+                TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+                listener.Start();
+                listener.Stop();
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        static int FindFreePorts()
+        {
+            Random random = new Random();
+            for (int i = 0; i < 50; i++)
+            {
+                int port = random.Next(20000, 40000);
+                if (IsFree(port) && IsFree(port + 1))
+                    return port;
+            }
+            throw new InvalidOperationException("No free port pair found");
+        }
+
+        static string Soap(int port, string method, string body, out HttpStatusCode status)
+        {
+            string envelope = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+                + "<" + method + " xmlns=\"http://velrovel.com/\">" + body + "</" + method + "></soap:Body></soap:Envelope>";
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + port + LookupPath);
+            request.Method = "POST";
+            request.ContentType = "text/xml; charset=utf-8";
+            request.Headers.Add("SOAPAction", "\"http://velrovel.com/" + method + "\"");
+            request.Timeout = 120000;
+            byte[] bytes = Encoding.UTF8.GetBytes(envelope);
+            using (Stream stream = request.GetRequestStream())
+                stream.Write(bytes, 0, bytes.Length);
+            HttpWebResponse response;
+            try
+            {
+                response = (HttpWebResponse)request.GetResponse();
+            }
+            catch (WebException ex) when (ex.Response != null)
+            {
+                response = (HttpWebResponse)ex.Response;
+            }
+            using (response)
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+            {
+                status = response.StatusCode;
+                return reader.ReadToEnd();
+            }
+        }
+
+        [Fact]
+        public void LookupServiceAnswersInItsHost()
+        {
+            int port = FindFreePorts();
+            ProcessStartInfo psi = new ProcessStartInfo("sh", "\"" + Path.Combine(FindSiteFolder(), "run.sh") + "\" " + port);
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            psi.RedirectStandardError = true;
+            using (Process site = Process.Start(psi))
+            {
+                try
+                {
+                    // The first request compiles Global.asax and starts the application.
+                    string answer = null;
+                    for (int i = 0; i < 120 && answer == null; i++)
+                    {
+                        try
+                        {
+                            using (WebClient client = new WebClient())
+                                answer = client.DownloadString("http://127.0.0.1:" + port + LookupPath + "/IsWorking");
+                        }
+                        catch (WebException)
+                        {
+                            Thread.Sleep(1000);
+                        }
+                    }
+                    Assert.Contains(">true</boolean>", answer);
+
+                    HttpStatusCode status;
+                    Assert.Contains("<GetVersionResult>1</GetVersionResult>", Soap(port, "GetVersion", "", out status));
+                    Assert.Contains("<CheckServiceStatusResult>true</CheckServiceStatusResult>", Soap(port, "CheckServiceStatus", "", out status));
+
+                    // The licence lookup goes to the licence database, which is not there: the
+                    // call ends in a SOAP fault from the connection.
+                    string fault = Soap(port, "SearchUpgrade", "<info><LicenseKey>NO-SUCH-KEY</LicenseKey><Name>DUE</Name></info>", out status);
+                    Assert.Equal(HttpStatusCode.InternalServerError, status);
+                    Assert.Contains("soap:Fault", fault);
+                }
+                finally
+                {
+                    // TERM lets run.sh stop nginx and the FastCGI server it started.
+                    Process.Start("kill", "-TERM " + site.Id).WaitForExit();
+                    site.WaitForExit(10000);
+                }
+            }
+        }
+    }
+}
