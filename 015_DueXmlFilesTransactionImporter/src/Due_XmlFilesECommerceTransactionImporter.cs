@@ -20,7 +20,6 @@ using Due.WebBones.Resources;
 using Due.WebBones.FileProcessorsCore;
 using Google;
 using FenreTix.Classes.Reflection.EntityBrowser;
-using Due.Interfaces;
 using Due.Data;
 using Due.WebBones.TransactionsCore.Editors;
 using System.ComponentModel.Composition.Primitives;

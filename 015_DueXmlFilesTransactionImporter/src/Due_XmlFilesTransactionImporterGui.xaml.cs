@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Due.Sys;
 using Due.Utils;
+using Due.Data;
 using System.ComponentModel.Composition;
 using System.Timers;
 using System.Collections.Concurrent;

@@ -26,7 +26,6 @@ using Due.WebBones.AutomatedProcedure;
 using Due.WebBones.ImportExport;
 using Due.Windows.Wpf;
 using Base = Due.WebBones.Transactions.Core.Base;
-using Due.Checks;
 
 namespace Due.XmlFilesTransactionImporter
 {

@@ -1,4 +1,5 @@
 using Due.Compression;
+using Due.Errors;
 using Due.Sys;
 using Xunit;
 
@@ -60,6 +61,24 @@ namespace DueCore.Tests
             Assert.False(list.IsValid);
             Assert.DoesNotContain("ok", list.Description);
             Assert.Contains("missing", list.Description);
+        }
+
+        [Fact]
+        public void ErrorsManagerSettingsAreCheckedOnlyWhenReportingIsEnabled()
+        {
+            // J22: the errors-manager screen saves the settings, then refuses invalid ones.
+            var errors = new Due_ErrorsManager();
+            errors.IsEnabled = false;
+            errors.ErrorReportsWebServiceUrl = string.Empty;
+            Assert.True(errors.GetDiagnostics().IsValid);
+
+            errors.IsEnabled = true;
+            errors.ErrorReportsWebServiceUid = "user";
+            errors.ErrorReportsWebServicePwd = "pwd";
+            Assert.False(errors.GetDiagnostics().IsValid);
+            errors.ErrorReportsWebServiceUrl = "http://127.0.0.1:8080/Errors.asmx";
+            Assert.True(errors.GetDiagnostics().IsValid);
+            errors.IsEnabled = false;
         }
     }
 }

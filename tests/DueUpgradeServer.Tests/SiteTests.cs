@@ -5,6 +5,13 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Collections.Specialized;
+using System.Web.Services.Protocols;
+using Due.ApplicationInfo;
+using Due.Sys;
+using Due.Windows.Forms;
+using Due.UpgradeServer.Proxy;
+using Due.Web;
 using Xunit;
 
 namespace DueUpgradeServer.Tests
@@ -117,11 +124,22 @@ namespace DueUpgradeServer.Tests
                     Assert.Contains("<GetVersionResult>1</GetVersionResult>", Soap(port, "GetVersion", "", out status));
                     Assert.Contains("<CheckServiceStatusResult>true</CheckServiceStatusResult>", Soap(port, "CheckServiceStatus", "", out status));
 
-                    // The licence lookup goes to the licence database, which is not there: the
-                    // call ends in a SOAP fault from the connection.
-                    string fault = Soap(port, "SearchUpgrade", "<info><LicenseKey>NO-SUCH-KEY</LicenseKey><Name>DUE</Name></info>", out status);
-                    Assert.Equal(HttpStatusCode.InternalServerError, status);
-                    Assert.Contains("soap:Fault", fault);
+                    // The bootstrapper's client, pointed at the site by its settings: the server
+                    // works, and the licence lookup ends in a fault from the licence database.
+                    NameValueCollection settings = new NameValueCollection();
+                    settings["Due_UpgradeServer_Proxy_Due_UpgradeServerProxyManager_UpgradeServerUrl"] = "http://127.0.0.1";
+                    settings["Due_UpgradeServer_Proxy_Due_UpgradeServerProxyManager_UpgradeServerPort"] = port.ToString();
+                    settings["Due_UpgradeServer_Proxy_Due_UpgradeServerProxyManager_LookupServiceRelativeUrl"] = LookupPath.TrimStart('/');
+                    Due_SettingsHandler.Initialize(new Due_WebApplicationSettings(settings));
+                    Due_UpgradeServerProxyManager proxy = new Due_UpgradeServerProxyManager();
+                    Assert.True(proxy.IsWorking());
+
+                    Due_SoftwareInstanceInfo info = new Due_SoftwareInstanceInfo();
+                    info.Name = "DUE";
+                    info.LicenseKey = "NO-SUCH-KEY";
+                    info.Version = new Version(1, 0, 0, 0);
+                    SoapException fault = Assert.Throws<SoapException>(() => proxy.SearchUpgrade(info));
+                    Assert.Contains("Due_LicensedCustomersManager.GetLicenseInfo", fault.Message);
                 }
                 finally
                 {

@@ -7,6 +7,7 @@ using Due.ApplicationInfo;
 using Due.Data;
 using Due.Licenses;
 using Due.Sys;
+using Due.Windows.Forms;
 using Due.UpgradeServer;
 using Due.Web;
 using Xunit;
@@ -23,7 +24,7 @@ namespace DueUpgradeServer.Tests
         /// <summary>
         /// Licence database on 127.0.0.1: nothing listens there, so a lookup stops at the connection.
         /// </summary>
-        const string LicencesConnectionString = "metadata=res://*/LicenzeModel.csdl|res://*/LicenzeModel.ssdl|res://*/LicenzeModel.msl;provider=System.Data.SqlClient;provider connection string=\"Data Source=127.0.0.1;Initial Catalog=Licenze;Integrated Security=True;Connect Timeout=1\"";
+        const string LicencesConnectionString = "metadata=res://*/LicenzeEntities.csdl|res://*/LicenzeEntities.ssdl|res://*/LicenzeEntities.msl;provider=System.Data.SqlClient;provider connection string=\"Data Source=127.0.0.1;Initial Catalog=Licenze;Integrated Security=True;Connect Timeout=1\"";
 
         static string Configure(params string[] repositoryFolders)
         {
@@ -91,13 +92,14 @@ namespace DueUpgradeServer.Tests
             Assert.Throws<ArgumentException>(() => manager.GetNextSoftwareVersion(1, 1, new Version(1, 0, 0, 0)));
 
             // Valid folders: the jumps are read and the customer's distributable versions are
-            // asked to the licence database, where the run stops at the connection.
+            // asked to the licence database, where the run stops (at the connection; under Mono
+            // already at loading the entity model).
             Configure("1.0.0.2_1.0.0.0", "1.0.0.5_1.0.0.2");
             manager = Due_ManagersPool.GetManager<Due_UpgradeServerManager>();
             Exception stop = Record.Exception(() => manager.GetNextSoftwareVersion(1, 1, new Version(1, 0, 0, 0)));
             Assert.NotNull(stop);
             Assert.IsNotType<ArgumentException>(stop);
-            Assert.Contains(AllExceptions(stop), e => e is System.Data.SqlClient.SqlException);
+            Assert.Contains(AllExceptions(stop), e => e.StackTrace != null && e.StackTrace.Contains("Due_LicensedCustomersManager.GetDistributableVersionsByCustomer"));
         }
 
         [Fact]

@@ -6,7 +6,6 @@ using Due.Sys;
 using Due.Utils;
 using log4net;
 using System.ComponentModel.Composition;
-using Due.Sys.Events;
 using Due.Win32;
 using System.Collections;
 using Due.Win32.Controls;

@@ -23,7 +23,7 @@ namespace Due.SyncTool.ImportProblemSolving
             _log.Info("Marking pending command "+args.Result.FailedCommand + " as executed");
             }
             args.Result.FailedCommand.ImportDate = DateTime.Now;
-            args.Result.FailedCommand.ImportState = Due_SyncStatus.Imported_OK;
+            args.Result.FailedCommand.ImportState = (int)Due_SyncToolImportState.Executed;
             // Persists the new state right away and accepts the changes, so the command is not
             // saved again later.
             args.Context.SaveChanges(SaveOptions.AcceptAllChangesAfterSave);

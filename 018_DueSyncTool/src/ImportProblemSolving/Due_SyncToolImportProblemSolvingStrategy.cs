@@ -208,7 +208,7 @@ namespace Due.SyncTool.ImportProblemSolving
                 _log.Info("Marking pending command " + args.Result.FailedCommand + " as failed");
             }
 
-            args.Result.FailedCommand.ImportState = (int)Due_XmlRecordImportState.Faulted;
+            args.Result.FailedCommand.ImportState = (int)Due_SyncToolImportState.Failed;
             args.Result.FailedCommand.ImportDate = DateTime.Now;
 
             args.Context.SaveChanges(SaveOptions.AcceptAllChangesAfterSave);

@@ -1,7 +1,4 @@
 using Due.Data;
-using Due.Managers;
-using Due.Managers.Base;
-using Due.Managers.Manager;
 using Due.Sys;
 using Due.Utils;
 using Due.WebBones.Exporter.Core;

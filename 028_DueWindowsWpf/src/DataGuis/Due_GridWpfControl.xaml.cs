@@ -10,7 +10,6 @@ using System.Windows.Threading;
 using Due.Globalization;
 using Due.Sys;
 using Due.Utils;
-using Due.Windows.Wpf.Utils;
 using log4net;
 
 namespace Due.Windows.Wpf.DataGuis {

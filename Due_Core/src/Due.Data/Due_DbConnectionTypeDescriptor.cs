@@ -9,5 +9,13 @@ namespace Due.Data
         public Due_ConnectionTypeAttribute ConnectionTypeWrapper { get; set; }
         public string Description { get; set; }
         public string ImageUri { get; set; }
+
+        /// <summary>
+        /// The editor list shows the descriptors as text.
+        /// </summary>
+        public override string ToString()
+        {
+            return Description;
+        }
     }
 }

@@ -5,6 +5,7 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Configuration;
 using System.Globalization;
+using System.Reflection;
 using System.Xml;
 using log4net;
 
@@ -14,8 +15,8 @@ namespace Due.Windows.Forms
     /// Keeps the application settings that the managers read and write (through
     /// Due_ConfigurationManager) in one name/value collection. The collection is loaded from the
     /// application's settings (Initialize): each settings property by its name, plus every entry
-    /// of the settings property that is a dictionary (the dynamic settings bag, where the
-    /// managers' own keys live). SaveFromManagersAndReload writes the collection back, saves the
+    /// of the settings property that is a bag of named values (the DynamicSettings property bag,
+    /// where the managers' own keys live). SaveFromManagersAndReload writes the collection back, saves the
     /// settings and loads them again. Before Initialize the collection is a copy of the
     /// configuration file's appSettings.
     /// </summary>
@@ -179,7 +180,7 @@ namespace Due.Windows.Forms
         private static NameValueCollection ReadSettings(ApplicationSettingsBase applicationSettings)
         {
             NameValueCollection result = new NameValueCollection(StringComparer.OrdinalIgnoreCase);
-            List<IDictionary> bags = new List<IDictionary>();
+            List<object> bags = new List<object>();
 
             foreach (SettingsProperty property in applicationSettings.Properties)
             {
@@ -194,10 +195,10 @@ namespace Due.Windows.Forms
                     continue;
                 }
 
-                IDictionary bag = value as IDictionary;
-                if (bag != null)
+                if (IsBagType(property.PropertyType))
                 {
-                    bags.Add(bag);
+                    if (value != null)
+                        bags.Add(value);
                     continue;
                 }
 
@@ -206,13 +207,13 @@ namespace Due.Windows.Forms
                     result[property.Name] = text;
             }
 
-            foreach (IDictionary bag in bags)
+            foreach (object bag in bags)
             {
-                foreach (DictionaryEntry entry in bag)
+                foreach (KeyValuePair<string, object> entry in ReadBag(bag))
                 {
                     string text;
-                    if (entry.Key != null && result[entry.Key.ToString()] == null && TryConvertToString(entry.Value, out text))
-                        result[entry.Key.ToString()] = text;
+                    if (entry.Key != null && result[entry.Key] == null && TryConvertToString(entry.Value, out text))
+                        result[entry.Key] = text;
                 }
             }
 
@@ -228,16 +229,15 @@ namespace Due.Windows.Forms
             SettingsProperty property = FindProperty(applicationSettings, key);
             if (property != null)
             {
-                if (typeof(IDictionary).IsAssignableFrom(property.PropertyType))
+                if (IsBagType(property.PropertyType))
                     return false;
-
-                object current = applicationSettings[property.Name];
-                string currentText;
-                if (TryConvertToString(current, out currentText) && currentText == text)
-                    return true;
 
                 try
                 {
+                    string currentText;
+                    if (TryConvertToString(applicationSettings[property.Name], out currentText) && currentText == text)
+                        return true;
+
                     object value = property.PropertyType == typeof(string)
                         ? text
                         : TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(text);
@@ -251,10 +251,13 @@ namespace Due.Windows.Forms
                 }
             }
 
-            IDictionary bag = GetDynamicSettingsBag(applicationSettings);
+            string bagName;
+            object bag = GetDynamicSettingsBag(applicationSettings, out bagName);
             if (bag == null)
                 return false;
-            bag[key] = text;
+            WriteBag(bag, key, text);
+            // Set again so that the bag counts as changed and is saved.
+            applicationSettings[bagName] = bag;
             return true;
         }
 
@@ -269,24 +272,81 @@ namespace Due.Windows.Forms
         }
 
         /// <summary>
-        /// The first settings property whose type is a dictionary, created when still null.
+        /// The first settings property that is a bag of named values (a dictionary, or a type
+        /// with a string indexer that enumerates its key/value pairs), created when still null;
+        /// null when there is none or it cannot be read.
         /// </summary>
-        private static IDictionary GetDynamicSettingsBag(ApplicationSettingsBase applicationSettings)
+        private static object GetDynamicSettingsBag(ApplicationSettingsBase applicationSettings, out string bagName)
         {
+            bagName = null;
             foreach (SettingsProperty property in applicationSettings.Properties)
             {
-                if (!typeof(IDictionary).IsAssignableFrom(property.PropertyType))
+                if (!IsBagType(property.PropertyType))
                     continue;
 
-                IDictionary bag = applicationSettings[property.Name] as IDictionary;
-                if (bag == null && !property.PropertyType.IsAbstract && !property.PropertyType.IsInterface)
+                try
                 {
-                    bag = (IDictionary)Activator.CreateInstance(property.PropertyType);
-                    applicationSettings[property.Name] = bag;
+                    object bag = applicationSettings[property.Name];
+                    if (bag == null && !property.PropertyType.IsAbstract && !property.PropertyType.IsInterface)
+                    {
+                        bag = Activator.CreateInstance(property.PropertyType);
+                        applicationSettings[property.Name] = bag;
+                    }
+                    bagName = property.Name;
+                    return bag;
                 }
-                return bag;
+                catch (Exception ex)
+                {
+                    _log.Warn("Cannot read the dynamic settings '" + property.Name + "'", ex);
+                    return null;
+                }
             }
             return null;
+        }
+
+        private static bool IsBagType(Type type)
+        {
+            if (typeof(IDictionary).IsAssignableFrom(type))
+                return true;
+            return GetStringIndexer(type) != null && typeof(IEnumerable).IsAssignableFrom(type);
+        }
+
+        private static PropertyInfo GetStringIndexer(Type type)
+        {
+            foreach (PropertyInfo property in type.GetProperties())
+            {
+                ParameterInfo[] parameters = property.GetIndexParameters();
+                if (parameters.Length == 1 && parameters[0].ParameterType == typeof(string) && property.CanWrite && property.PropertyType == typeof(string))
+                    return property;
+            }
+            return null;
+        }
+
+        private static IEnumerable<KeyValuePair<string, object>> ReadBag(object bag)
+        {
+            IDictionary dictionary = bag as IDictionary;
+            if (dictionary != null)
+            {
+                foreach (DictionaryEntry entry in dictionary)
+                    yield return new KeyValuePair<string, object>(entry.Key == null ? null : entry.Key.ToString(), entry.Value);
+                yield break;
+            }
+
+            foreach (object item in (IEnumerable)bag)
+            {
+                KeyValuePair<string, string>? pair = item as KeyValuePair<string, string>?;
+                if (pair.HasValue)
+                    yield return new KeyValuePair<string, object>(pair.Value.Key, pair.Value.Value);
+            }
+        }
+
+        private static void WriteBag(object bag, string key, string text)
+        {
+            IDictionary dictionary = bag as IDictionary;
+            if (dictionary != null)
+                dictionary[key] = text;
+            else
+                GetStringIndexer(bag.GetType()).SetValue(bag, text, new object[] { key });
         }
 
         private static bool TryConvertToString(object value, out string text)

@@ -24,13 +24,99 @@ namespace Due.Sys
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        public Due_UserWpfControl()
+        {
+            Loaded += OnUserControlLoaded;
+            Unloaded += OnUserControlUnloaded;
+        }
+
+        #region Experience mode
+
+        private Due_UXManager _observedUXManager;
+
+        private void OnUserControlLoaded(object sender, System.Windows.RoutedEventArgs e)
+        {
+            _observedUXManager = UXManager;
+            if (_observedUXManager == null)
+                return;
+            _observedUXManager.PropertyChanged += OnUXManagerPropertyChanged;
+            ApplyUXRules(_observedUXManager.UserExperienceMode);
+        }
+
+        private void OnUserControlUnloaded(object sender, System.Windows.RoutedEventArgs e)
+        {
+            if (_observedUXManager != null)
+                _observedUXManager.PropertyChanged -= OnUXManagerPropertyChanged;
+            _observedUXManager = null;
+        }
+
+        private void OnUXManagerPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName != "UserExperienceMode")
+                return;
+            Due_UXMode mode = ((Due_UXManager)sender).UserExperienceMode;
+            if (Dispatcher.CheckAccess())
+                ApplyUXRules(mode);
+            else
+                Dispatcher.BeginInvoke(new System.Action(() => ApplyUXRules(mode)));
+        }
+
         /// <summary>
-        /// Localized name of the GUI (tab header)
+        /// Shows or hides the parts of the GUI that depend on the experience mode; called when the
+        /// control is loaded and when the mode changes
+        /// </summary>
+        protected virtual void ApplyUXRules(Due_UXMode mode)
+        {
+        }
+
+        #endregion
+
+        private string _displayName;
+
+        /// <summary>
+        /// Name of the GUI (tab header): the one set, else the localized one
         /// </summary>
         public virtual string DisplayName
         {
-            get { return GetLocalizedString("DisplayName", GetType().Name); }
+            get { return _displayName ?? GetLocalizedString("DisplayName", GetType().Name); }
+            set
+            {
+                _displayName = value;
+                OnPropertyChanged("DisplayName");
+            }
         }
+
+        #region Message boxes
+
+        /// <summary>
+        /// Information message (logged)
+        /// </summary>
+        public static void ShowMessage(ILog log, string title, string message)
+        {
+            (log ?? _log).Info(title + ": " + message);
+            System.Windows.MessageBox.Show(message, title, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
+        }
+
+        /// <summary>
+        /// Warning message (logged)
+        /// </summary>
+        public static void ShowWarning(ILog log, string title, string message)
+        {
+            (log ?? _log).Warn(title + ": " + message);
+            System.Windows.MessageBox.Show(message, title, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
+        }
+
+        /// <summary>
+        /// Yes/no question; TRUE for yes
+        /// </summary>
+        public static bool ShowConfirm(ILog log, string title, string message)
+        {
+            bool confirmed = System.Windows.MessageBox.Show(message, title, System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.MessageBoxResult.Yes;
+            (log ?? _log).Info(title + ": " + message + " -> " + (confirmed ? "yes" : "no"));
+            return confirmed;
+        }
+
+        #endregion
 
         /// <summary>
         /// Plug-ins manager of the application

@@ -49,6 +49,12 @@ namespace FenreTix.Classes.DataSource
         /// <summary>The folder that holds the items.</summary>
         public DirectoryInfo Folder { get; private set; }
 
+        /// <summary>
+        /// The URL the folder is served at when it lies under the web site (null otherwise): the
+        /// resources found then carry their URL.
+        /// </summary>
+        public Uri BaseUri { get; set; }
+
         /// <summary>The SQL Server connection of the named searches and scripts (may be empty).</summary>
         public string ConnectionString { get; private set; }
 
@@ -155,6 +161,23 @@ namespace FenreTix.Classes.DataSource
         #endregion
 
         #region Resources
+        /// <summary>The resource held in <paramref name="file"/>, with its URL.</summary>
+        private MITEBEX_WebFSResource GetResource(MITEBEX_ICode code, FileInfo file)
+        {
+            string resourceCode = Uri.UnescapeDataString(file.Name);
+            Uri uri;
+            if (BaseUri != null)
+            {
+                string relative = Uri.EscapeDataString(ToFileName(code) + _resourcesFolderExtension) + "/" + Uri.EscapeDataString(file.Name);
+                uri = new Uri(System.Web.MITEBEX_UrlPath.SimpleCombine(BaseUri, relative));
+            }
+            else
+            {
+                uri = new Uri(file.FullName);
+            }
+            return new MITEBEX_WebFSResource(resourceCode, file, uri);
+        }
+
         public MITEBEX_FSResource FindResourceByCode(MITEBEX_ICode code, MITEBEX_ICode resourceCode, bool throwIfNotFound)
         {
             FileInfo file = new FileInfo(Path.Combine(GetResourcesFolderPath(code), ToFileName(resourceCode)));
@@ -164,26 +187,27 @@ namespace FenreTix.Classes.DataSource
                     throw new MITEBEX_InvalidOperationException(1516, "The resource " + resourceCode.Value + " of the item " + code.Value + " is not in the storage " + Code.Value);
                 return null;
             }
-            return new MITEBEX_FSResource(resourceCode, file);
+            return GetResource(code, file);
         }
 
-        /// <summary>Writes the resource of the item; gives the codes of the resources written.</summary>
+        /// <summary>Writes the resource of the item; gives the resources written.</summary>
         public MITEBEX_ICode[] SaveResource(MITEBEX_ICode code, MITEBEX_ICode resourceCode, Stream content)
         {
             if (content == null)
                 throw new MITEBEX_ArgumentNullException(1517, "content", "Cannot save a null resource");
             string folder = GetResourcesFolderPath(code);
+            string path = Path.Combine(folder, ToFileName(resourceCode));
             lock (_sync)
             {
                 Directory.CreateDirectory(folder);
-                using (FileStream fs = File.Create(Path.Combine(folder, ToFileName(resourceCode))))
+                using (FileStream fs = File.Create(path))
                 {
                     if (content.CanSeek)
                         content.Position = 0;
                     content.CopyTo(fs);
                 }
             }
-            return new[] { resourceCode };
+            return new MITEBEX_ICode[] { GetResource(code, new FileInfo(path)) };
         }
 
         public void DeleteResource(MITEBEX_ICode code, MITEBEX_ICode resourceCode)
@@ -196,14 +220,15 @@ namespace FenreTix.Classes.DataSource
             }
         }
 
+        /// <summary>The resources of the item (each one is its own code).</summary>
         public MITEBEX_ICode[] GetAllResourcesCodes(MITEBEX_ICode code)
         {
             string folder = GetResourcesFolderPath(code);
             if (!Directory.Exists(folder))
                 return new MITEBEX_ICode[0];
-            return Directory.GetFiles(folder)
-                .OrderBy(f => f, StringComparer.Ordinal)
-                .Select(f => (MITEBEX_ICode)new MITEBEX_StringCode(Uri.UnescapeDataString(Path.GetFileName(f))))
+            return new DirectoryInfo(folder).GetFiles()
+                .OrderBy(f => f.Name, StringComparer.Ordinal)
+                .Select(f => (MITEBEX_ICode)GetResource(code, f))
                 .ToArray();
         }
         #endregion

@@ -38,6 +38,12 @@ namespace FenreTix.Classes.DataSource
             get { return _rootFolder; }
         }
 
+        /// <summary>
+        /// The URL the root folder is served at when it lies under the web site (null otherwise);
+        /// each storage is served at the folder of its code under it.
+        /// </summary>
+        public System.Uri StoragesBaseUri { get; set; }
+
         /// <summary>The storage with the given code (created empty the first time it is asked for).</summary>
         public MITEBEX_IDAL GetItem(MITEBEX_ICode code, MITEBEX_IIdentityProfile identity)
         {
@@ -48,7 +54,10 @@ namespace FenreTix.Classes.DataSource
                 MITEBEX_IDAL dal;
                 if (!_storages.TryGetValue(code.Value, out dal))
                 {
-                    dal = new MITEBEX_DAL(new MITEBEX_StringCode(code.Value), Path.Combine(_rootFolder, code.Value), _connectionString);
+                    MITEBEX_DAL storage = new MITEBEX_DAL(new MITEBEX_StringCode(code.Value), Path.Combine(_rootFolder, code.Value), _connectionString);
+                    if (StoragesBaseUri != null)
+                        storage.BaseUri = new System.Uri(System.Web.MITEBEX_UrlPath.SimpleCombine(StoragesBaseUri, System.Uri.EscapeDataString(code.Value)));
+                    dal = storage;
                     _storages.Add(code.Value, dal);
                 }
                 return dal;

@@ -1,21 +1,21 @@
+using System;
 using System.IO;
 using FenreTix.Classes.Codes;
 
 namespace FenreTix.Classes.DataSource
 {
     /// <summary>
-    /// A resource (file) of an item, kept on the file system.
+    /// A resource (file) of an item, kept on the file system: it is the code of the resource
+    /// (its value is the resource's name) and knows the file that holds it.
     /// </summary>
-    public class MITEBEX_FSResource
+    [Serializable]
+    public class MITEBEX_FSResource : MITEBEX_StringCode
     {
-        public MITEBEX_FSResource(MITEBEX_ICode code, FileInfo filePath)
+        public MITEBEX_FSResource(string resourceCode, FileInfo filePath)
+            : base(resourceCode)
         {
-            Code = code;
             FilePath = filePath;
         }
-
-        /// <summary>The code of the resource.</summary>
-        public MITEBEX_ICode Code { get; private set; }
 
         /// <summary>The file that holds the resource.</summary>
         public FileInfo FilePath { get; private set; }

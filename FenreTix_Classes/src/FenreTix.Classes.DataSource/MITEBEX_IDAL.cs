@@ -11,7 +11,7 @@ namespace FenreTix.Classes.DataSource
     /// A data source (storage): it keeps the XML of the items under their codes, and the
     /// resources (files) of each item.
     /// </summary>
-    public interface MITEBEX_IDAL
+    public interface MITEBEX_IDAL : MITEBEX_IResourceLoadManager
     {
         /// <summary>The code of the storage.</summary>
         MITEBEX_ICode Code { get; }
@@ -27,10 +27,8 @@ namespace FenreTix.Classes.DataSource
         /// <summary>Runs a named script (a stored procedure) of the storage.</summary>
         object ExecuteScript(string scriptName, string commandType, string executionMode, SortedList<string, object> parameters, MITEBEX_IIdentityProfile identity);
 
-        MITEBEX_FSResource FindResourceByCode(MITEBEX_ICode code, MITEBEX_ICode resourceCode, bool throwIfNotFound);
         MITEBEX_ICode[] SaveResource(MITEBEX_ICode code, MITEBEX_ICode resourceCode, Stream content);
         void DeleteResource(MITEBEX_ICode code, MITEBEX_ICode resourceCode);
-        MITEBEX_ICode[] GetAllResourcesCodes(MITEBEX_ICode code);
 
         /// <summary>The per-item authorization rules of the storage.</summary>
         MITEBEX_IAuthorizationManager AuthorizationManager { get; }

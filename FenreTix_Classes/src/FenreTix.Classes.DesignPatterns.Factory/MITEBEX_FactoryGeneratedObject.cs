@@ -67,17 +67,6 @@ namespace FenreTix.Classes.DesignPatterns.Factory
             set { Code.Value = value; }
         }
 
-        /// <summary>The name of the element the object is written under.</summary>
-        public virtual string XmlNodeTagName
-        {
-            get { return GetType().Name; }
-        }
-
-        protected override string XmlRootElementName
-        {
-            get { return XmlNodeTagName; }
-        }
-
         /// <summary>Writes the object's XML into the data source of its factory, under its code.</summary>
         public virtual void SaveData(MITEBEX_DataSourceSaveMode saveMode, MITEBEX_IIdentityProfile identity)
         {

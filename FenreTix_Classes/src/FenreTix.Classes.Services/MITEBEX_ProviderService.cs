@@ -4,6 +4,7 @@ using log4net;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.DataSource;
 using FenreTix.Classes.DesignPatterns.Factory;
+using FenreTix.Classes.DesignPatterns.Observer;
 using FenreTix.Classes.DesignPatterns.Provider;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Utils;
@@ -15,7 +16,7 @@ namespace FenreTix.Classes.Services
     /// own factory (<see cref="AllocatesFactory"/>), and the service's provider reads the items
     /// from the sources of all its factories.
     /// </summary>
-    public abstract class MITEBEX_ProviderService<T> : MITEBEX_Service, MITEBEX_IProviderService<T>
+    public abstract class MITEBEX_ProviderService<T> : MITEBEX_Service, MITEBEX_IProviderService<T>, MITEBEX_IObserverNotificationGenerator
     {
         private static readonly ILog _log = LogManager.GetLogger(typeof(MITEBEX_ProviderService<T>));
 
@@ -99,15 +100,27 @@ namespace FenreTix.Classes.Services
             _log.Info("Data source " + appoDS + " added to " + Name);
         }
 
-        /// <summary>An item was written into one of the data sources.</summary>
-        protected virtual void appoDS_DataSaved(object sender, MITEBEX_DataSourceSavedEventArgs e)
+        /// <summary>Raised when an item of the service is saved ("DataSaved") or deleted ("DataDeleted").</summary>
+        public event EventHandler<MITEBEX_ObserverNotification> NotificationGenerated;
+
+        private void Notify(string evt, MITEBEX_ICode code, object item)
         {
+            EventHandler<MITEBEX_ObserverNotification> handler = NotificationGenerated;
+            if (handler != null)
+                handler(this, new MITEBEX_ObserverNotification(evt, new MITEBEX_ObserverTarget(code, item), Identity));
         }
 
-        /// <summary>An item was deleted from one of the data sources: it leaves the cache.</summary>
+        /// <summary>An item was written into one of the data sources: the observers are told.</summary>
+        protected virtual void appoDS_DataSaved(object sender, MITEBEX_DataSourceSavedEventArgs e)
+        {
+            Notify("DataSaved", e.Code, e.Data);
+        }
+
+        /// <summary>An item was deleted from one of the data sources: it leaves the cache and the observers are told.</summary>
         protected virtual void appoDS_DataDeleted(object sender, MITEBEX_DataSourceDeletedEventArgs e)
         {
             Provider.RemoveFromCache(e.Code);
+            Notify("DataDeleted", e.Code, null);
         }
         #endregion
 

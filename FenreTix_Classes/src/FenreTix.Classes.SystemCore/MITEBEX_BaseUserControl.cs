@@ -1,6 +1,8 @@
 using System;
+using System.Web;
 using System.Web.Security;
 using System.Web.UI;
+using FenreTix.Classes.DataSource;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Utils;
 
@@ -46,9 +48,40 @@ namespace FenreTix.Classes.SystemCore
                 throw new MITEBEX_WorkingContextException(1570, "Cannot load " + GetType().Name + " before the system core has started");
         }
 
+        /// <summary>Throws when the user may not use the control: the base lets everybody in.</summary>
+        protected virtual void CheckSecurityContext()
+        {
+        }
+
+        /// <summary>Refuses the request (403) because the user got <paramref name="result"/> for <paramref name="mappingKey"/>.</summary>
+        protected void ThrowSecurityException(MITEBEX_AuthorizationAction result, string mappingKey)
+        {
+            throw new HttpException(403, "The user " + Identity.Username + " is not authorized to " + mappingKey + " (" + result + ")");
+        }
+
+        /// <summary>How the edited data is saved.</summary>
+        public MITEBEX_DataSourceSaveMode SaveMode
+        {
+            get { return _saveMode; }
+            set { _saveMode = value; }
+        }
+        private MITEBEX_DataSourceSaveMode _saveMode = MITEBEX_DataSourceSaveMode.Always;
+
+        /// <summary>Saves what the control edits: the base has nothing to save.</summary>
+        protected virtual void SaveContentsData()
+        {
+        }
+
+        /// <summary>The client script that reloads the window that opened the editor.</summary>
+        protected virtual string GetReloadOpenerScript()
+        {
+            return "try{if(window.opener){window.opener.location.reload(true);}}catch(e){}";
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             CheckWorkingContext();
+            CheckSecurityContext();
             base.OnLoad(e);
         }
     }

@@ -56,6 +56,12 @@ namespace FenreTix.Classes.Xml
         /// <summary>The name of the root element that <see cref="ToXmlDom"/> writes.</summary>
         protected virtual string XmlRootElementName
         {
+            get { return XmlNodeTagName; }
+        }
+
+        /// <summary>The name of the element the object is written under.</summary>
+        public virtual string XmlNodeTagName
+        {
             get { return GetType().Name; }
         }
 

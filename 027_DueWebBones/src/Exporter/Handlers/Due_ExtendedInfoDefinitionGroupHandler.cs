@@ -5,7 +5,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Due.Data;
 using System.Globalization;
-using Due.Routines;
 using Due.Utils;
 using Due.WpfDataGuis;
 using log4net;

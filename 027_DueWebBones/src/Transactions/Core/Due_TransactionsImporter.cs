@@ -11,7 +11,6 @@ using log4net;
 using FenreTix.Classes.ECommerce.Web;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.Extensions;
-using Due.Net.Http;
 using FenreTix.Classes.References;
 using FenreTix.Platforms.Legacy.EntitiesDM.WebEntities;
 using FenreTix_WebBones_ECommerce_ServicesProxy.ECommerceRelationalWebService.Classes_Transactions;

@@ -2,8 +2,7 @@ using System;
 using Due.Sys;
 using Due.Utils;
 using log4net;
-using Lookup = Due_UpgradeServerWSClient.Due_LookupWS;
-using Download = Due_UpgradeServerWSClient.Due_DownloadWS;
+using WS = Due_UpgradeServerWSClient.Due_UpgradeServerWS;
 
 namespace Due.UpgradeServer.Proxy
 {
@@ -68,9 +67,9 @@ namespace Due.UpgradeServer.Proxy
 
         #region Services
 
-        private Lookup.Due_LookupService GetNewLookupService(int timeout)
+        private WS.Due_LookupService GetNewLookupService(int timeout)
         {
-            Lookup.Due_LookupService service = new Lookup.Due_LookupService();
+            WS.Due_LookupService service = new WS.Due_LookupService();
             service.Url = LookupServiceUrl;
             service.Timeout = timeout;
             return service;
@@ -83,7 +82,7 @@ namespace Due.UpgradeServer.Proxy
         {
             try
             {
-                using (Lookup.Due_LookupService service = GetNewLookupService(IsWorkingTimeout))
+                using (WS.Due_LookupService service = GetNewLookupService(IsWorkingTimeout))
                 {
                     return service.IsWorking();
                 }
@@ -100,9 +99,9 @@ namespace Due.UpgradeServer.Proxy
         /// </summary>
         public Due.ApplicationInfo.Due_SoftwareDownloadableVersionInfo SearchUpgrade(Due.ApplicationInfo.Due_SoftwareInstanceInfo info)
         {
-            using (Lookup.Due_LookupService service = GetNewLookupService(LookupTimeout))
+            using (WS.Due_LookupService service = GetNewLookupService(LookupTimeout))
             {
-                Lookup.Due_SoftwareDownloadableVersionInfo found = service.SearchUpgrade(ToLookupInstanceInfo(info));
+                WS.Due_SoftwareDownloadableVersionInfo found = service.SearchUpgrade(ToServiceInstanceInfo(info));
                 if (found == null)
                     return null;
 
@@ -114,18 +113,18 @@ namespace Due.UpgradeServer.Proxy
 
         public void NotifyUpgradeCompletion(Due.ApplicationInfo.Due_SoftwareInstanceInfo info)
         {
-            using (Lookup.Due_LookupService service = GetNewLookupService(LookupTimeout))
+            using (WS.Due_LookupService service = GetNewLookupService(LookupTimeout))
             {
-                service.NotifyUpgradeCompletion(ToLookupInstanceInfo(info));
+                service.NotifyUpgradeCompletion(ToServiceInstanceInfo(info));
             }
         }
 
         public void NotifyInstallerDownloadCompletion(Due.ApplicationInfo.Due_SoftwareInstanceInfo info, Version productVersion)
         {
-            using (Lookup.Due_LookupService service = GetNewLookupService(LookupTimeout))
+            using (WS.Due_LookupService service = GetNewLookupService(LookupTimeout))
             {
                 // System.Version has no settable members, so its SOAP form carries no numbers.
-                service.NotifyInstallerDownloadCompletion(ToLookupInstanceInfo(info), new Lookup.Version());
+                service.NotifyInstallerDownloadCompletion(ToServiceInstanceInfo(info), new WS.Version());
             }
         }
 
@@ -138,15 +137,12 @@ namespace Due.UpgradeServer.Proxy
             if (!Due_StringUtils.HasContent(downloadServiceUri))
                 throw new ArgumentException("Cannot download without the download service URI", "downloadServiceUri");
 
-            using (Download.Due_DownloadService service = new Download.Due_DownloadService())
+            using (WS.Due_DownloadService service = new WS.Due_DownloadService())
             {
                 service.Url = downloadServiceUri;
                 service.Timeout = DownloadTimeout;
 
-                Download.Due_SoftwareInstanceInfo request = new Download.Due_SoftwareInstanceInfo();
-                CopyInstanceInfo(info, request);
-
-                Download.Due_SoftwareInstallerPackage package = service.Execute(request);
+                WS.Due_SoftwareInstallerPackage package = service.Execute(ToServiceInstanceInfo(info));
                 if (package == null)
                     return null;
 
@@ -160,23 +156,31 @@ namespace Due.UpgradeServer.Proxy
 
         #region Conversions
 
-        private static Lookup.Due_SoftwareInstanceInfo ToLookupInstanceInfo(Due.ApplicationInfo.Due_SoftwareInstanceInfo info)
+        /// <summary>
+        /// The instance info as the generated client declares it, with its platform and SQL
+        /// Server parts, which are types of the client too.
+        /// </summary>
+        private static WS.Due_SoftwareInstanceInfo ToServiceInstanceInfo(Due.ApplicationInfo.Due_SoftwareInstanceInfo info)
         {
             if (info == null)
                 throw new ArgumentNullException("info", "Cannot call the upgrade server without the software instance info");
 
-            Lookup.Due_SoftwareInstanceInfo request = new Lookup.Due_SoftwareInstanceInfo();
-            CopyInstanceInfo(info, request);
-            return request;
-        }
-
-        /// <summary>
-        /// Copies the instance info and its platform and SQL Server parts, which the generated
-        /// client declares as types of its own.
-        /// </summary>
-        private static void CopyInstanceInfo(Due.ApplicationInfo.Due_SoftwareInstanceInfo info, dynamic request)
-        {
+            WS.Due_SoftwareInstanceInfo request = new WS.Due_SoftwareInstanceInfo();
             Due_ReflectionUtils.CopyProperties(info, request);
+
+            if (info.PlatformInfo != null)
+            {
+                request.PlatformInfo = new WS.Due_PlatformInfo();
+                Due_ReflectionUtils.CopyProperties(info.PlatformInfo, request.PlatformInfo);
+            }
+
+            if (info.SqlServerInfo != null)
+            {
+                request.SqlServerInfo = new WS.Due_SqlServerInfo();
+                Due_ReflectionUtils.CopyProperties(info.SqlServerInfo, request.SqlServerInfo);
+            }
+
+            return request;
         }
 
         #endregion

@@ -1,6 +1,6 @@
 using System;
 
-namespace FenreTix.Classes.Events
+namespace FenreTix.Classes.Utils
 {
     /// <summary>
     /// Event data that carries one value (e.g. the new value of a changed property).

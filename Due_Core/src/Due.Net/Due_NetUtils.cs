@@ -3,7 +3,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 
-namespace Due.Utils
+namespace Due.Net
 {
     public static class Due_NetUtils
     {

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using FenreTix.Classes.Xml;
+
+namespace FenreTix.Classes.RelationalContents
+{
+    /// <summary>
+    /// The references of a content item.
+    /// </summary>
+    public interface MITEBEX_IContentItemReferenceList : IList<MITEBEX_IContentItemReference>, MITEBEX_IXmlSerializableDeserializable
+    {
+    }
+}

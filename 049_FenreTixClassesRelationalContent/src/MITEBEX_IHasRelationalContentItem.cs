@@ -1,0 +1,9 @@
+namespace FenreTix.Classes.RelationalContents
+{
+    /// <summary>
+    /// Something that works on one content item.
+    /// </summary>
+    public interface MITEBEX_IHasRelationalContentItem
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace FenreTix.Classes.Business
+{
+    /// <summary>
+    /// An object (an editor, a user ...) that works on a contact of type T.
+    /// </summary>
+    public interface MITEBEX_IHasContact<T>
+    {
+        T Contact { get; set; }
+    }
+}

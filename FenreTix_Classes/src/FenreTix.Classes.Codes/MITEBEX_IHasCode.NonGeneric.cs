@@ -1,0 +1,10 @@
+namespace FenreTix.Classes.Codes
+{
+    /// <summary>
+    /// An object identified by a code.
+    /// </summary>
+    public interface MITEBEX_IHasCode
+    {
+        MITEBEX_ICode Code { get; }
+    }
+}

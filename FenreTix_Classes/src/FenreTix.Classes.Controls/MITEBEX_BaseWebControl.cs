@@ -1,0 +1,40 @@
+using System.Web.Security;
+using System.Web.UI.WebControls;
+using FenreTix.Classes.Security;
+using FenreTix.Classes.SystemCore;
+
+namespace FenreTix.Classes.Controls
+{
+    /// <summary>
+    /// Base of the framework's web controls: the control finds the services of the running
+    /// system core and works as the identity of the signed-in user.
+    /// </summary>
+    public abstract class MITEBEX_BaseWebControl : WebControl
+    {
+        /// <summary>The system core of the site (null while it has not started).</summary>
+        public MITEBEX_SystemCore SystemCore
+        {
+            get { return MITEBEX_SystemCoreHost.SystemCore; }
+        }
+
+        /// <summary>The service of the system core that is a <typeparamref name="T"/>, or null.</summary>
+        public T FindService<T>() where T : class
+        {
+            MITEBEX_SystemCore core = SystemCore;
+            return core != null ? core.FindService<T>() : null;
+        }
+
+        /// <summary>The identity of the signed-in user (the anonymous user when nobody is signed in).</summary>
+        public MITEBEX_IIdentityProfile Identity
+        {
+            get
+            {
+                if (Context == null || Context.User == null || !Context.User.Identity.IsAuthenticated)
+                    return MITEBEX_IdentityProfile.CreateAnonymousUser();
+                MITEBEX_IRoleSubSystem roles = FindService<MITEBEX_IRoleSubSystem>();
+                return new MITEBEX_IdentityProfile(Context.User.Identity.Name,
+                    roles != null ? roles.Provider : (Roles.Enabled ? Roles.Provider : null));
+            }
+        }
+    }
+}

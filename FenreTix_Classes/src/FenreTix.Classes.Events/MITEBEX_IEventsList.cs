@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace FenreTix.Classes.Events
+{
+    /// <summary>
+    /// A log of events (what a script run did, ...).
+    /// </summary>
+    public interface MITEBEX_IEventsList : IList<MITEBEX_IEvent>
+    {
+    }
+}

@@ -1,0 +1,43 @@
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Due.Web;
+using Xunit;
+
+namespace DueCore.Tests
+{
+    /// <summary>J25 diagnostics: the site check answers green only for a site that answers without error.</summary>
+    public class WebChecksTests
+    {
+        [Fact]
+        public void IsValidUriNeedsASiteThatAnswersWithoutError()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                listener.Start();
+                var server = new Thread(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        var context = listener.GetContext();
+                        context.Response.StatusCode = context.Request.Url.AbsolutePath == "/ok" ? 200 : 500;
+                        context.Response.Close();
+                    }
+                });
+                server.IsBackground = true;
+                server.Start();
+
+                Assert.True(Due_UtilsWeb.IsValidUri("http://127.0.0.1:" + port + "/ok", 10000));
+                Assert.False(Due_UtilsWeb.IsValidUri("http://127.0.0.1:" + port + "/broken", 10000));
+                Assert.False(Due_UtilsWeb.IsValidUri("not an address", 10000));
+                Assert.False(Due_UtilsWeb.IsValidUri("ftp://127.0.0.1/", 10000));
+            }
+        }
+    }
+}
