@@ -9,6 +9,8 @@ PORT="${1:-8080}"
 FCGI_PORT=$((PORT + 1))
 SITE="$(cd "$(dirname "$0")" && pwd)"
 RUNDIR="$(mktemp -d /tmp/due-upgrade-site.XXXXXX)"
+# nginx workers (nobody, when started as root) buffer large answers under it.
+chmod 755 "$RUNDIR"
 
 if [ ! -f "$SITE/bin/DueUpgradeServerWS.dll" ]; then
   echo "bin/ is empty: build 021_DueUpgradeServerWS/DueUpgradeServerWS.csproj first" >&2

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Xml;
 using FenreTix.Classes.Codes;
-using FenreTix.Classes.Common;
 using FenreTix.Classes.Globalization;
 using FenreTix.Classes.GenericInterfaces;
 using FenreTix.Classes.Utils;

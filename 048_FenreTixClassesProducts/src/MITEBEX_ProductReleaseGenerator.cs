@@ -1,4 +1,3 @@
-using FenreTix.Classes.Addresses;
 using FenreTix.Classes.Business;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.Jobs;

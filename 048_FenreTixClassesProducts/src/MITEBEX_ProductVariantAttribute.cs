@@ -7,7 +7,6 @@ using FenreTix.Classes.GenericInterfaces;
 using FenreTix.Classes.Globalization;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Xml;
-using FenreTix.Classes.Pricing;
 
 #endregion
 

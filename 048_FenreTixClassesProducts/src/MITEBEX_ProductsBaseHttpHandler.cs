@@ -8,7 +8,6 @@ using FenreTix.Classes.Codes;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.RelationalContents.Web;
-using FenreTix.Classes.Translation;
 using FenreTix.Classes.TransientOperations;
 using FenreTix.Classes.DataSource;
 using FenreTix.Classes.DesignPatterns.ServiceLocator;

@@ -5,7 +5,6 @@ namespace FenreTix.Classes.Products
     using System.Collections.Generic;
     using System.Data;
     using System.Xml;
-    using FenreTix.Classes.DB;
     using FenreTix.Classes.Services;
     using FenreTix.Classes.Utils;
     using FenreTix.Classes.Xml;

@@ -5,7 +5,6 @@ using System.Web.SessionState;
 using log4net;
 
 using FenreTix.Classes.Codes;
-using FenreTix.Classes.Translation;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.ScreenSHot;
 using FenreTix.Classes.Utils;

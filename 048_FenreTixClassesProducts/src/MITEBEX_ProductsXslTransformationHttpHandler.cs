@@ -12,7 +12,6 @@ using System.IO;
 using log4net;
 
 using FenreTix.Classes.Codes;
-using FenreTix.Classes.Translation;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.RelationalContents;

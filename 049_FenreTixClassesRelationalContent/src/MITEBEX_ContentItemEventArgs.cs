@@ -1,5 +1,4 @@
 using System;
-using FenreTix.Classes.Log;
 using FenreTix.Classes.Membership;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Services;

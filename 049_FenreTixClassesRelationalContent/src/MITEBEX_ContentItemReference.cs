@@ -21,8 +21,6 @@ namespace FenreTix.Classes.RelationalContents
   using FenreTix.Classes.GenericInterfaces;
   using FenreTix.Classes.DesignPatterns.Provider;
   using FenreTix.Classes.Text;
-  using FenreTix.Classes.Xml.Mapping;
-  using FenreTix.Classes.Collections;
   using FenreTix.Classes.Business;
   using FenreTix.Classes.DesignPatterns.Adapter;
   using FenreTix.Classes.DataInterface.Model;

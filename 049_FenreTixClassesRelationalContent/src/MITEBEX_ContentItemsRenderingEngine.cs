@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using FenreTix.Classes.Security;
-using FenreTix.Classes.Log;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Services;
 using FenreTix.Classes.Codes;

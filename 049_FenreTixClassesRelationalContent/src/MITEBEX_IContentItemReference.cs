@@ -1,4 +1,7 @@
+using System.Xml;
+using FenreTix.Classes.Codes;
 using FenreTix.Classes.Security;
+using FenreTix.Classes.Text;
 using FenreTix.Classes.Xml;
 
 namespace FenreTix.Classes.RelationalContents
@@ -9,5 +12,16 @@ namespace FenreTix.Classes.RelationalContents
     /// </summary>
     public interface MITEBEX_IContentItemReference : MITEBEX_IXmlSerializableDeserializable, MITEBEX_IdentityAuthorizationDrivenObject
     {
+        MITEBEX_ICode Code { get; set; }
+        string CodeString { get; set; }
+        string Name { get; set; }
+        string Value { get; }
+        void SetValue(string v);
+        string ValueContentType { get; set; }
+        string SetTypeByValueAsFileName();
+        MITEBEX_IXmlSerializablePropertyBag ExtendedProperties { get; }
+        XmlDocument ExtendedMetadata { get; set; }
+        MITEBEX_IContentItemsService Provider { get; }
+        void ApplySubstitutionRules(MITEBEX_ISubstitutionRulesList rules);
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using FenreTix.Classes.Text;
 using FenreTix.Classes.Xml;
 
 namespace FenreTix.Classes.RelationalContents
@@ -8,5 +9,6 @@ namespace FenreTix.Classes.RelationalContents
     /// </summary>
     public interface MITEBEX_IContentItemReferenceList : IList<MITEBEX_IContentItemReference>, MITEBEX_IXmlSerializableDeserializable
     {
+        void ApplySubstitutionRules(MITEBEX_ISubstitutionRulesList rules);
     }
 }

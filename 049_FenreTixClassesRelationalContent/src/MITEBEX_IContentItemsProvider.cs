@@ -1,4 +1,9 @@
+using System;
+using System.Linq;
+using System.Xml;
+using FenreTix.Classes.Codes;
 using FenreTix.Classes.DesignPatterns.Provider;
+using FenreTix.Classes.Security;
 
 namespace FenreTix.Classes.RelationalContents
 {
@@ -7,5 +12,7 @@ namespace FenreTix.Classes.RelationalContents
     /// </summary>
     public interface MITEBEX_IContentItemsProvider : MITEBEX_IProvider
     {
+        /// <summary>The codes of the items whose stored XML satisfies <paramref name="predicate"/>.</summary>
+        IQueryable<MITEBEX_ICode> QueryKeys(Func<XmlNode, bool> predicate, MITEBEX_IIdentityProfile identity);
     }
 }

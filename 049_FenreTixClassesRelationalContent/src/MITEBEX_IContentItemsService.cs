@@ -1,3 +1,5 @@
+using FenreTix.Classes.DataSource;
+using FenreTix.Classes.Security;
 using FenreTix.Classes.Services;
 
 namespace FenreTix.Classes.RelationalContents
@@ -7,5 +9,9 @@ namespace FenreTix.Classes.RelationalContents
     /// </summary>
     public interface MITEBEX_IContentItemsService : MITEBEX_IContentItemsProvider, MITEBEX_IService
     {
+        MITEBEX_IDAL StylesSource { get; }
+        string RCIRenderingCacheExtension { get; }
+        bool IsImage(string extension);
+        MITEBEX_IAuthorizationMapping GetNewDefaultItemsAuthorizationMapping();
     }
 }

@@ -1,5 +1,8 @@
+using System.Globalization;
 using FenreTix.Classes.DesignPatterns.Factory;
+using FenreTix.Classes.MetaData;
 using FenreTix.Classes.Security;
+using FenreTix.Classes.Text;
 
 namespace FenreTix.Classes.RelationalContents
 {
@@ -9,5 +12,15 @@ namespace FenreTix.Classes.RelationalContents
     /// </summary>
     public interface MITEBEX_IRelationalContentItem : MITEBEX_IFactoryGeneratedObject, MITEBEX_IdentityAuthorizationDrivenObject
     {
+        string Name { get; set; }
+        string ShortName { get; set; }
+        string ShortDescription { get; set; }
+        MITEBEX_ITextParagraphList Description { get; set; }
+        MITEBEX_IContentItemReferenceList ReferencesList { get; set; }
+        CultureInfo Culture { get; set; }
+        MITEBEX_IActionDescriptor CreationDescriptor { get; }
+        MITEBEX_IContentItemsService Provider { get; }
+        MITEBEX_IAuthorizationMapping AuthorizationMappings { get; set; }
+        MITEBEX_IAuthorizationManager AuthorizationManager { get; }
     }
 }

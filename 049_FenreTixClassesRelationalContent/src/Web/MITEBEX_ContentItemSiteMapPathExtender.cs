@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using log4net;
 using FenreTix.Classes.Codes;
-using FenreTix.Classes.Collections;
 using FenreTix.Classes.Controls;
 using FenreTix.Classes.DesignPatterns.Provider;
 using FenreTix.Classes.GenericInterfaces;

@@ -15,7 +15,6 @@ using FenreTix.Classes.Security;
 using FenreTix.Classes.DesignPatterns.Factory;
 using FenreTix.Classes.DesignPatterns.Provider;
 using FenreTix.Web.Controls.Menu;
-using FenreTix.Classes.Localization;
 using FenreTix.Classes.Web.Resources;
 using FenreTix.Classes.Web;
 using FenreTix.Classes.Utils;

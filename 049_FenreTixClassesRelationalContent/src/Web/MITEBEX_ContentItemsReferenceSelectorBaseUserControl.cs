@@ -10,11 +10,9 @@ using FenreTix.Classes.DataSource;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.DesignPatterns.Factory;
 using FenreTix.Classes.DesignPatterns.Provider;
-using FenreTix.Classes.Localization;
 using FenreTix.Classes.Web.Resources;
 using FenreTix.Classes.Web;
 using FenreTix.Classes.Utils;
-using FenreTix.Classes.Text.Structured;
 using FenreTix.Classes.Codes;
 
 namespace FenreTix.Classes.RelationalContents.Web

@@ -12,7 +12,6 @@ using FenreTix.Classes.Codes;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.DataSource;
 using FenreTix.Classes.Sorting;
-using FenreTix.Classes.MetaData.Versioning;
 using FenreTix.Classes.Reflection;
 using FenreTix.Classes.Sorting.Web;
 using FenreTix.Classes.IndexingEngines;

@@ -167,15 +167,31 @@ namespace Due.Sys
             }
         }
 
+        /// <summary>
+        /// Configuration manager of the application (managers pool)
+        /// </summary>
+        public Due_ConfigurationManager ConfigurationManager
+        {
+            get { return Due_ManagersPool.GetManager<Due_ConfigurationManager>(); }
+        }
+
         private NameValueCollection ConfigurationSettings
         {
             get
             {
-                Due_ConfigurationManager configurationManager = Due_ManagersPool.GetManager<Due_ConfigurationManager>();
+                Due_ConfigurationManager configurationManager = ConfigurationManager;
                 if (configurationManager == null)
                     configurationManager = new Due_ConfigurationManager();
                 return configurationManager.ManagerConfigurationSettings;
             }
+        }
+
+        /// <summary>
+        /// An application setting by its plain key
+        /// </summary>
+        public string GetSimpleSetting(string key)
+        {
+            return Due_SettingsUtils.GetSimpleSetting(ConfigurationSettings, key);
         }
 
         public T GetAbsoluteSetting<T>(string key, T defaultIfNull)

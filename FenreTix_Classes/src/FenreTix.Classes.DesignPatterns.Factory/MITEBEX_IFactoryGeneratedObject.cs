@@ -1,6 +1,7 @@
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.DataSource;
 using FenreTix.Classes.Security;
+using FenreTix.Classes.MetaData;
 using FenreTix.Classes.Xml;
 
 namespace FenreTix.Classes.DesignPatterns.Factory
@@ -14,5 +15,9 @@ namespace FenreTix.Classes.DesignPatterns.Factory
         MITEBEX_ICode Code { get; set; }
         string CodeString { get; set; }
         void SaveData(MITEBEX_DataSourceSaveMode saveMode, MITEBEX_IIdentityProfile identity);
+        void SaveToDataSource(MITEBEX_IDAL ds, MITEBEX_DataSourceSaveMode saveMode, MITEBEX_IIdentityProfile identity);
+        void Delete(MITEBEX_IIdentityProfile identity);
+        MITEBEX_IXmlSerializablePropertyBag ExtendedProperties { get; }
+        DesignPatterns.Provider.MITEBEX_IItemHandler ParentItemHandler { get; }
     }
 }

@@ -14,6 +14,9 @@ namespace FenreTix.Classes.DesignPatterns.Provider
         public MITEBEX_ItemHandler(MITEBEX_IFactoryGeneratedObject item, MITEBEX_CacheBehaviour cacheBehaviour, MITEBEX_IItemHandlerEvaluator evaluator)
         {
             _item = item;
+            MITEBEX_FactoryGeneratedObject o = item as MITEBEX_FactoryGeneratedObject;
+            if (o != null)
+                o.ParentItemHandler = this;
             CacheBehaviour = cacheBehaviour;
             Evaluator = evaluator;
         }

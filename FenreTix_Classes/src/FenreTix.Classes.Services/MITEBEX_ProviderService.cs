@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Xml;
 using log4net;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.DataSource;
+using FenreTix.Classes.DesignPatterns.Adapter;
 using FenreTix.Classes.DesignPatterns.Factory;
 using FenreTix.Classes.DesignPatterns.Observer;
 using FenreTix.Classes.DesignPatterns.Provider;
@@ -158,6 +162,38 @@ namespace FenreTix.Classes.Services
         public MITEBEX_IItemHandler Find(Predicate<MITEBEX_IItemHandler> match, MITEBEX_IIdentityProfile identity)
         {
             return Provider.Find(match, identity);
+        }
+
+        /// <summary>The codes of the items whose stored XML satisfies <paramref name="predicate"/>.</summary>
+        public IQueryable<MITEBEX_ICode> QueryKeys(Func<XmlNode, bool> predicate, MITEBEX_IIdentityProfile identity)
+        {
+            List<MITEBEX_ICode> found = new List<MITEBEX_ICode>();
+            foreach (MITEBEX_IAbstractFactory factory in Factories)
+            {
+                foreach (MITEBEX_ICode code in factory.Source.GetAllKeys())
+                {
+                    XmlNode data = factory.Source.LoadData(code, identity);
+                    if (data != null && predicate(data))
+                        found.Add(code);
+                }
+            }
+            return found.AsQueryable();
+        }
+
+        /// <summary>The items found by the search string that the identity may use under <paramref name="mappingKey"/>.</summary>
+        public T[] FindAsIdentityAuthorizedMappingArrayBySearchString(string searchString, string mappingKey, MITEBEX_IIdentityProfile identity)
+        {
+            return MITEBEX_SecurityUtils.FilterByIdentityAuhorization(FindAsArrayBySearchString(searchString, identity), mappingKey, identity).ToArray();
+        }
+
+        /// <summary>
+        /// The items found by the search string that <paramref name="username"/> may use under
+        /// <paramref name="mappingKey"/>, as a data set (the user's roles come from the role sub system).
+        /// </summary>
+        public DataSet FindAsUsernameAuthorizedMappingDataSetBySearchString(string searchString, string mappingKey, string username)
+        {
+            MITEBEX_IIdentityProfile identity = MITEBEX_IdentityProfileFactory.GetNewInstance(username, RoleSubSystem, false);
+            return new MITEBEX_DataAdapter().GetDataSet(FindAsIdentityAuthorizedMappingArrayBySearchString(searchString, mappingKey, identity));
         }
         #endregion
     }

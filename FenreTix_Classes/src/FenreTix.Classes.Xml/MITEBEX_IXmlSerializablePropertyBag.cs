@@ -7,6 +7,7 @@ namespace FenreTix.Classes.Xml
     {
         string this[string key] { get; set; }
         bool ContainsKey(string key);
+        System.Collections.Generic.ICollection<string> Keys { get; }
         void Clear();
     }
 }

@@ -1,0 +1,10 @@
+namespace Due.ValorizzazioneMagazzino.MePo
+{
+    /// <summary>
+    /// MEF contract under which the MePo (weighted average) valuation manager is exported: the valuation manager
+    /// contract of Due_ValorizzazioneMagazzino, for this valuation method.
+    /// </summary>
+    public interface Due_IValorizzazioneMagazzinoMePoManager : Due_IValorizzazioneMagazzinoManager
+    {
+    }
+}
