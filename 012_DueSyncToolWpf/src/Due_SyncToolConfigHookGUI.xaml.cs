@@ -5,7 +5,6 @@ using System.Data.Objects;
 using System.Windows;
 using System.Windows.Controls;
 using Due.Data;
-using Due.Plugins.Wpf;
 using Due.Sys;
 using Due.SyncTool.Config;
 using Due.SyncTool.Hooking;

@@ -13,12 +13,10 @@ using Due.Data;
 using Due.Events;
 using Due.Sys;
 using Due.Utils;
-using Due.Windows.Failsoft;
 using Due.Windows.Forms;
 using Due.Windows.Wpf;
 using Due.SyncTool.Web;
 using Due.SyncTool.WS;
-using Due.Wpf;
 
 using log4net;
 

@@ -10,7 +10,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using Due.Data;
-using Due.Plugins.Wpf;
 using Due.Sys;
 using Due.SyncTool.Config;
 using Due.SyncTool.ImportProblemSolving;

@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using Due.Utils;
 using FenreTix.Classes.Reflection;
 using Due.Windows.Wpf;
-using Due.Windows.Wpf.ExceptionsManager;
 using Due.Events;
 using System.Windows.Forms;
 using System.ComponentModel.Composition;

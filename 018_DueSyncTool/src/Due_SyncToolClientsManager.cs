@@ -11,6 +11,7 @@ using System.Data;
 using System.Data.SqlClient;
 using log4net;
 using Due.Web.WS;
+using SyncToolClient = Due_SyncToolWebServerWSClient.Due_SyncToolWS.SyncToolClient;
 
 namespace Due.SyncTool
 {

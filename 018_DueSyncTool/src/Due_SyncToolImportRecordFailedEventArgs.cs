@@ -1,8 +1,5 @@
 using System;
-using Due.SyncTool.Properties;
 using Due.Events;
-using FenreTix.Classes.Windows;
-using FenreTix.Entities.DataAnnotations;
 using Due.Utils;
 using System.Data.Objects;
 using Due.Data;

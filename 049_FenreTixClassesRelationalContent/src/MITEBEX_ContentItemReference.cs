@@ -17,13 +17,11 @@ namespace FenreTix.Classes.RelationalContents
   using FenreTix.Classes.Reflection;
   using FenreTix.Classes.Codes;
   using FenreTix.Classes.Globalization;
-  using FenreTix.Classes.Net.Location.Uri;
   using FenreTix.Classes.GenericInterfaces;
   using FenreTix.Classes.DesignPatterns.Provider;
   using FenreTix.Classes.Text;
   using FenreTix.Classes.Business;
   using FenreTix.Classes.DesignPatterns.Adapter;
-  using FenreTix.Classes.DataInterface.Model;
   using DP=FenreTix.Classes.DesignPatterns.Adapter;
 
   /// <summary>

@@ -16,7 +16,6 @@ using FenreTix.Classes.Codes;
 using FenreTix.Classes.GenericInterfaces;
 using FenreTix.Classes.Text;
 using FenreTix.Classes.Membership;
-using FenreTix.Classes.Resources;
 
 namespace FenreTix.Classes.RelationalContents {
     /// <summary>

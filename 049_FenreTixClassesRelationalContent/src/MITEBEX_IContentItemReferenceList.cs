@@ -10,5 +10,8 @@ namespace FenreTix.Classes.RelationalContents
     public interface MITEBEX_IContentItemReferenceList : IList<MITEBEX_IContentItemReference>, MITEBEX_IXmlSerializableDeserializable
     {
         void ApplySubstitutionRules(MITEBEX_ISubstitutionRulesList rules);
+        MITEBEX_IContentItemReference this[string code] { get; }
+        bool ContainsCodeString(string code);
+        bool ContainsValue(string val);
     }
 }

@@ -1,4 +1,5 @@
 using FenreTix.Classes.DataSource;
+using FenreTix.Classes.Globalization;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Services;
 
@@ -12,6 +13,9 @@ namespace FenreTix.Classes.RelationalContents
         MITEBEX_IDAL StylesSource { get; }
         string RCIRenderingCacheExtension { get; }
         bool IsImage(string extension);
+        bool IsMedia(string extension);
+        bool IsDownload(string extension);
+        MITEBEX_ICultureNamesList SupportedCultures { get; }
         MITEBEX_IAuthorizationMapping GetNewDefaultItemsAuthorizationMapping();
     }
 }

@@ -13,7 +13,6 @@ using FenreTix.Classes.DesignPatterns.Provider;
 using FenreTix.Classes.GenericInterfaces;
 using FenreTix.Classes.Globalization;
 using FenreTix.Classes.MetaData;
-using FenreTix.Classes.Network;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Services;
 using FenreTix.Classes.Text;
@@ -21,8 +20,6 @@ using FenreTix.Classes.Translations;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Web;
 using FenreTix.Classes.Xml;
-using FenreTix.Classes.Xslt;
-using FenreTix.Classes.Xslt.Web;
 
 namespace FenreTix.Classes.RelationalContents
 {

@@ -11,29 +11,16 @@ using FenreTix.Classes.Xml;
 using log4net;
 using System.Web;
 using System.Web.UI.HtmlControls;
-using FenreTix.Classes.UI;
-using FenreTix.Classes.UI.Forms;
-using FenreTix.Classes.UI.Windows.Forms.MITEBEX_QueryBuilder;
 using FenreTix.Classes.Text;
-using FenreTix.Classes.Occurrences;
 using System.Web.UI.WebControls;
 using FenreTix.Classes.Web;
-using FenreTix.Classes.Tags;
-using FenreTix.Classes.Web.Html;
 using FenreTix.Classes.Codes;
+using FenreTix.Classes.RelationalContents.Web;
 using FenreTix.Classes.Controls;
-using FenreTix.Classes.Taggings;
 using System.Web.UI;
 using FenreTix.Classes.Indexing;
-using FenreTix.Classes.Indexing.Customizable.MITEBEX_WordsIndex;
-using FenreTix.Classes.DesignPatterns.Repository.Query.Logic;
-using FenreTix.Classes.DesignPatterns.Repository.Query.Logic.RecordsEvaluators;
-using FenreTix.Classes.DesignPatterns.Repository.Query.Ordinator;
 using FenreTix.Classes.DesignPatterns.Provider;
-using FenreTix.Classes.UI.Windows.Forms;
-using FenreTix.Classes.DesignPatterns.Repository.Query;
 using System.Xml.Serialization;
-using FenreTix.Classes.ContentManagement.Objects;
 
 namespace FenreTix.Classes.RelationalContents
 {

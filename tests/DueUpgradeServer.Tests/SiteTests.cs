@@ -5,7 +5,13 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Collections;
+using System.Collections.Generic;
 using System.Collections.Specialized;
+using Due.BootStrapper;
+using Due.Compression;
+using Due.Crypto;
+using Due.Data;
 using System.Web.Services.Protocols;
 using Due.ApplicationInfo;
 using Due.Sys;
@@ -140,6 +146,24 @@ namespace DueUpgradeServer.Tests
                     info.Version = new Version(1, 0, 0, 0);
                     SoapException fault = Assert.Throws<SoapException>(() => proxy.SearchUpgrade(info));
                     Assert.Contains("Due_LicensedCustomersManager.GetLicenseInfo", fault.Message);
+
+                    // The bootstrapper's workflow with the managers its start-up registers: the
+                    // search reaches the server and fails there (10002), and with no package
+                    // already downloaded it ends with "no upgrade available" (20003).
+                    Due_ManagersPool.AddManager(new Due_SoftwareInstanceInfoManager());
+                    Due_ManagersPool.AddManager(proxy);
+                    Due_ManagersPool.AddManager(new Due_CryptographyManager());
+                    Due_ManagersPool.AddManager(new Due_SqlServerBackupRestoreManager());
+                    Due_ManagersPool.AddManager(new Due_CompressionManager());
+                    Due_BootStrapperWorkFlow workFlow = new Due_BootStrapperWorkFlow();
+                    List<long> codes = new List<long>();
+                    List<Exception> errors = new List<Exception>();
+                    workFlow.MessageRaised += (sender, e) => { codes.Add(e.Code); errors.Add(e.Exception); };
+                    Hashtable parameters = new Hashtable();
+                    parameters["e"] = Path.GetFileName(typeof(SiteTests).Assembly.Location);
+                    Assert.True(workFlow.Execute(parameters));
+                    Assert.Equal(new long[] { 10002, 20003 }, codes.ToArray());
+                    Assert.IsType<SoapException>(errors[0]);
                 }
                 finally
                 {

@@ -2,7 +2,6 @@ using System.ComponentModel.Composition;
 using System.Windows;
 using Due.MEF;
 using Due.Sys;
-using Due_EntityTypes;
 
 namespace Due.Catalog.Wpf
 {

@@ -6,9 +6,7 @@ using Due.Sys;
 using Due.Utils;
 using log4net;
 using System.ComponentModel.Composition;
-using Due.Win32;
 using System.Collections;
-using Due.Win32.Controls;
 using Due.Windows.Forms;
 
 namespace Due.WebBones

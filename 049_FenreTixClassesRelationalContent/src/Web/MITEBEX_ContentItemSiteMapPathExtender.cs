@@ -7,7 +7,6 @@ using FenreTix.Classes.Codes;
 using FenreTix.Classes.Controls;
 using FenreTix.Classes.DesignPatterns.Provider;
 using FenreTix.Classes.GenericInterfaces;
-using FenreTix.Classes.Messaging;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Services;
 using FenreTix.Classes.Utils;

@@ -9,18 +9,14 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Drawing;
 using log4net;
-using FenreTix.Classes.ConfigurationManagment;
 using FenreTix.Classes.DataSource;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.DesignPatterns.Factory;
 using FenreTix.Classes.DesignPatterns.Provider;
-using FenreTix.Web.Controls.Menu;
-using FenreTix.Classes.Web.Resources;
 using FenreTix.Classes.Web;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Drawing;
 using FenreTix.Classes.Codes;
-using FenreTix.Modules.ContentItems;
 namespace FenreTix.Classes.RelationalContents.Web
 {
 	/// <summary>

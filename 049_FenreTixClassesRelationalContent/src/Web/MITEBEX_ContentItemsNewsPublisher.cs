@@ -12,7 +12,6 @@ using FenreTix.Classes.Text;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.DataSource;
-using FenreTix.Classes.Membership.Web;
 
 namespace FenreTix.Classes.RelationalContents.Web
 {

@@ -5,11 +5,9 @@ using System.Web.UI;
 using FenreTix.Classes.Bookmarks;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Services;
-using FenreTix.Classes.Membership.Web;
 using FenreTix.Classes.Codes;
 using System.Drawing.Design;
 using System.Web.UI.WebControls;
-using FenreTix.Classes.Services.Logging;
 
 namespace FenreTix.Classes.RelationalContents.Web 
 {

@@ -5,14 +5,12 @@ using System.Web.UI.WebControls;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Web;
 using FenreTix.Classes.Membership;
-using FenreTix.Classes.DesignPatterns.Driver;
 using FenreTix.Classes.DesignPatterns.Provider;
 using FenreTix.Classes.IO;
 using FenreTix.Classes.Indexing;
 using FenreTix.Classes.Services;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.Security;
-using FenreTix.Classes.Services.Logging;
 
 
 namespace FenreTix.Classes.RelationalContents.Web

@@ -11,7 +11,6 @@ using FenreTix.Classes.Codes;
 using FenreTix.Classes.Services;
 using FenreTix.Classes.Membership;
 using FenreTix.Classes.DesignPatterns.Provider;
-using FenreTix.Classes.Services.Logging;
 
 namespace FenreTix.Classes.RelationalContents.Web
 {

@@ -6,15 +6,11 @@ using System.Xml.Xsl;
 using System.Collections;
 using System.Xml.XPath;
 using FenreTix.Classes.Services;
-using FenreTix.Classes.Javascript;
 using FenreTix.Classes.Xml;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.DataSource;
-using FenreTix.Classes.Sorting;
 using FenreTix.Classes.Reflection;
-using FenreTix.Classes.Sorting.Web;
-using FenreTix.Classes.IndexingEngines;
 
 namespace FenreTix.Classes.RelationalContents.Web
 {

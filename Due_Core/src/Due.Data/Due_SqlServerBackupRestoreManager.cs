@@ -105,7 +105,7 @@ namespace Due.Data
                         {
                             string logicalName = reader.GetString(0);
                             string physicalName = reader.GetString(1);
-                            string folder = physicalName.Substring(0, physicalName.LastIndexOf('\\') + 1);
+                            string folder = physicalName.Substring(0, physicalName.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                             string fileName = physicalName.Substring(folder.Length);
                             moves.Add(new KeyValuePair<string, string>(logicalName, folder + targetDatabaseName + "_" + fileName));
                         }

@@ -28,7 +28,12 @@ namespace Due.MEF
         /// </summary>
         public void Execute(DirectoryInfo sqlScriptsFolder)
         {
+            if (sqlScriptsFolder == null)
+                throw new FileNotFoundException("No SQL scripts folder for the plugin prerequisite", ScriptFileName);
+
             FileInfo script = new FileInfo(Path.Combine(sqlScriptsFolder.FullName, ScriptFileName));
+            if (!script.Exists)
+                throw new FileNotFoundException("Plugin prerequisite script not found", script.FullName);
             _log.InfoFormat("Executing plugin prerequisite script '{0}'...", script.FullName);
             Due_ManagersPool.GetManager<Due_SqlScriptsManager>().Execute(script);
         }

@@ -23,6 +23,15 @@ namespace Due.Sys
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>
+        /// Key under which the manager's working thread is traced (see
+        /// Due_ApplicationStaticEnvironment.TraceStartWorkingThread).
+        /// </summary>
+        public virtual string Key
+        {
+            get { return GetType().FullName; }
+        }
+
         #region Settings
 
         /// <summary>

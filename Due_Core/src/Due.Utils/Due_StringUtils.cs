@@ -23,6 +23,32 @@ namespace Due.Utils
             return !string.IsNullOrWhiteSpace(text);
         }
 
+        /// <summary>True when the value is set and its text holds something other than white space.</summary>
+        public static bool HasContent(object value)
+        {
+            return HasContent(ToString(value, null));
+        }
+
+        /// <summary>
+        /// The exception described in full: type and message of it and of each inner exception,
+        /// then its stack trace.
+        /// </summary>
+        public static string GetExtendedDescription(this Exception exception)
+        {
+            if (exception == null)
+                return string.Empty;
+
+            StringBuilder sb = new StringBuilder();
+            for (Exception current = exception; current != null; current = current.InnerException)
+            {
+                if (current != exception)
+                    sb.AppendLine("---> ");
+                sb.Append(current.GetType().FullName).Append(": ").AppendLine(current.Message);
+            }
+            sb.Append(exception.StackTrace);
+            return sb.ToString();
+        }
+
         /// <summary>The text of the value, or <paramref name="defaultValue"/> when it is null or DBNull.</summary>
         public static string ToString(this object value, string defaultValue)
         {

@@ -35,6 +35,8 @@ namespace Due.Sys
         private readonly Due_AutoComposableWindowInitializationMode _initializationMode;
         private readonly List<string> _logMessages = new List<string>();
         private readonly Queue<Due_NotifyIconHandlerDescriptor> _notifications = new Queue<Due_NotifyIconHandlerDescriptor>();
+        private readonly Queue<Due_ErrorDescriptor> _errors = new Queue<Due_ErrorDescriptor>();
+        private Due_ErrorWindow _errorWindow;
         private System.Windows.Forms.NotifyIcon _notifyIcon;
         private DispatcherTimer _notificationsTimer;
         private Window _logWindow;
@@ -278,6 +280,37 @@ namespace Due.Sys
             _notifications.Enqueue(descriptor);
             if (_notificationsTimer == null || !_notificationsTimer.IsEnabled)
                 ShowNextNotification(null, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Queues an error to show without blocking the caller; errors are shown one at a time,
+        /// each in an error window, the next when the previous one is closed
+        /// </summary>
+        public void EnqueueException(Due_ErrorDescriptor errorDescriptor)
+        {
+            if (!Dispatcher.CheckAccess())
+            {
+                Dispatcher.BeginInvoke(new Action(() => EnqueueException(errorDescriptor)));
+                return;
+            }
+
+            _log.Error(errorDescriptor.Title + ": " + errorDescriptor.Message + " " + errorDescriptor.ExtendedMessage, errorDescriptor.Error);
+            _errors.Enqueue(errorDescriptor);
+            if (_errorWindow == null)
+                ShowNextError(null, EventArgs.Empty);
+        }
+
+        private void ShowNextError(object sender, EventArgs e)
+        {
+            _errorWindow = null;
+            if (_errors.Count == 0)
+                return;
+
+            _errorWindow = new Due_ErrorWindow(_errors.Dequeue());
+            if (IsLoaded)
+                _errorWindow.Owner = this;
+            _errorWindow.Closed += ShowNextError;
+            _errorWindow.Show();
         }
 
         private void ShowNextNotification(object sender, EventArgs e)

@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Resources;
 using System.Windows.Controls;
+using Due.Globalization;
 using Due.MEF;
 using Due.Utils;
 using log4net;
@@ -15,7 +16,7 @@ namespace Due.Sys
     /// reads localized strings from the "Resources" of its assembly, under keys prefixed by its
     /// full type name with '_' for '.'.
     /// </summary>
-    public class Due_UserWpfControl : UserControl, INotifyPropertyChanged
+    public class Due_UserWpfControl : UserControl, INotifyPropertyChanged, Due_ILocalizedStringProvider
     {
         private static readonly ILog _log = LogManager.GetLogger(typeof(Due_UserWpfControl));
 
@@ -28,6 +29,27 @@ namespace Due.Sys
         {
             Loaded += OnUserControlLoaded;
             Unloaded += OnUserControlUnloaded;
+            IsVisibleChanged += (s, e) =>
+            {
+                if ((bool)e.NewValue)
+                    UpdateGuiAsVisible();
+                else
+                    UpdateGuiAsInvisible();
+            };
+        }
+
+        /// <summary>
+        /// Called when the GUI is shown (e.g. its tab is selected)
+        /// </summary>
+        protected virtual void UpdateGuiAsVisible()
+        {
+        }
+
+        /// <summary>
+        /// Called when the GUI is hidden
+        /// </summary>
+        protected virtual void UpdateGuiAsInvisible()
+        {
         }
 
         #region Experience mode
@@ -142,6 +164,14 @@ namespace Due.Sys
             get { return Due_ApplicationStaticEnvironment.GetCurrentApplication(); }
         }
 
+        /// <summary>
+        /// Errors reports manager of the application (managers pool)
+        /// </summary>
+        public Due.Errors.Due_ErrorsManager ErrorsManager
+        {
+            get { return Due_ManagersPool.GetManager<Due.Errors.Due_ErrorsManager>(); }
+        }
+
         public string GetLocalizedString(string key)
         {
             return GetLocalizedString(key, key);
@@ -192,6 +222,11 @@ namespace Due.Sys
         public string GetSimpleSetting(string key)
         {
             return Due_SettingsUtils.GetSimpleSetting(ConfigurationSettings, key);
+        }
+
+        public string GetAbsoluteSetting(string key)
+        {
+            return Due_SettingsUtils.GetAbsoluteSetting(ConfigurationSettings, this, key);
         }
 
         public T GetAbsoluteSetting<T>(string key, T defaultIfNull)

@@ -1,6 +1,7 @@
 using System.Web.Security;
 using System.Web.UI.WebControls;
 using FenreTix.Classes.Security;
+using FenreTix.Classes.Web;
 using FenreTix.Classes.SystemCore;
 
 namespace FenreTix.Classes.Controls
@@ -22,6 +23,19 @@ namespace FenreTix.Classes.Controls
         {
             MITEBEX_SystemCore core = SystemCore;
             return core != null ? core.FindService<T>() : null;
+        }
+
+        /// <summary>The service of the system core connected with the given code, or null.</summary>
+        public FenreTix.Classes.Services.MITEBEX_IService FindService(string code)
+        {
+            MITEBEX_SystemCore core = SystemCore;
+            return core != null ? core.FindService(code) : null;
+        }
+
+        /// <summary>Where the web application answers (null while the system core has not started).</summary>
+        public MITEBEX_IApplicationLocationDescriptor ApplicationLocationDescriptor
+        {
+            get { return FindService<MITEBEX_IApplicationLocationDescriptor>(); }
         }
 
         /// <summary>The identity of the signed-in user (the anonymous user when nobody is signed in).</summary>

@@ -57,6 +57,9 @@ namespace FenreTix.Classes.Services
             protected set { _identity = value; }
         }
 
+        /// <summary>True while the site is debugged: the service's outputs are indented for reading.</summary>
+        public bool DebugMode { get; set; }
+
         /// <summary>The services connected under this one.</summary>
         public MITEBEX_IService[] SubSystems
         {

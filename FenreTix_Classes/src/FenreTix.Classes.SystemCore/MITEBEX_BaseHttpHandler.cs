@@ -1,6 +1,7 @@
 using System.Web;
 using System.Web.Security;
 using FenreTix.Classes.Security;
+using FenreTix.Classes.Web;
 using FenreTix.Classes.Utils;
 
 namespace FenreTix.Classes.SystemCore
@@ -22,6 +23,12 @@ namespace FenreTix.Classes.SystemCore
         {
             MITEBEX_SystemCore core = SystemCore;
             return core != null ? core.FindService<T>() : null;
+        }
+
+        /// <summary>Where the web application answers (null while the system core has not started).</summary>
+        public MITEBEX_IApplicationLocationDescriptor ApplicationLocationDescriptor
+        {
+            get { return FindService<MITEBEX_IApplicationLocationDescriptor>(); }
         }
 
         public virtual bool IsReusable

@@ -4,6 +4,7 @@ using System.Web.Security;
 using System.Web.UI;
 using FenreTix.Classes.DataSource;
 using FenreTix.Classes.Security;
+using FenreTix.Classes.Web;
 using FenreTix.Classes.Utils;
 
 namespace FenreTix.Classes.SystemCore
@@ -26,6 +27,12 @@ namespace FenreTix.Classes.SystemCore
         {
             MITEBEX_SystemCore core = SystemCore;
             return core != null ? core.FindService<T>() : null;
+        }
+
+        /// <summary>Where the web application answers (null while the system core has not started).</summary>
+        public MITEBEX_IApplicationLocationDescriptor ApplicationLocationDescriptor
+        {
+            get { return FindService<MITEBEX_IApplicationLocationDescriptor>(); }
         }
 
         /// <summary>The identity of the signed-in user (the anonymous user when nobody is signed in).</summary>
@@ -66,6 +73,50 @@ namespace FenreTix.Classes.SystemCore
             set { _saveMode = value; }
         }
         private MITEBEX_DataSourceSaveMode _saveMode = MITEBEX_DataSourceSaveMode.Always;
+
+        /// <summary>True when the control is shown in a popup window (query string "popup=true").</summary>
+        public bool PopupMode
+        {
+            get { return Request != null && string.Equals(Request.QueryString["popup"], "true", StringComparison.OrdinalIgnoreCase); }
+        }
+
+        /// <summary>Closes the popup window the control is shown in.</summary>
+        protected void ClosePage()
+        {
+            Page.ClientScript.RegisterStartupScript(GetType(), "MITEBEX_ClosePage", "window.close();", true);
+        }
+
+        /// <summary>Saves what the control edits, then, in a popup, reloads the window that opened it.</summary>
+        protected void SaveData()
+        {
+            SaveContentsData();
+            if (PopupMode && Page != null)
+                Page.ClientScript.RegisterStartupScript(GetType(), "MITEBEX_ReloadOpener", GetReloadOpenerScript(), true);
+        }
+
+        /// <summary>The site map file of the site's navigation menu.</summary>
+        public string WebSiteNavigationMapFileName
+        {
+            get { return Server.MapPath("~/Web.sitemap"); }
+        }
+
+        /// <summary>The editor of the site's navigation menu.</summary>
+        public MITEBEX_NavigationMenuManager NavigationMenuManager
+        {
+            get
+            {
+                if (_lazyNavigationMenuManager == null)
+                    _lazyNavigationMenuManager = new MITEBEX_NavigationMenuManager(WebSiteNavigationMapFileName);
+                return _lazyNavigationMenuManager;
+            }
+        }
+        private MITEBEX_NavigationMenuManager _lazyNavigationMenuManager;
+
+        /// <summary>The provider of the site map the navigation is built from.</summary>
+        public StaticSiteMapProvider NavigationSiteMapProvider
+        {
+            get { return SiteMap.Provider as StaticSiteMapProvider; }
+        }
 
         /// <summary>Saves what the control edits: the base has nothing to save.</summary>
         protected virtual void SaveContentsData()

@@ -71,6 +71,14 @@ namespace FenreTix.Classes.SystemCore
                 throw new MITEBEX_ArgumentNullException(1560, "plugins", "Cannot start the system core without the list of its plugins");
             Identity = identity;
 
+            // The site's role provider gives the users' roles to the services.
+            if (System.Web.Security.Roles.Enabled && FindService<MITEBEX_IRoleSubSystem>() == null)
+            {
+                MITEBEX_RoleSubSystem roles = new MITEBEX_RoleSubSystem(this, System.Web.Security.Roles.Provider);
+                roles.Code = new MITEBEX_StringCode(roles.GetType().Name);
+                AddSubSystem(roles);
+            }
+
             foreach (MITEBEX_PluginDescriptor descriptor in plugins)
             {
                 MITEBEX_Plugin plugin = CreatePlugin(descriptor);

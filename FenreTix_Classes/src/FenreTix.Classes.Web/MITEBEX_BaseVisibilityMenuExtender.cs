@@ -1,4 +1,5 @@
 using System.Web;
+using log4net;
 using System.Web.Security;
 using System.Web.UI.WebControls;
 using FenreTix.Classes.Security;
@@ -12,6 +13,8 @@ namespace FenreTix.Classes.Web
     /// </summary>
     public abstract class MITEBEX_BaseVisibilityMenuExtender : MITEBEX_Service
     {
+        protected static readonly ILog _log = LogManager.GetLogger(typeof(MITEBEX_BaseVisibilityMenuExtender));
+
         /// <summary>The identity of the request the menu is rendered for.</summary>
         protected readonly MITEBEX_IIdentityProfile _identity;
 

@@ -9,5 +9,6 @@ namespace FenreTix.Classes.Xml
         bool ContainsKey(string key);
         System.Collections.Generic.ICollection<string> Keys { get; }
         void Clear();
+        void ApplySubstitutionRules(Text.MITEBEX_ISubstitutionRulesList rules);
     }
 }

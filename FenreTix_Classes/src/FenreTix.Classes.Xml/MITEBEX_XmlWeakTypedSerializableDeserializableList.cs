@@ -52,7 +52,7 @@ namespace FenreTix.Classes.Xml
         protected abstract T GetNewItemInstance(XmlNode n);
         public abstract bool AllowDuplicatedItems();
         public abstract bool AllowNullItems();
-        /// <summary>When true, an item is accepted only if its key fields (<see cref="MITEBEX_DataInterfaceFieldAttribute"/>) are set.</summary>
+        /// <summary>When true, an item is accepted only if its primary key fields (<see cref="MITEBEX_DataInterfaceFieldAttribute"/>) are set.</summary>
         public abstract bool CheckItemsValidityByReflectionInspection();
         public abstract string GetInnerElementTagName();
         #endregion
@@ -221,8 +221,7 @@ namespace FenreTix.Classes.Xml
                 MITEBEX_DataInterfaceFieldAttribute a = (MITEBEX_DataInterfaceFieldAttribute)Attribute.GetCustomAttribute(p, typeof(MITEBEX_DataInterfaceFieldAttribute));
                 if (a == null || !p.CanRead || p.GetIndexParameters().Length > 0)
                     continue;
-                if ((a.KeyType == MITEBEX_KeyType.PrimaryKey || a.KeyType == MITEBEX_KeyType.UNIQUE || a.KeyType == MITEBEX_KeyType.Always)
-                    && p.GetValue(item, null) == null)
+                if (a.KeyType == MITEBEX_KeyType.PrimaryKey && p.GetValue(item, null) == null)
                     throw new MITEBEX_ArgumentException(1382L, "The item has no value for its key field " + p.Name, "item");
             }
         }

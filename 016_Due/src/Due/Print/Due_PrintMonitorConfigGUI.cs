@@ -19,7 +19,7 @@ using log4net;
 namespace Due.Print
 {
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [Export(typeof(Due_PrintMonitorGUI)),
+    [Export(typeof(Due_PrintMonitorConfigGUI)),
     ExportMetadata("Group0", "Settings"),
     ExportMetadata("Group1", "Print"),
     ExportMetadata("GuiType", "WPF"),

@@ -304,7 +304,7 @@ namespace Due.Print
                                     var msg = dm.PIZ_Messaggi.CreateObject();
                                     msg.tipoMessaggio = "PRINTERR";
                                     msg.DataOra = DateTime.Now;
-                                    msg.id = Due_MathUtils.ToInt32NotNullable(dm.PIZ_Messaggi.Max(r => r.id), 1);
+                                    msg.id = Due_MathUtils.ToInt32NotNullable(dm.PIZ_Messaggi.Max(r => r.id) + 1, 1);
                                     msg.IPDestinatario = udpAddress;
                                     // When no local IP address is found, the sender field is
                                     // stored as an empty string.

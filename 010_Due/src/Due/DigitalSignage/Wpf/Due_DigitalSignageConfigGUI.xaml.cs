@@ -9,7 +9,7 @@ using log4net;
 
 namespace Due.DigitalSignage.Wpf
 {
-    [Export(typeof(Due_DigitalSignageGUI))]
+    [Export(typeof(Due_DigitalSignageConfigGUI))]
     [PartCreationPolicy(CreationPolicy.Shared)]
     [ExportMetadata("GuiType", "WPF")]
     [ExportMetadata("Group0", "Settings")]

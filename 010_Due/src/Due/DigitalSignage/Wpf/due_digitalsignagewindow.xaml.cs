@@ -1,7 +1,5 @@
-using Due.DigitalSignage.Workflow;
 using Due.Sys;
 using Due.Utils;
-using Due.WpfUtils;
 using log4net;
 using System;
 using System.Collections;

@@ -21,7 +21,7 @@ namespace Due.Sys.Wpf {
     /// Due_DueCoreErrorsManagerConfigGui
     /// </summary>
     [GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-    [ExportAttribute(typeof(Due.Sys.Wpf.Due_DueCoreEnvironmentConfigGUI))]
+    [ExportAttribute(typeof(Due.Sys.Wpf.Due_DueCoreErrorsManagerConfigGui))]
     [ExportMetadata("GuiType", "WPF")]
     [ExportMetadata("Group0", "Settings")]
     [ExportMetadata("Group1", "System")]

@@ -1,12 +1,8 @@
 using System;
 using System.ComponentModel.Composition;
-using Due.Blo;
 using Due.MEF;
 using Due.Sys;
 using Due.Utils;
-using Due.Wpf.Utils;
-using Due.Wpf.Sys;
-using Due.Wpf.Plugins;
 using Due.ValorizzazioneMagazzino.LiFoLinear;
 using Due.ValorizzazioneMagazzino;
 

@@ -2,7 +2,7 @@ using System;
 using System.Web.UI;
 using FenreTix.Classes.Utils;
 
-namespace FenreTix.Classes.Web
+namespace FenreTix.Classes.Controls
 {
     /// <summary>
     /// Registers client scripts of web controls.

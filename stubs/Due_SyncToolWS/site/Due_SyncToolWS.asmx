@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="Due.SyncTool.Server.Due_SyncToolWS, Due_SyncToolWS.Server" %>
