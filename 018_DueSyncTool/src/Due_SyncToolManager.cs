@@ -648,7 +648,7 @@ namespace Due.SyncTool
                 dm.AddToSyncToolImportCommandsQueues(queue);
                 foreach (SyncToolImportPendingCommand command in ParseImportPacket(packet.Content, packet.ID, packet.CreatedByUsername))
                 {
-                    command.ID = dm.GetNewId("due_sync", "SyncToolImportPendingCommands", "ID");
+                    command.ID = dm.GetNewId("due_sync", "SyncToolImportPendingCommand", "ID");
                     dm.AddToSyncToolImportPendingCommands(command);
                 }
                 dm.SaveChanges(SaveOptions.AcceptAllChangesAfterSave);
@@ -878,9 +878,14 @@ namespace Due.SyncTool
         /// </summary>
         public bool IsHooked()
         {
-            using (Due_EntitiesDM dm = GetNewDataModel())
+            using (SqlConnection conn = ConnectionManager.GetNewSqlConnection())
             {
-                return GetValidHooksViewList(dm).Length > 0;
+                conn.Open();
+                using (SqlCommand cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT COUNT(*) FROM due_sync.SyncToolHooksView WHERE Result = 1";
+                    return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+                }
             }
         }
 
@@ -919,7 +924,7 @@ namespace Due.SyncTool
 
         public void DeletePendingImportCommandsList()
         {
-            ExecuteOnSyncTables("DELETE FROM due_sync.SyncToolImportPendingCommands", null);
+            ExecuteOnSyncTables("DELETE FROM due_sync.SyncToolImportPendingCommand", null);
         }
 
         public void DeletePendingImportQueuesList()
@@ -942,9 +947,9 @@ namespace Due.SyncTool
         /// </summary>
         public int CleanupImportCommands()
         {
-            int deleted = ExecuteOnSyncTables("DELETE FROM due_sync.SyncToolImportPendingCommands WHERE ImportState = @state AND ImportDate < @before",
+            int deleted = ExecuteOnSyncTables("DELETE FROM due_sync.SyncToolImportPendingCommand WHERE ImportState = @state AND ImportDate < @before",
                 new[] { new SqlParameter("@state", (int)Due_SyncToolImportState.Executed), new SqlParameter("@before", DateTime.Now.AddDays(-CleanupRetentionDays)) });
-            ExecuteOnSyncTables("DELETE FROM due_sync.SyncToolImportCommandsQueue WHERE NOT EXISTS (SELECT 1 FROM due_sync.SyncToolImportPendingCommands p WHERE p.SourceQueueID = due_sync.SyncToolImportCommandsQueue.ID)", null);
+            ExecuteOnSyncTables("DELETE FROM due_sync.SyncToolImportCommandsQueue WHERE NOT EXISTS (SELECT 1 FROM due_sync.SyncToolImportPendingCommand p WHERE p.SourceQueueID = due_sync.SyncToolImportCommandsQueue.ID)", null);
             return deleted;
         }
 

@@ -208,7 +208,7 @@ namespace DueSyncTool.Tests
                     Due_SyncToolSyncResult cycle = manager.SafeExecuteSync();
                     Assert.False(cycle.Success);
                     Assert.False(cycle.InitializationResult.Success);
-                    Assert.IsType<SqlException>(cycle.InitializationResult.Error.Error.GetBaseException());
+                    Assert.IsType<SqlException>(cycle.InitializationResult.Error.Error);
                     Assert.Null(cycle.DownloadResult);
                     Assert.False(manager.IsWorking);
                 }

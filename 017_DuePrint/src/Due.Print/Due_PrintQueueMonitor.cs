@@ -132,7 +132,9 @@ namespace Due.Print
         {
             queue.Refresh();
             HashSet<int> seenJobs = new HashSet<int>();
-            foreach (PrintSystemJobInfo job in queue.GetPrintJobInfoCollection())
+            // The jobs are released with their collection, after the handlers have run.
+            using (PrintJobInfoCollection jobs = queue.GetPrintJobInfoCollection())
+            foreach (PrintSystemJobInfo job in jobs)
             {
                 int jobId = job.JobIdentifier;
                 JOBSTATUS status = (JOBSTATUS)(int)job.JobStatus;

@@ -55,7 +55,7 @@ namespace FenreTix.Classes.SystemCore
         [WebMethod(EnableSession = true)]
         public bool Login(string username, string password)
         {
-            if (!Membership.ValidateUser(username, password))
+            if (!System.Web.Security.Membership.ValidateUser(username, password))
                 return false;
             Session[_usernameSessionKey] = username;
             return true;

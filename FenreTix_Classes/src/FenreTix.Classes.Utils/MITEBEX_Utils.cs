@@ -11,7 +11,7 @@ namespace FenreTix.Classes.Utils
     /// <summary>
     /// Small helpers for strings, CSV lists, safe casts and unique time stamps.
     /// </summary>
-    public static class MITEBEX_Utils
+    public class MITEBEX_Utils
     {
         /// <summary>The culture that localized texts fall back to.</summary>
         public const string DEFAULT_CULTURE_NAME = "en-US";
@@ -24,7 +24,7 @@ namespace FenreTix.Classes.Utils
 
         #region Strings
         /// <summary>True when the string holds something other than white space.</summary>
-        public static bool HasReadableContent(this string s)
+        public static bool HasReadableContent(string s)
         {
             return !string.IsNullOrEmpty(s) && s.Trim().Length > 0;
         }
@@ -66,7 +66,7 @@ namespace FenreTix.Classes.Utils
         }
 
         /// <summary>The first of the strings that has readable content, or an empty string.</summary>
-        public static string GetFirstNotEmptyAndNotNullString(this string[] values)
+        public static string GetFirstNotEmptyAndNotNullString(string[] values)
         {
             if (values != null)
                 foreach (string s in values)
