@@ -6,9 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Due.Data;
 using Due.Sys;
-using Due.SyncTool.Config;
-using Due.SyncTool.Hooking;
-using Due.SyncTool.Utils;
 using Due.Utils;
 using log4net;
 using Due.Windows.Forms;
@@ -16,7 +13,7 @@ using Due.Windows.Wpf;
 
 namespace Due.SyncTool.Wpf
 {
-	[Export(typeof(Due_SyncToolGUI))]
+	[Export(typeof(Due_SyncToolConfigHookGUI))]
 	[PartCreationPolicy(CreationPolicy.Shared)]
 	[ExportMetadata("GuiType", "WPF")]
 	[ExportMetadata("Group0", "Settings")]

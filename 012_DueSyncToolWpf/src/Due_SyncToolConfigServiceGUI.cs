@@ -17,7 +17,7 @@ namespace Due.SyncTool.Wpf
     /// Interaction logic for Due_SyncToolConfigServiceGUI.xaml
     /// </summary>
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [Export(typeof(Due_SyncToolGUI))]
+    [Export(typeof(Due_SyncToolConfigServiceGUI))]
     [ExportMetadata("Group1", "SyncTool")]
     [ExportMetadata("Group0", "Settings")]
     [ExportMetadata("SmallIconUri", "pack://application:,,,/Due_PluginSyncTool;component/Res/Images/link_go.png")]

@@ -16,14 +16,12 @@ using Due.Utils;
 using Due.Windows.Forms;
 using Due.Windows.Wpf;
 using Due.SyncTool.Web;
-using Due.SyncTool.WS;
 
 using log4net;
 
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
 
-using FenreTix_PlatformDefs.Db.Lookup;
 
 namespace Due.SyncTool.Wpf
 {

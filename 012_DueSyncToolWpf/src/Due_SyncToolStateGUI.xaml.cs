@@ -14,12 +14,11 @@ namespace Due.SyncTool.Wpf
     using Due.Utils;
     using log4net;
     using Due.SyncTool;
-    using FenreTix.Classes.GenericUtils;
     using Due.Web;
 
     #endregion // Imports
 
-    [Export(typeof(Due_SyncToolGUI))]
+    [Export(typeof(Due_SyncToolStateGUI))]
     [PartCreationPolicy(CreationPolicy.Shared)]
     [ExportMetadata("GuiType", "WPF")]
     [ExportMetadata("Group0", "Tools")]

@@ -211,7 +211,7 @@ namespace Due.SyncTool
         }
 
         /// <summary>
-        /// The database (server\database) the client must work on, as the new client generation
+        /// The database (server.database) the client must work on, as the new client generation
         /// leaves it; when the connection points elsewhere, the initialization asks for a restart.
         /// </summary>
         public string PreferentialDatabaseFullName
@@ -637,6 +637,10 @@ namespace Due.SyncTool
         {
             using (Due_EntitiesDM dm = GetNewDataModel())
             {
+                // A packet saved by a cycle whose confirmation failed is only confirmed again.
+                if (dm.SyncToolImportCommandsQueues.Any(q => q.ID == packet.ID))
+                    return;
+
                 SyncToolImportCommandsQueue queue = new SyncToolImportCommandsQueue
                 {
                     ID = packet.ID,
@@ -1128,7 +1132,7 @@ namespace Due.SyncTool
                 ServiceBaseUri = context.ServiceBaseUri;
                 ServiceUid = context.Info.Username;
                 ServicePwd = context.Info.Password;
-                PreferentialDatabaseFullName = context.Info.DatabaseServerAddress + "\\" + context.Info.DatabaseName;
+                PreferentialDatabaseFullName = Due_DbUtils.GetFullDbName(Due_DbUtils.GetNewSqlConnection(context.Info.DatabaseServerAddress, context.Info.DatabaseName, context.Info.DatabaseUsername, context.Info.DatabasePassword));
             }
             catch (Exception ex)
             {

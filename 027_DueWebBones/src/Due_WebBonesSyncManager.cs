@@ -716,14 +716,14 @@ namespace Due.WebBones
                 // cache method and the ones below depend on the uploader keeping that handler at
                 // that position.
                 var proxy = (Due_ProductsHandler) ContentsUploader.UpdateRecordsDelegates[1];
-                // With no prices lists known, one generic cache is built by passing null
+                // With no prices lists known, one generic cache is built by passing empty
                 // parameters. Otherwise a cache is built for each web prices list, keyed by its
                 // IdListino as XslPricesListCode.
                 if (proxy.AllPricesLists == null || proxy.AllPricesLists.Count() == 0)
                 {
                     if (_log.IsInfoEnabled)
                         _log.Info("Regenerating GENERIC promotional products cache...");
-                    string strResult = ProductsHandlersProxy.RegeneratePromotionalProductsCache(WebSiteUrl, null);
+                    string strResult = ProductsHandlersProxy.RegeneratePromotionalProductsCache(WebSiteUrl, new Hashtable());
                     if (_log.IsInfoEnabled)
                         _log.Info("RegeneratePromotionalProductsCache = " + strResult);
                 }
@@ -756,7 +756,7 @@ namespace Due.WebBones
                 {
                     if (_log.IsInfoEnabled)
                         _log.Info("Regenerating GENERIC new products cache...");
-                    string strResult = ProductsHandlersProxy.RegenerateNewProductsCache(WebSiteUrl, null);
+                    string strResult = ProductsHandlersProxy.RegenerateNewProductsCache(WebSiteUrl, new Hashtable());
                     if (_log.IsInfoEnabled)
                         _log.Info("RegenerateNewProductsCache = " + strResult);
                 }
@@ -785,7 +785,7 @@ namespace Due.WebBones
                 {
                     if (_log.IsInfoEnabled)
                         _log.Info("Regenerating GENERIC promotional ProductsBox cache...");
-                    string strResult = ProductsHandlersProxy.RegeneratePromotionalProductsBoxCache(WebSiteUrl, null);
+                    string strResult = ProductsHandlersProxy.RegeneratePromotionalProductsBoxCache(WebSiteUrl, new Hashtable());
                     if (_log.IsInfoEnabled)
                         _log.Info("RegeneratePromotionalProductsBoxCache = " + strResult);
                 }
@@ -814,7 +814,7 @@ namespace Due.WebBones
                 {
                     if (_log.IsInfoEnabled)
                         _log.Info("Regenerating GENERIC new ProductsBox cache...");
-                    string strResult = ProductsHandlersProxy.RegenerateNewProductsBoxCache(WebSiteUrl, null);
+                    string strResult = ProductsHandlersProxy.RegenerateNewProductsBoxCache(WebSiteUrl, new Hashtable());
                     if (_log.IsInfoEnabled)
                         _log.Info("RegenerateNewProductsBoxCache = " + strResult);
                 }

@@ -235,6 +235,9 @@ namespace TelroVex
             // Initialize sql scripts manager
             Due_ManagersPool.AddManager(new Due_SqlScriptsManager());
 
+            // Initialize backup manager (the db editor backs up through it before executing)
+            Due_ManagersPool.AddManager(new Due_SqlServerBackupRestoreManager());
+
             // Initialize theme
             var themeManager = new Due_ThemeSetter();
             Due_ManagersPool.AddManager(themeManager);

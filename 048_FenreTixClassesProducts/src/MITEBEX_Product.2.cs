@@ -3,7 +3,6 @@ using System.IO.Compression;
 using System.Xml;
 using System.Xml.Serialization;
 
-using FenreTix.Classes.GUI;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Codes;
@@ -16,9 +15,7 @@ using FenreTix.Classes.DesignPatterns.Provider;
 using FenreTix.Classes.DesignPatterns.Factory;
 using FenreTix.Classes.DesignPatterns.Observer;
 using FenreTix.Classes.Security;
-using FenreTix.Classes.DesignPatterns.Repository;
 using FenreTix.Classes.RelationalContents;
-using FenreTix.Classes.DataSource.Bases;
 
 
 namespace FenreTix.Classes.Products{

@@ -5,7 +5,6 @@ using FenreTix.Classes.Codes;
 using FenreTix.Classes.GenericInterfaces;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Xml;
-using FenreTix.Classes.Catalogs;
 
 #endregion
 

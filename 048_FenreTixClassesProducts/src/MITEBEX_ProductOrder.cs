@@ -8,7 +8,6 @@ using FenreTix.Classes.Economy;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Xml;
 using FenreTix.Classes.Codes;
-using FenreTix.Classes.DesignPatterns.DataSource;
 using FenreTix.Classes.GenericInterfaces;
 using FenreTix.Classes.DesignPatterns.Adapter;
 using FenreTix.Classes.MetaData;

@@ -1,6 +1,5 @@
 using System.IO.Compression;
 
-using FenreTix.Classes.GUI;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Codes;
@@ -12,7 +11,6 @@ using FenreTix.Classes.Business;
 using FenreTix.Classes.DesignPatterns.Provider;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.RelationalContents;
-using FenreTix.Classes.DataSource.Bases;
 
 
 namespace FenreTix.Classes.Products{

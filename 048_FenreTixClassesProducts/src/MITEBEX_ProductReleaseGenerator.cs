@@ -1,6 +1,5 @@
 using FenreTix.Classes.Business;
 using FenreTix.Classes.Codes;
-using FenreTix.Classes.Jobs;
 using FenreTix.Classes.RelationalContents;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.SystemCore;

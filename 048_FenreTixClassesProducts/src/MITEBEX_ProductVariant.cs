@@ -5,7 +5,6 @@ using System.Xml;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.Xml;
 using FenreTix.Classes.Events;
-using FenreTix.Classes.Cache;
 using System.Diagnostics.CodeAnalysis;
 
 namespace FenreTix.Classes.Products

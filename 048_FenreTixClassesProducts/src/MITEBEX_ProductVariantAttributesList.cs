@@ -2,7 +2,6 @@
 
 using System;
 using System.Xml;
-using FenreTix.Classes.Catalogs;
 using FenreTix.Classes.GenericInterfaces;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Xml;

@@ -8,11 +8,8 @@ using FenreTix.Classes.Codes;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.RelationalContents.Web;
-using FenreTix.Classes.TransientOperations;
 using FenreTix.Classes.DataSource;
-using FenreTix.Classes.DesignPatterns.ServiceLocator;
 using FenreTix.Classes.DesignPatterns.Factory;
-using FenreTix.Classes.RelationalContents.Search;
 using FenreTix.Classes.Economy;
 
 namespace FenreTix.Classes.Products

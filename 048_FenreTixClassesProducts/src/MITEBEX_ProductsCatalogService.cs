@@ -21,11 +21,9 @@ using FenreTix.Classes.Globalization;
 using FenreTix.Classes.GenericInterfaces;
 using FenreTix.Classes.MetaData;
 using FenreTix.Classes.RelationalContents;
-using FenreTix.Classes.Security.Services;
 using FenreTix.Classes.RelationalContents.Web;
 using FenreTix.Classes.DesignPatterns.Provider;
 using FenreTix.Classes.DesignPatterns.Factory;
-using FenreTix.Classes.PagesManagement.Services;
 
 
 namespace FenreTix.Classes.Products {

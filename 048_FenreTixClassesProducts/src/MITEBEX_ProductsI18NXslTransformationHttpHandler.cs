@@ -6,7 +6,6 @@ using log4net;
 
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.Security;
-using FenreTix.Classes.ScreenSHot;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.DataSource;
 

@@ -1,7 +1,6 @@
 #region using...
 
 using System.Xml;
-using FenreTix.Classes.Catalogs;
 using FenreTix.Classes.GenericInterfaces;
 using FenreTix.Classes.Utils;
 using FenreTix.Classes.Xml;

@@ -194,7 +194,7 @@ namespace FenreTix.Classes.Products
                 throw new MITEBEX_ArgumentNullException(461L, "productName", "Cannot retrieve the activation key without a valid product name");
             }
 
-            MITEBEX_ProductsRequest[] productsRequests = MITEBEX_ItemHandler.UnwrapContainersArray(this.FindAll(identity));
+            MITEBEX_ProductsRequest[] productsRequests = MITEBEX_ItemHandler.UnwrapContainersArray<MITEBEX_ProductsRequest>(this.FindAll(identity));
             // searchLevel records how far the match got, so a failed lookup can say which key
             // stopped it: 0 means no requests were visible to the identity, 1 that no request had
             // both this buyer and this reseller, 2 that one did but none held the order, 3 that

@@ -23,6 +23,7 @@ namespace DueSyncTool.Tests
     /// compatibility, upload of an export packet by one client and its download by another. The
     /// local database side stops at opening the SQL Server connection.
     /// </summary>
+    [Collection("SyncTool")]
     public class SyncCycleTests
     {
         static string FindSiteFolder()

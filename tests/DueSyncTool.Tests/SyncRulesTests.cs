@@ -16,6 +16,7 @@ namespace DueSyncTool.Tests
     /// The rules the sync cycle rests on: deadlock detection, the strategies offered for a failed
     /// import, the results of the cycle's steps and the SQL of the record commands.
     /// </summary>
+    [Collection("SyncTool")]
     public class SyncRulesTests
     {
         static Due_SyncToolImportResult FailedImport(Due_XmlRecordCommandType type, Exception error, bool withQueue)

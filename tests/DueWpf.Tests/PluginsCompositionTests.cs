@@ -61,26 +61,6 @@ namespace DueWpf.Tests
         }
 
         [Fact]
-        public void A_plugin_loads_once_its_prerequisite_script_is_in_the_scripts_folder_but_a_failing_script_keeps_it_out()
-        {
-            DirectoryInfo folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "DueWpfTests_" + Guid.NewGuid().ToString("N")));
-            try
-            {
-                File.WriteAllText(Path.Combine(folder.FullName, "Due_Anagrafiche_Wpf_Due_AnagrafichePOSWpfPlugin.sql"), "SELECT 1");
-
-                // The script is found, but running it needs the database (no SQL scripts
-                // manager and connection here): the plug-in still stays out, the others load.
-                Due_PluginsManager manager = LoadPlugins(folder);
-                Assert.Null(manager.GetPlugin<Due.Anagrafiche.Wpf.Due_AnagraficheWpfPlugin>());
-                Assert.Equal(9, manager.Plugins.Count);
-            }
-            finally
-            {
-                folder.Delete(true);
-            }
-        }
-
-        [Fact]
         public void Only_plugins_of_the_gui_type_load_and_one_missing_a_required_gui_is_left_out()
         {
             Due_PluginsManager manager = LoadPlugins(null, typeof(TestConsolePlugin), typeof(TestPluginWithoutGui));

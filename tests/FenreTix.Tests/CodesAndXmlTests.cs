@@ -4,6 +4,7 @@ using FenreTix.Classes.Business;
 using FenreTix.Classes.Caching;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.DesignPatterns.Provider;
+using FenreTix.Classes.RelationalContents;
 using FenreTix.Classes.Text;
 using FenreTix.Classes.Utils;
 using Xunit;
@@ -27,6 +28,20 @@ namespace FenreTix.Tests
             Assert.False(a.IsValueValid(productLike));
             Assert.False(a.IsValueValid("ctc_notatime"));
             Assert.Throws<MITEBEX_ArgumentException>(() => new MITEBEX_ContactCode(productLike));
+        }
+
+        [Fact]
+        public void ContentItemCodes_CarryTheirCulture_AndChangeIt()
+        {
+            MITEBEX_ContentItemCode c = MITEBEX_ContentItemCode.GetNewUniqueCodeInstance(new System.Globalization.CultureInfo("it-IT"));
+            Assert.StartsWith("it-IT.rci_", c.Value);
+
+            MITEBEX_ContentItemCode back = new MITEBEX_ContentItemCode(c.Value);
+            Assert.Equal("it-IT", back.Culture.Name);
+            Assert.Equal(c.SimpleValue, back.SimpleValue);
+            Assert.Equal("fr-FR." + c.SimpleValue, MITEBEX_ContentItemCode.GetLocalizedCodeFromLocalizedCode("fr-FR", c.Value));
+            Assert.Equal(c.SimpleValue, MITEBEX_ContentItemCode.GetSimpleCode(c.SimpleValue));
+            Assert.Null(MITEBEX_ContentItemCode.GetSimpleCode("prd_20260101000000000000"));
         }
 
         [Fact]
@@ -80,12 +95,16 @@ namespace FenreTix.Tests
             c.FirstName = "Anna";
             c.CompanyName = "Rossi Srl";
             c.BusinessAddressCity = "Bern";
+            c.Email1Address = "anna@rossi.example";
             MITEBEX_IItemHandler h = new MITEBEX_ItemHandler(c, default(MITEBEX_CacheBehaviour), null);
 
             Assert.True(new MITEBEX_ContactContainsWords("anna bern", MITEBEX_MatchOperator.AND).Match(h));
             Assert.False(new MITEBEX_ContactContainsWords("anna zurich", MITEBEX_MatchOperator.AND).Match(h));
             Assert.True(new MITEBEX_ContactContainsWords("anna zurich", MITEBEX_MatchOperator.MatchOpOr).Match(h));
             Assert.False(new MITEBEX_ContactContainsWords("  ", MITEBEX_MatchOperator.MatchOpOr).Match(h));
+            Assert.True(new MITEBEX_ContactContainsWords("ross", MITEBEX_MatchOperator.AND).Match(h));
+            Assert.False(new MITEBEX_ContactContainsWords("ross", MITEBEX_MatchOperator.LikeWholeWords).Match(h));
+            Assert.True(new MITEBEX_ContactContainsWords("rossi", MITEBEX_MatchOperator.LikeWholeWords).Match(h));
         }
     }
 }

@@ -1,13 +1,15 @@
 using System;
 using System.IO;
 using FenreTix.Classes.Business;
+using FenreTix.Classes.Business.VCard;
+using FenreTix.Classes.Codes;
 using FenreTix.Classes.DesignPatterns.Provider;
 using FenreTix.Classes.SystemCore;
 using Xunit;
 
 namespace FenreTix.Tests
 {
-    /// <summary>J31 contacts through the plug-ins host: create, find, CSV import, kept in the contacts storage.</summary>
+    /// <summary>J31 contacts through the plug-ins host: create, search, CSV import, vCard export and import.</summary>
     public class ContactsTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "ftx_ctc_" + Guid.NewGuid().ToString("N"));
@@ -19,24 +21,37 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J31_Contacts_CreatedFoundAndImported_InTheContactsStorage()
+        public void J31_Contacts_CreateSearchImportAndVCardRoundTrip()
         {
-            MITEBEX_SystemCore core = HostTests.StartHost(_folder,
-                "FenreTix.Classes.Business.MITEBEX_ContactServicePlugin, FenreTixClasses");
+            MITEBEX_SystemCore core = HostTests.StartHost(_folder, "FenreTix.Classes.Business.MITEBEX_ContactServicePlugin, FenreTixClasses");
             MITEBEX_ContactService contacts = core.FindService<MITEBEX_ContactService>();
 
-            MITEBEX_IItemHandler anna = contacts.GetNewItem(HostTests.Admin, "IT01234567890", "Anna", "Rossi", "Rossi Srl", "anna", "anna@rossi.example", true);
-            MITEBEX_ContactImportResult imported = contacts.GetNewItemFromCSV(HostTests.Admin, "Marco;Bianchi;Bianchi Spa;marco@bianchi.example;www.bianchi.example;Via Roma 1;00100;Roma;RM;Italia", ";");
-            MITEBEX_ContactImportResult again = contacts.GetNewItemFromCSV(HostTests.Admin, "Marco;Bianchi;Bianchi Spa;marco@bianchi.example;www.bianchi.example;Via Roma 1;00100;Roma;RM;Italia", ";");
+            MITEBEX_IItemHandler anna = contacts.GetNewItem(HostTests.Admin, "IT01", "Anna", "Rossi", "Rossi Srl", "anna", "anna@rossi.example", true);
+            Assert.StartsWith("ctc_", anna.Code.Value);
+            Assert.Single(contacts.FindAsArrayBySearchString("anna ROSSI", HostTests.Admin));
+            Assert.Empty(contacts.FindAsArrayBySearchString("anna bianchi", HostTests.Admin));
 
-            Assert.True(imported.CreatedAsNew);
+            const string line = "Marco;Bianchi;Bianchi Spa;marco@b.example;www.b.example;Via Roma 1;00100;Roma;RM;IT";
+            MITEBEX_ContactImportResult first = contacts.GetNewItemFromCSV(HostTests.Admin, line, ";");
+            MITEBEX_ContactImportResult again = contacts.GetNewItemFromCSV(HostTests.Admin, line, ";");
+            Assert.True(first.CreatedAsNew);
             Assert.False(again.CreatedAsNew);
-            Assert.Equal(2, Directory.GetFiles(Path.Combine(_folder, "contactsStorage"), "*.xml").Length);
-            MITEBEX_Contact found = Assert.Single(contacts.FindAsArrayBySearchString("rossi", HostTests.Admin));
-            Assert.Equal(anna.Code.Value, found.CodeString);
-            Assert.Equal("Roma", ((MITEBEX_Contact)contacts.GetItem(imported.Item.Code, MITEBEX_CacheBehaviour.Renew, HostTests.Admin).DynamicReference).BusinessAddressCity);
-            Assert.Equal("anna", contacts.GetContactNickname(anna.Code.Value, true, HostTests.Admin));
-            Assert.Equal(2, contacts.FindAsArrayBySearchString("*", HostTests.Admin).Length);
+            Assert.Null(contacts.GetNewItemFromCSV(HostTests.Admin, "too;few", ";"));
+
+            MITEBEX_Contact annaContact = (MITEBEX_Contact)contacts.GetItem(new MITEBEX_ContactCode(anna.Code), MITEBEX_CacheBehaviour.CacheManaged, HostTests.Admin).DynamicReference;
+            annaContact.IsAnagraphicInfoPublic = true;
+            annaContact.IsContactsInfoPublic = true;
+            annaContact.SaveData(FenreTix.Classes.DataSource.MITEBEX_DataSourceSaveMode.Update, HostTests.Admin);
+            MITEBEX_VCardFactory vcards = core.FindService<MITEBEX_VCardFactory>();
+            Thought.vCards.vCard card = vcards.GetItem(anna.Code, HostTests.Admin);
+            Assert.Equal("Anna", card.GivenName);
+            Assert.Equal(anna.Code.Value, card.UniqueId);
+
+            StringWriter vcf = new StringWriter();
+            new Thought.vCards.vCardStandardWriter().Write(card, vcf);
+            MITEBEX_Contact back = MITEBEX_VCardDownloadUtils.Upload(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(vcf.ToString())), vcards, HostTests.Admin);
+            Assert.Equal(anna.Code.Value, back.CodeString);
+            Assert.Equal("anna@rossi.example", back.Email1Address);
         }
     }
 }

@@ -6,7 +6,6 @@ using Due.WebBones.Exporter.Handlers;
 using log4net;
 using FenreTix.Classes;
 using FenreTix.Classes.Web;
-using FenreTix_WebBones_Products_ServicesProxy.ProductsWebService;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

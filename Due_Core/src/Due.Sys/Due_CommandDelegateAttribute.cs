@@ -36,5 +36,22 @@ namespace Due.Sys
         /// Pack uri of the command's icon, null for the default one
         /// </summary>
         public string SmallIconUri { get; private set; }
+
+        /// <summary>
+        /// The first public instance method of the type marked as the command with that name;
+        /// null when there is none.
+        /// </summary>
+        public static System.Reflection.MethodInfo GetFirstDecoratedMethodByType(Type type, string commandName)
+        {
+            if (type == null)
+                throw new ArgumentNullException("type", "Cannot look for commands in a null type");
+            foreach (System.Reflection.MethodInfo method in type.GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+            {
+                Due_CommandDelegateAttribute[] attributes = (Due_CommandDelegateAttribute[])method.GetCustomAttributes(typeof(Due_CommandDelegateAttribute), true);
+                if (attributes.Length > 0 && attributes[0].CommandName == commandName)
+                    return method;
+            }
+            return null;
+        }
     }
 }

@@ -24,5 +24,13 @@ namespace Due.Sys
         {
             get { return string.Join(Environment.NewLine, this.Where(d => d.Result != Due_DiagnosysResult.Ok).Select(d => d.ToString())); }
         }
+
+        /// <summary>
+        /// The titles and descriptions of the checks that failed (errors only), one a line.
+        /// </summary>
+        public string FailedShortDescription
+        {
+            get { return string.Join(Environment.NewLine, this.Where(d => d.Result == Due_DiagnosysResult.Error).Select(d => d.Title + ": " + d.Description)); }
+        }
     }
 }

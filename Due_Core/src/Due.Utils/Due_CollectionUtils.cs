@@ -40,5 +40,14 @@ namespace Due.Utils
             }
             return result.ToArray();
         }
+
+        /// <summary>True when the sequence is set and holds at least one item.</summary>
+        public static bool HasElements<T>(this IEnumerable<T> items)
+        {
+            if (items == null)
+                return false;
+            using (IEnumerator<T> enumerator = items.GetEnumerator())
+                return enumerator.MoveNext();
+        }
     }
 }

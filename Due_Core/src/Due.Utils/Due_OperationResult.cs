@@ -28,5 +28,24 @@ namespace Due.Utils
             }
             return result;
         }
+
+        /// <summary>
+        /// The result as the user experience mode wants it: from Advanced up, the error's extended
+        /// message and the failed diagnostics follow the plain text.
+        /// </summary>
+        public string ToString(Due_UXMode mode)
+        {
+            string text = ToString();
+            if (mode < Due_UXMode.Advanced)
+                return text;
+
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(text);
+            if (Error != null && Due_StringUtils.HasContent(Error.ExtendedMessage))
+                sb.AppendLine().Append(Error.ExtendedMessage);
+            string failed = GetDiagnostics().FailedShortDescription;
+            if (Due_StringUtils.HasContent(failed))
+                sb.AppendLine().Append(failed);
+            return sb.ToString();
+        }
     }
 }

@@ -355,5 +355,28 @@ namespace Due.Sys
         }
 
         #endregion
+
+        /// <summary>
+        /// Shows a GUI in its tab, as its command does.
+        /// </summary>
+        public void ShowGui(UserControl gui)
+        {
+            ShowGuiInTab(gui);
+        }
+
+        /// <summary>
+        /// Runs the loaded command whose method is the given one (as a click on its ribbon button
+        /// does); null when no loaded command has that method.
+        /// </summary>
+        public object ExecuteCommandDefinitionForCalledMethod(System.Reflection.MethodInfo method)
+        {
+            Due_PluginsManager pluginsManager = Due_ManagersPool.GetManager<Due_PluginsManager>();
+            if (pluginsManager == null || method == null)
+                return null;
+            Due_GuiCommandDefinition commandDefinition = pluginsManager.CommandDefinitions.FirstOrDefault(c => c.Method == method);
+            if (commandDefinition == null)
+                return null;
+            return ExecuteCommand(commandDefinition, new Hashtable());
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel.Composition.Hosting;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows;
 using Due.Data;
@@ -134,12 +135,20 @@ namespace Due.Sys
         }
 
         /// <summary>
-        /// Reports an error for the errors server: the report (error, installation and company)
-        /// is written to the error log, the errors server itself not being part of the suite.
-        /// With notifyUser the user is told where the report is.
+        /// Reports an error for the errors server, when the errors manager has reporting enabled:
+        /// the report (error, installation and company) is written to the error log, the errors
+        /// server's web service not being part of the suite. With notifyUser the user is told
+        /// where the report is.
         /// </summary>
         public void SendToErrorsServer(Due_ErrorDescriptor errorDescriptor, bool notifyUser)
         {
+            Due_ErrorsManager errorsManager = Due_ManagersPool.GetManager<Due_ErrorsManager>();
+            if (errorsManager != null && !errorsManager.IsEnabled)
+            {
+                _log.InfoFormat("Error report not sent (reporting disabled): {0}", errorDescriptor);
+                return;
+            }
+
             Due_ErrorReport report = new Due_ErrorReport();
             report.Error = errorDescriptor;
             SafePopulateErrorReportWithCompanyInfo(report);
@@ -240,6 +249,49 @@ namespace Due.Sys
 
         #endregion
 
+        /// <summary>
+        /// Checks the database; while it cannot be reached (and there is a GUI) the connection
+        /// string editor window (MEF export Due_IConnectionStringEditor) is shown, until the user
+        /// saves a working connection or gives up (then the start-up fails)
+        /// </summary>
+        private void EnsureDueEntitiesOrEditConnection(bool noGui)
+        {
+            while (true)
+            {
+                try
+                {
+                    EnsureDueEntities();
+                    return;
+                }
+                catch (Exception exc)
+                {
+                    _log.Error("Database not reachable", exc);
+                    if (noGui)
+                        throw;
+
+                    Window editor = MefContainer.GetExportedValues<Due.Windows.Wpf.Due_IConnectionStringEditor>().OfType<Window>().FirstOrDefault();
+                    if (editor == null || editor.ShowDialog() != true)
+                        throw;
+                }
+            }
+        }
+
+        #region Work flow questions
+
+        private static bool AskOnConsole(string title, string description)
+        {
+            Console.WriteLine("{0}: {1} (s/n)", title, description);
+            string answer = Console.ReadLine();
+            return answer != null && (answer.Trim().Equals("s", StringComparison.OrdinalIgnoreCase) || answer.Trim().Equals("y", StringComparison.OrdinalIgnoreCase));
+        }
+
+        private static bool AskWithMessageBox(string title, string description)
+        {
+            return MessageBox.Show(description, title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+        }
+
+        #endregion
+
         #region Start-up
 
         protected override void OnStartup(StartupEventArgs e)
@@ -275,7 +327,7 @@ namespace Due.Sys
                 InitializeBaseServices();
 
                 if (NeedsDbConnection)
-                    EnsureDueEntities();
+                    EnsureDueEntitiesOrEditConnection(noGui);
 
                 bool executeWorkFlow = Due_HashtableUtils.SafeGet(Parameters, "wf", MustExecuteWorkFlowDefault ? "1" : "0").Equals("1");
                 if (executeWorkFlow)
@@ -283,6 +335,11 @@ namespace Due.Sys
                     Due_BaseWorkFlow workFlow = GetNewWorkFlow();
                     if (workFlow != null)
                     {
+                        workFlow.MessageRaised += (sender, args) =>
+                            Console.WriteLine("[{0}] {1}: {2}", args.Level, args.Title, args.Description);
+                        workFlow.UserActionRequested += (sender, args) =>
+                            args.Result = noGui ? AskOnConsole(args.Title, args.Description) : AskWithMessageBox(args.Title, args.Description);
+
                         bool completed = workFlow.Execute(Parameters);
                         _log.InfoFormat("Work flow {0} completed: {1}", workFlow.GetType().Name, completed);
                     }

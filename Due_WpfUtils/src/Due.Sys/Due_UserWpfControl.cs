@@ -250,5 +250,15 @@ namespace Due.Sys
         {
             return DisplayName;
         }
+
+        /// <summary>
+        /// Brings this GUI forward in the shell's main window.
+        /// </summary>
+        public void Show()
+        {
+            Due_AutoComposableWindow mainWindow = Due_ApplicationStaticEnvironment.GetMainWindow();
+            if (mainWindow != null)
+                mainWindow.ShowGui(this);
+        }
     }
 }

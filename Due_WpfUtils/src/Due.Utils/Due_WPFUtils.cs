@@ -248,5 +248,10 @@ namespace Due.Utils
         }
 
         #endregion
+
+        /// <summary>
+        /// Lines a log text box keeps when its caller gives no other limit.
+        /// </summary>
+        public const int DefaultLogTextBoxMaxLines = 1000;
     }
 }

@@ -7,7 +7,7 @@ namespace FenreTix.Classes.Business
     /// A contact (person or company) as the framework reads it: its code, company, business
     /// address and phone numbers, first e-mail and location.
     /// </summary>
-    public interface MITEBEX_IContact
+    public interface MITEBEX_IContact : MITEBEX_IHasWebInfo
     {
         MITEBEX_ICode Code { get; }
         string CodeString { get; }

@@ -7,7 +7,8 @@ using FenreTix.Classes.Utils;
 namespace FenreTix.Classes.Codes
 {
     /// <summary>
-    /// A code made of a type prefix and a time token: "prefix_yyyyMMddHHmmssfffffff". Each kind of
+    /// A code made of a type prefix and a time token, the ticks of its time in 19 digits:
+    /// "prefix_0636...". Each kind of
     /// item has its own prefix (contacts "ctc", products "prd", ...); a new code gets a time token
     /// that no other code of this process got, and a value with another prefix is refused.
     /// </summary>
@@ -15,7 +16,7 @@ namespace FenreTix.Classes.Codes
     public abstract class MITEBEX_PrefixedTimeCode : MITEBEX_StringCode
     {
         public const char PREFIX_SEPARATOR = '_';
-        private const string _dateTimeTokenFormat = "yyyyMMddHHmmssfffffff";
+        private const string _dateTimeTokenFormat = "D19";
 
         private DateTime _dateTimeToken;
 
@@ -60,7 +61,7 @@ namespace FenreTix.Classes.Codes
         /// <summary>The time token as it stands in the value.</summary>
         public string DateTimeTokenString
         {
-            get { return _dateTimeToken.ToString(_dateTimeTokenFormat, CultureInfo.InvariantCulture); }
+            get { return _dateTimeToken.Ticks.ToString(_dateTimeTokenFormat, CultureInfo.InvariantCulture); }
         }
 
         public override string Value
@@ -89,6 +90,21 @@ namespace FenreTix.Classes.Codes
             return _dateTimeToken.Date;
         }
 
+        /// <summary>
+        /// The date a prefixed time code value of any prefix ("prefix_" and the 19 digits of its
+        /// ticks) was made on, or <paramref name="defaultValue"/> when the value is not such a code.
+        /// </summary>
+        public static DateTime? GetDate(string code, DateTime? defaultValue)
+        {
+            if (code == null)
+                return defaultValue;
+            int separator = code.LastIndexOf(PREFIX_SEPARATOR);
+            DateTime token;
+            if (separator < 0 || !TryParseToken(code.Substring(separator + 1), out token))
+                return defaultValue;
+            return token.Date;
+        }
+
         protected virtual bool TryParseValue(string value, out DateTime token)
         {
             token = DateTime.MinValue;
@@ -97,8 +113,27 @@ namespace FenreTix.Classes.Codes
             string head = Prefix + PREFIX_SEPARATOR;
             if (!value.StartsWith(head, StringComparison.Ordinal))
                 return false;
-            return DateTime.TryParseExact(value.Substring(head.Length), _dateTimeTokenFormat,
-                CultureInfo.InvariantCulture, DateTimeStyles.None, out token);
+            return TryParseToken(value.Substring(head.Length), out token);
+        }
+
+        private static bool TryParseToken(string digits, out DateTime token)
+        {
+            token = DateTime.MinValue;
+            long ticks;
+            if (digits.Length == 0 || digits.Length > 19 || !IsDigits(digits)
+                || !long.TryParse(digits, NumberStyles.None, CultureInfo.InvariantCulture, out ticks)
+                || ticks > DateTime.MaxValue.Ticks)
+                return false;
+            token = new DateTime(ticks);
+            return true;
+        }
+
+        private static bool IsDigits(string s)
+        {
+            foreach (char c in s)
+                if (c < '0' || c > '9')
+                    return false;
+            return true;
         }
     }
 }

@@ -32,6 +32,12 @@ namespace FenreTix.Classes.DataSource
             get { return "DAL provider"; }
         }
 
+        /// <summary>The SQL Server database of the named searches and scripts (may be empty).</summary>
+        public string ConnectionString
+        {
+            get { return _connectionString; }
+        }
+
         /// <summary>The folder that holds the storages.</summary>
         public string RootFolder
         {

@@ -14,6 +14,8 @@ namespace FenreTix.Classes.DesignPatterns.Provider
         MITEBEX_ICode Code { get; }
         /// <summary>The factory that built the item.</summary>
         MITEBEX_IAbstractFactory CreatorFactory { get; }
+        /// <summary>The provider that handed the item out (null for a container not built by a provider).</summary>
+        MITEBEX_IProvider CreatorProvider { get; }
         MITEBEX_CacheBehaviour CacheBehaviour { get; }
         MITEBEX_IItemHandlerEvaluator Evaluator { get; }
     }

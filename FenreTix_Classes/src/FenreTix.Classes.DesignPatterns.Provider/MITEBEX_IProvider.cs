@@ -1,5 +1,6 @@
 using System;
 using FenreTix.Classes.Codes;
+using FenreTix.Classes.DesignPatterns.Factory;
 using FenreTix.Classes.Security;
 
 namespace FenreTix.Classes.DesignPatterns.Provider
@@ -15,5 +16,6 @@ namespace FenreTix.Classes.DesignPatterns.Provider
         MITEBEX_IItemHandler[] FindAll(MITEBEX_IIdentityProfile identity);
         MITEBEX_IItemHandler[] FindAll(Predicate<MITEBEX_IItemHandler> match, MITEBEX_IIdentityProfile identity);
         MITEBEX_IItemHandler Find(Predicate<MITEBEX_IItemHandler> match, MITEBEX_IIdentityProfile identity);
+        MITEBEX_IFactoryGeneratedObject GetNewItemInstanceFromType(Type itemType, MITEBEX_IIdentityProfile identity);
     }
 }

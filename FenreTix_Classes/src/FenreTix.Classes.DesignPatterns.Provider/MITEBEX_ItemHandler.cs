@@ -38,6 +38,8 @@ namespace FenreTix.Classes.DesignPatterns.Provider
 
         public MITEBEX_CacheBehaviour CacheBehaviour { get; private set; }
 
+        public MITEBEX_IProvider CreatorProvider { get; internal set; }
+
         public MITEBEX_IItemHandlerEvaluator Evaluator { get; private set; }
 
         /// <summary>True when the container is there and holds an item.</summary>

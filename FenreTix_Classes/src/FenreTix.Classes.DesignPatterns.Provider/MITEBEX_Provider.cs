@@ -13,16 +13,13 @@ namespace FenreTix.Classes.DesignPatterns.Provider
     /// <summary>
     /// The provider of a provider service: it loads the items from the data sources of its
     /// factories (the first factory whose source holds the code builds the item and the item
-    /// reads its XML), keeps them in its cache as the cache behaviour asks, and hands out only
-    /// the items the identity may read: an item that decides its own authorization is left out
-    /// when it answers None or DENY for "read".
+    /// reads its XML) and keeps them in its cache as the cache behaviour asks. The items'
+    /// own authorizations are checked by the callers that filter by them
+    /// (FindAsIdentityAuthorizedMapping..., the web handlers).
     /// </summary>
     public class MITEBEX_Provider : MITEBEX_IProvider
     {
         private static readonly ILog _log = LogManager.GetLogger(typeof(MITEBEX_Provider));
-
-        /// <summary>The mapping key the provider checks before handing an item out.</summary>
-        public const string ReadMappingKey = "read";
 
         private readonly List<MITEBEX_IAbstractFactory> _factories = new List<MITEBEX_IAbstractFactory>();
         private readonly Dictionary<string, MITEBEX_IItemHandler> _cache = new Dictionary<string, MITEBEX_IItemHandler>();
@@ -48,7 +45,7 @@ namespace FenreTix.Classes.DesignPatterns.Provider
         {
             if (item == null)
                 return null;
-            return new MITEBEX_ItemHandler(item, cacheBehaviour, r);
+            return new MITEBEX_ItemHandler(item, cacheBehaviour, r) { CreatorProvider = this };
         }
         #endregion
 
@@ -71,17 +68,7 @@ namespace FenreTix.Classes.DesignPatterns.Provider
             Type itemType = factory.GetRequestedObjectTypeFromKey(code);
             MITEBEX_IFactoryGeneratedObject item = factory.GetNewItemInstanceFromType(itemType, identity);
             item.FromXmlNode(data);
-            return new MITEBEX_ItemHandler(item, cacheBehaviour, r);
-        }
-
-        /// <summary>True when the identity may read the item.</summary>
-        public static bool CanRead(MITEBEX_IItemHandler handler, MITEBEX_IIdentityProfile identity)
-        {
-            MITEBEX_IdentityAuthorizationDrivenObject o = handler.DynamicReference as MITEBEX_IdentityAuthorizationDrivenObject;
-            if (o == null)
-                return true;
-            MITEBEX_AuthorizationAction action = o.EvaluateAuthorization(ReadMappingKey, identity);
-            return action != MITEBEX_AuthorizationAction.None && action != MITEBEX_AuthorizationAction.DENY;
+            return new MITEBEX_ItemHandler(item, cacheBehaviour, r) { CreatorProvider = this };
         }
 
         public bool Exists(MITEBEX_ICode code, MITEBEX_IIdentityProfile identity)
@@ -97,8 +84,7 @@ namespace FenreTix.Classes.DesignPatterns.Provider
         }
 
         /// <summary>
-        /// The handler of the item with the given code, or null when no data source holds it or
-        /// the identity may not read it.
+        /// The handler of the item with the given code, or null when no data source holds it.
         /// </summary>
         public MITEBEX_IItemHandler GetItem(MITEBEX_ICode code, MITEBEX_CacheBehaviour cacheBehaviour, MITEBEX_IItemHandlerEvaluator r, MITEBEX_IIdentityProfile identity)
         {
@@ -135,16 +121,16 @@ namespace FenreTix.Classes.DesignPatterns.Provider
                 return null;
             }
 
-            return CanRead(handler, identity) ? handler : null;
+            return handler;
         }
 
-        /// <summary>All the items of all the data sources the identity may read.</summary>
+        /// <summary>All the items of all the data sources.</summary>
         public MITEBEX_IItemHandler[] FindAll(MITEBEX_IIdentityProfile identity)
         {
             return FindAll(null, identity);
         }
 
-        /// <summary>The items the identity may read that match the predicate (all of them without one).</summary>
+        /// <summary>The items that match the predicate (all of them without one).</summary>
         public MITEBEX_IItemHandler[] FindAll(Predicate<MITEBEX_IItemHandler> match, MITEBEX_IIdentityProfile identity)
         {
             List<MITEBEX_IItemHandler> found = new List<MITEBEX_IItemHandler>();
@@ -163,14 +149,40 @@ namespace FenreTix.Classes.DesignPatterns.Provider
             return found.ToArray();
         }
 
-        /// <summary>The first item the identity may read that matches the predicate, or null.</summary>
+        /// <summary>The first item that matches the predicate, or null.</summary>
         public MITEBEX_IItemHandler Find(Predicate<MITEBEX_IItemHandler> match, MITEBEX_IIdentityProfile identity)
         {
             return FindAll(match, identity).FirstOrDefault();
         }
+
+        /// <summary>
+        /// The items the named search of the data sources finds (a search the data source does
+        /// not have fails there).
+        /// </summary>
+        public MITEBEX_IItemHandler[] FindBySearchHandler(string searchHandlerName, SortedList<string, object> parameters, MITEBEX_IIdentityProfile identity)
+        {
+            List<MITEBEX_IItemHandler> found = new List<MITEBEX_IItemHandler>();
+            foreach (MITEBEX_IAbstractFactory factory in _factories.ToArray())
+            {
+                foreach (KeyValuePair<MITEBEX_ICode, XmlNode> result in factory.Source.FindBySearchHandler(searchHandlerName, parameters, identity))
+                {
+                    MITEBEX_IItemHandler handler = GetItem(result.Key, MITEBEX_CacheBehaviour.Default, null, identity);
+                    if (handler != null)
+                        found.Add(handler);
+                }
+            }
+            return found.ToArray();
+        }
         #endregion
 
         #region Cache
+        /// <summary>Empties the cache: every item is loaded again from its data source.</summary>
+        public void ClearCache()
+        {
+            lock (_cache)
+                _cache.Clear();
+        }
+
         /// <summary>Drops the item with the given code from the cache.</summary>
         public void RemoveFromCache(MITEBEX_ICode code)
         {

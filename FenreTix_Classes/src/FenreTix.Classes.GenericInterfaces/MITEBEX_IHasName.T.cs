@@ -5,6 +5,6 @@ namespace FenreTix.Classes.GenericInterfaces
     /// </summary>
     public interface MITEBEX_IHasName<T>
     {
-        T Name { get; }
+        T Name { get; set; }
     }
 }

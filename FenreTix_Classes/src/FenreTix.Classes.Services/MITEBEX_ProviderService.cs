@@ -164,6 +164,23 @@ namespace FenreTix.Classes.Services
             return Provider.Find(match, identity);
         }
 
+        public MITEBEX_IFactoryGeneratedObject GetNewItemInstanceFromType(Type itemType, MITEBEX_IIdentityProfile identity)
+        {
+            return Provider.GetNewItemInstanceFromType(itemType, identity);
+        }
+
+        /// <summary>The items the named search of the data sources finds.</summary>
+        public MITEBEX_IItemHandler[] FindBySearchHandler(string searchHandlerName, SortedList<string, object> parameters, MITEBEX_IIdentityProfile identity)
+        {
+            return Provider.FindBySearchHandler(searchHandlerName, parameters, identity);
+        }
+
+        /// <summary>Empties the cache of the items.</summary>
+        public void ClearCache()
+        {
+            Provider.ClearCache();
+        }
+
         /// <summary>The codes of the items whose stored XML satisfies <paramref name="predicate"/>.</summary>
         public IQueryable<MITEBEX_ICode> QueryKeys(Func<XmlNode, bool> predicate, MITEBEX_IIdentityProfile identity)
         {

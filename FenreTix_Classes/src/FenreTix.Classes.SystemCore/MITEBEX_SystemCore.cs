@@ -5,6 +5,7 @@ using log4net;
 using FenreTix.Classes.Business;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.DataSource;
+using FenreTix.Classes.Globalization;
 using FenreTix.Classes.Plugins;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Services;
@@ -77,6 +78,15 @@ namespace FenreTix.Classes.SystemCore
                 MITEBEX_RoleSubSystem roles = new MITEBEX_RoleSubSystem(this, System.Web.Security.Roles.Provider);
                 roles.Code = new MITEBEX_StringCode(roles.GetType().Name);
                 AddSubSystem(roles);
+            }
+
+            // The site's cultures, read from the configuration like the plug-ins' services.
+            if (FindService<MITEBEX_GlobalizationService>() == null)
+            {
+                MITEBEX_GlobalizationService globalization = new MITEBEX_GlobalizationService(this);
+                globalization.Code = new MITEBEX_StringCode(globalization.GetType().Name);
+                AddSubSystem(globalization);
+                globalization.Initialize(globalization.Code, ConfigurationSource, identity);
             }
 
             foreach (MITEBEX_PluginDescriptor descriptor in plugins)

@@ -1,3 +1,4 @@
+using System.Xml;
 using FenreTix.Classes.GenericInterfaces;
 
 namespace FenreTix.Classes.Utils
@@ -13,6 +14,12 @@ namespace FenreTix.Classes.Utils
             return MITEBEX_Utils.HasReadableContent(s);
         }
 
+        /// <summary>True when the text left after removing the HTML tags has readable content.</summary>
+        public static bool HasReadableHtmlContent(this string html)
+        {
+            return MITEBEX_Utils.HasReadableContent(FenreTix.Classes.Web.MITEBEX_UtilsHTML.StripHtml(html, true));
+        }
+
         public static string SafeCastToString(this object o)
         {
             return MITEBEX_Utils.SafeCastToString(o);
@@ -21,6 +28,13 @@ namespace FenreTix.Classes.Utils
         public static string GetFirstNotEmptyAndNotNullString(this string[] values)
         {
             return MITEBEX_Utils.GetFirstNotEmptyAndNotNullString(values);
+        }
+
+        /// <summary>The value of the attribute of the element, or <paramref name="defaultValue"/> when it has none.</summary>
+        public static string SafeAttributeGet(this XmlNode node, string attributeName, string defaultValue)
+        {
+            XmlAttribute a = node != null && node.Attributes != null ? node.Attributes[attributeName] : null;
+            return a != null ? a.Value : defaultValue;
         }
 
         /// <summary>

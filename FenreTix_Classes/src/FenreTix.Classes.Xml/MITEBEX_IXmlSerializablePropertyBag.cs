@@ -9,6 +9,7 @@ namespace FenreTix.Classes.Xml
         bool ContainsKey(string key);
         System.Collections.Generic.ICollection<string> Keys { get; }
         void Clear();
+        void Add(MITEBEX_IXmlSerializablePropertyBag bag);
         void ApplySubstitutionRules(Text.MITEBEX_ISubstitutionRulesList rules);
     }
 }

@@ -14,6 +14,11 @@ namespace FenreTix.Classes.Xml
         {
         }
 
+        protected MITEBEX_XmlSerializableDeserializableList(T item)
+            : base(new T[] { item })
+        {
+        }
+
         protected MITEBEX_XmlSerializableDeserializableList(T[] array)
             : base(array)
         {

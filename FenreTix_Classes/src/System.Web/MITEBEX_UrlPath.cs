@@ -11,7 +11,7 @@ namespace System.Web
         /// <paramref name="baseUrl"/> and <paramref name="relativePath"/> joined by exactly one "/"
         /// (an empty relative path gives the base URL ending with "/").
         /// </summary>
-        public static string SimpleCombine(string baseUrl, string relativePath)
+        public static string SimpleCombine(this string baseUrl, string relativePath)
         {
             string left = (baseUrl ?? string.Empty).TrimEnd('/');
             string right = (relativePath ?? string.Empty).TrimStart('/');

@@ -2,9 +2,6 @@ using System;
 using FenreTix.Classes.Products.Web;
 using FenreTix.Classes.Sys.Web;
 using FenreTix.Classes.RelationalContents;
-using FenreTix.Classes.Collections;
-using FenreTix_WebBones_Products_ServicesProxy;
-using FenreTix_WebBones_Products_ServicesProxy.ProductsWebService;
 using FenreTix.Classes.Web;
 
 using log4net;

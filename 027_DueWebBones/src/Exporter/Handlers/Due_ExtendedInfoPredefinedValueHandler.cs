@@ -6,13 +6,11 @@ using System.Linq.Expressions;
 using Due.Data;
 using System.Globalization;
 using Due.Utils;
-using Due.WpfDataGuis;
 using log4net;
 using FenreTix.Classes.Globalization;
 using FenreTix.Classes.Xml;
 using FenreTix.Classes.Utils;
 using Due.WebBones.Exporter;
-using FenreTix.Classes.SVG;
 
 namespace Due.WebBones.Exporter.Handlers {
     /// <summary>

@@ -10,11 +10,9 @@ using System.Windows;
 using System.Xml;
 
 using Due.Data;
-using Due.Drawing;
 using Due.Sys;
 using Due.Utils;
 using Due.WebBones.Exporter.Core;
-using Due.WebBones.Exporter.Handlers.TreeView;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.Economy;
 using FenreTix.Classes.Globalization;
@@ -27,7 +25,6 @@ using FenreTix.Classes.Web;
 using FenreTix.Classes.Xml;
 using FenreTix.Classes.MetaData;
 using FenreTix.Classes.Utils;
-using FenreTix_WebBones_Products_ServicesProxy.ProductsWebService;
 
 using log4net;
 using Due.WebBones.Exporter.Core.V1;

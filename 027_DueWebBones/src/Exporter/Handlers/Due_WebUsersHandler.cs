@@ -1,14 +1,9 @@
 #region Using directives
 using log4net;
-using FenreTix.Classes.Products.Web.ProductsCatalog;
-using FenreTix.Classes.Web.ECommerce.Utils;
-using FenreTix.Classes.Web.Products.Catalog;
-using FenreTix_WebBones_Products_ServicesProxy.ProductsWebService;
 using FenreTix_WebBones_System_ServicesProxy.SharedFilesWebService;
 using FenreTix_WebBones_Users_ServicesProxy.UsersWebService;
 using FenreTix_WebBones_Contacts_ServicesProxy.ContactsWebService;
 using FenreTix_WebBones_ECommerce_ServicesProxy;
-using FenreTix_WebBones_ECommerce_ServicesProxy.ECommerceMachinesWebService;
 using System.Linq;
 
 using Due.Data;
@@ -19,14 +14,9 @@ using Due.Utils;
 using Due.WebBones.Exporter.Core;
 
 using FenreTix.Classes.Products.Web;
-using ECommerceWebServiceProxy = FenreTix_WebBones_ECommerce_ServicesProxy.ECommerceMachinesWebService.ECommerceMachinesWS_Transactions;
-using ECommerceWebProxies = FenreTix.Classes.Web.ECommerce;
-using FenreTix.Classes.Collections;
 using FenreTix_WebBones_System_ServicesProxy;
-using FenreTix.Classes.Data;
 using FenreTix.Classes.Web;
 using Due.Windows.Wpf;
-using FenreTix.Classes.Data.Sys;
 using FenreTix.Classes.Drawing;
 using FenreTix.Classes.Products;
 using FenreTix.Classes.RelationalContents;
@@ -35,7 +25,6 @@ using FenreTix.Classes.Sys.Web;
 using FenreTix.Classes.Sys;
 using FenreTix_WebBones_ContentItems_ServicesProxy.ContentItemsWebService;
 using System.Data.Objects.DataClasses;
-using FenreTix.Classes.Products.Web.CatalogTranslationsSheets;
 
 #endregion
 

@@ -4,15 +4,11 @@ using System.Reflection;
 using System.Xml;
 using Due.Data;
 using Due.Utils;
-using Due.WebBones.Product.Web;
 using Due.Events;
 using Due.Sys;
 using log4net;
 using FenreTix.Classes.ECommerce.Web;
 using FenreTix.Classes.Codes;
-using FenreTix.Classes.Extensions;
-using FenreTix.Classes.References;
-using FenreTix.Platforms.Legacy.EntitiesDM.WebEntities;
 using FenreTix_WebBones_ECommerce_ServicesProxy.ECommerceRelationalWebService.Classes_Transactions;
 
 namespace Due.WebBones.Transactions.Core {
@@ -55,7 +51,7 @@ namespace Due.WebBones.Transactions.Core {
     public String TransactionsWebServiceUrl {
       // The service URL is the sync manager's site URL combined with the relative path, so
       // changing either changes where the proxy points.
-      get { return System.Web.NJC_UrlPath.SimpleCombine(WebBonesSyncManager.WebSiteUrl, TransactionsRelativeUrl); }
+      get { return System.Web.MITEBEX_UrlPath.SimpleCombine(WebBonesSyncManager.WebSiteUrl, TransactionsRelativeUrl); }
     }
     public Boolean TrustProductPricesFromTransactionRows {
       get { return GetAbsoluteSetting<Boolean>("TrustProductPricesFromTransactionRows", false); }
@@ -514,7 +510,7 @@ namespace Due.WebBones.Transactions.Core {
       for (int index = 0; index < codesArrayStr.Length; index++)
         workItems[index] = new Due_TransactionsImporterWorkItem {
           CodeString = codesArrayStr[index],
-          CreationDate = NJC_PrefixedTimeCode.GetDate(codesArrayStr[index], DateTime.MinValue).Value,
+          CreationDate = MITEBEX_PrefixedTimeCode.GetDate(codesArrayStr[index], DateTime.MinValue).Value,
           StateDescription = String.Empty
         };
 

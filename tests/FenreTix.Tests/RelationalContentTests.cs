@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Xml;
+using FenreTix.Classes.Codes;
+using FenreTix.Classes.DataSource;
+using FenreTix.Classes.DesignPatterns.Provider;
+using FenreTix.Classes.Globalization;
+using FenreTix.Classes.RelationalContents;
+using FenreTix.Classes.RelationalContents.Web;
+using FenreTix.Classes.Security;
+using FenreTix.Classes.SystemCore;
+using Xunit;
+
+namespace FenreTix.Tests
+{
+    /// <summary>J37 relational content items through the plug-ins host: create, reference, search, render through XSL.</summary>
+    public class RelationalContentTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "ftx_rci_" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_folder))
+                Directory.Delete(_folder, true);
+        }
+
+        private void Store(string storage, string code, string xml)
+        {
+            XmlDocument dom = new XmlDocument();
+            dom.LoadXml(xml);
+            new MITEBEX_DAL(new MITEBEX_StringCode(storage), Path.Combine(_folder, storage), null)
+                .SaveData(dom, new MITEBEX_StringCode(code), MITEBEX_DataSourceSaveMode.Always, HostTests.Admin);
+        }
+
+        [Fact]
+        public void J37_ContentItems_CreatedReferencedFoundAndRenderedThroughTheirStyle_ReadersFilteredByTheDefaultMapping()
+        {
+            Store("configuration", "MITEBEX_RelationalContentItemsService",
+                "<MITEBEX_RelationalContentItemsService><defaultItemsAuthorizationMapping>" +
+                "<mapping key=\"read\"><deny users=\"?\"/><allow users=\"*\"/></mapping>" +
+                "</defaultItemsAuthorizationMapping></MITEBEX_RelationalContentItemsService>");
+            Store("rciStyles", "Simple",
+                "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\">" +
+                "<xsl:param name=\"rciCode\"/><xsl:template match=\"/\"><div id=\"{$rciCode}\"><h1><xsl:value-of select=\"*/name\"/></h1>" +
+                "<xsl:for-each select=\"*/references/*\"><a><xsl:value-of select=\"name\"/></a></xsl:for-each></div></xsl:template></xsl:stylesheet>");
+
+            MITEBEX_SystemCore core = HostTests.StartHost(_folder,
+                "FenreTix.Classes.RelationalContents.MITEBEX_RelationalContentItemsServicePlugin, FenreTixClassesRelationalContent");
+            MITEBEX_RelationalContentItemsService contents = core.FindService<MITEBEX_RelationalContentItemsService>();
+            System.Globalization.CultureInfo culture = core.FindService<MITEBEX_GlobalizationService>().SupportedCultures.GetFirstCultureInfo();
+
+            MITEBEX_RelationalContentItem page = (MITEBEX_RelationalContentItem)contents.GetNewItem(HostTests.Admin, "home", "Home page", "Welcome", culture, true).DynamicReference;
+            page.ReferencesList.Add(new MITEBEX_ContentItemReference(page, "contacts", "http://127.0.0.1/contacts", "WebLink"));
+            page.ExtendedProperties["renderingStyle"] = "Simple";
+            page.SaveData(MITEBEX_DataSourceSaveMode.Update, HostTests.Admin);
+
+            MITEBEX_IRelationalContentItem found = Assert.Single(contents.FindAsArrayBySearchString("welcome", HostTests.Admin));
+            Assert.Equal(page.CodeString, found.CodeString);
+            Assert.Empty(contents.FindAsIdentityAuthorizedMappingArrayBySearchString("welcome", "read", MITEBEX_IdentityProfile.CreateAnonymousUser()));
+
+            StringBuilder html = new StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(html, new XmlWriterSettings { OmitXmlDeclaration = true }))
+                core.FindService<MITEBEX_WebContentItemsRenderingEngine>().Render(found, "http://127.0.0.1/", writer, HostTests.Admin);
+            Assert.StartsWith("<div id=\"" + page.CodeString + "\"><h1>Home page</h1><a>", html.ToString());
+        }
+    }
+}
