@@ -5,11 +5,8 @@ using System.Windows;
 using Due.Utils;
 using Due.WebBones.FileProcessorsCore;
 using FenreTix.Classes.Reflection;
-using FenreTix.Classes.Delegates;
 using FenreTix.Classes.Web;
 using System.Globalization;
-using Due.WebBones.BaseCoreEntities;
-using Due.WebBones.ProductsCore;
 
 namespace Due.XmlFilesTransactionImporter
 {

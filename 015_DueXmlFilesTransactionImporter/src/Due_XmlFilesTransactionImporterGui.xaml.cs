@@ -24,7 +24,7 @@ namespace Due.XmlFilesTransactionImporter
 [ExportMetadata("Group1", "Transactions")]
 [ExportMetadata("GuiType", "WPF")    ]
 [ExportMetadata("SmallIconUri", "pack://application:,,,/Due_PluginXmlFilesTransactionImporter;component/Res/Images/Due_XmlFilesTransactionImporterGui.png")    ]
-[ExportMetadata("ConfigurationGui", "Due.WebBones.Transactions.Due_XmlFilesTransactionImporterConfigGui")]                     
+[ExportMetadata("ConfigurationGui", "Due.XmlFilesTransactionImporter.Due_XmlFilesTransactionImporterConfigGui")]                     
   
     public partial class Due_XmlFilesTransactionImporterGui : Due_UserWpfControl
     {

@@ -1,31 +1,17 @@
 using System;
 using Due.Sys;
 using Due.WebBones;
-using Due.WebBones.DeliveryCosts;
-using Due.WebBones.DeliveryCouponCouponsCore;
-using Due.WebBones.FotoProcutorCore;
-using Due.WebBones.PromotionCourier;
-using Due.WebBones.SpecialPromotions;
-using Due.WebBones.Statistiche;
 using Due.WebBones.Transactions;
 using log4net;
 using log4net.Config;
 using System.Threading;
 using Ionic.Zip;
 using Due.Utils;
-using Microsoft.Exchange.WebServices.Data;
 using Due.Data;
 using System.Windows.Forms;
-using Due.WebBones.ProductsCore;
-using Due.WebBones.TransazioniArriva.TransazioniArrivaCore;
-using Due.WebBones.PlannedTasks;
 using Due.WebBones.Transactions.Core;
 using FenreTix.Classes.Utils;
-using Due.WebBones.BaseCoreEntities;
-using Due.WebBones.AutomatedProcedure;
-using Due.WebBones.ImportExport;
 using Due.Windows.Wpf;
-using Base = Due.WebBones.Transactions.Core.Base;
 
 namespace Due.XmlFilesTransactionImporter
 {

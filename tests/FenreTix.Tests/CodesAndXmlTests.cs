@@ -41,7 +41,11 @@ namespace FenreTix.Tests
             Assert.Equal(c.SimpleValue, back.SimpleValue);
             Assert.Equal("fr-FR." + c.SimpleValue, MITEBEX_ContentItemCode.GetLocalizedCodeFromLocalizedCode("fr-FR", c.Value));
             Assert.Equal(c.SimpleValue, MITEBEX_ContentItemCode.GetSimpleCode(c.SimpleValue));
-            Assert.Null(MITEBEX_ContentItemCode.GetSimpleCode("prd_20260101000000000000"));
+            Assert.Null(MITEBEX_ContentItemCode.GetSimpleCode("prd_0000000000000020000"));
+
+            MITEBEX_ContentItemCode owner = new MITEBEX_ContentItemCode("it-IT.rci_0000000000000020000");
+            Assert.Equal(20000L, owner.DateTimeToken.Ticks);
+            Assert.Equal("it-IT.rci_0000000000000020000", owner.Value);
         }
 
         [Fact]

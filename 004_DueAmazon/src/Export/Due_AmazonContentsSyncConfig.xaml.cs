@@ -8,7 +8,6 @@ using System.Windows.Controls;
 
 using Due.Amazon;
 using Due.Amazon.Export;
-using Due.Amazon.Feed;
 using Due.Data;
 using Due.Sys;
 using Due.WebBones;

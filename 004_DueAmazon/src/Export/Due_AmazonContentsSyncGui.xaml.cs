@@ -13,7 +13,7 @@ namespace Due.Amazon.Export
 {
     [PartCreationPolicy(CreationPolicy.Shared)]
     [Export(typeof(Due_AmazonContentsSyncGui))]
-    [ExportMetadata("ConfigurationGui", "Due.Amazon." + nameof(Due_AmazonContentsSyncConfig))]
+    [ExportMetadata("ConfigurationGui", "Due.Amazon.Export." + nameof(Due_AmazonContentsSyncConfig))]
     [ExportMetadata("GuiType", "WPF")]
     [ExportMetadata("Group0", "Tools")]
     [ExportMetadata("Group1", "Amazon")]

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Due.Amazon.Contracts;
 using Due.Data;
 
 
@@ -84,7 +83,7 @@ namespace Due.Amazon.Export
         {
             get
             {
-                return System.Web.NJC_UrlPath.SimpleCombine(AmazonSyncManager.WebBonesWebSiteUrl, WebBonesAmazonRelativeWebServiceUrl);
+                return System.Web.MITEBEX_UrlPath.SimpleCombine(AmazonSyncManager.WebBonesWebSiteUrl, WebBonesAmazonRelativeWebServiceUrl);
             }
         }
 

@@ -17,8 +17,6 @@ using Due.Utils;
 using Due.Amazon.Feeds.Prices;
 using Due.Amazon.Feeds.Inventories;
 using Due.Amazon.Feeds.Products;
-using Due.Amazon.Feeds.RelationshipsClosure;
-using Due.Amazon.Feeds.RelInventories;
 namespace Due.Amazon.Export
 {
     /// <summary>
@@ -142,7 +140,7 @@ namespace Due.Amazon.Export
             SerializeItemToXmlFileForDelete(updateRecord.ItemCode, updateRecord);
 
             //only in deletion case, we're marking the file as pending, since it has to be deleted now
-            updateRecord.ExportState = (int)Due_ExportStates.Pending;
+            updateRecord.ExportState = (int)Due_AmazonExportState.Pending;
             updateRecord.ExportStateDescription = "Deleting...";
 
             AppendStateDescription(Due_LogLevels.Info, updateRecord, updateRecord.ExportStateDescription);
@@ -674,7 +672,7 @@ namespace Due.Amazon.Export
             {
                 var error = "Cannot find a barcode item for the given barcode string " + textBarcode;
 
-                updateRecord.ExportState = (int)Due_ExportStates.Error;
+                updateRecord.ExportState = (int)Due_AmazonExportState.Error;
                 updateRecord.ExportStateDescription = error;
                 AppendStateDescription(Due_LogLevels.Error, updateRecord, error);
 
@@ -692,7 +690,7 @@ namespace Due.Amazon.Export
             {
                 var error = "Cannot find a product stock for the given barcode " + textBarcode;
 
-                updateRecord.ExportState = (int)Due_ExportStates.Error;
+                updateRecord.ExportState = (int)Due_AmazonExportState.Error;
                 updateRecord.ExportStateDescription = error;
                 AppendStateDescription(Due_LogLevels.Error, updateRecord, error);
 
@@ -708,7 +706,7 @@ namespace Due.Amazon.Export
             {
                 var error = "Cannot upload a valid product availability for the given barcode " + textBarcode;
 
-                updateRecord.ExportState = (int)Due_ExportStates.Error;
+                updateRecord.ExportState = (int)Due_AmazonExportState.Error;
                 updateRecord.ExportStateDescription = error;
                 AppendStateDescription(Due_LogLevels.Error, updateRecord, error);
 
@@ -720,7 +718,7 @@ namespace Due.Amazon.Export
 
             SerializeItemToXmlFileForInsertOrUpdate(inventory, inventory.SKU, updateRecord);
 
-            updateRecord.ExportState = (int)Due_ExportStates.Pending;
+            updateRecord.ExportState = (int)Due_AmazonExportState.Pending;
             updateRecord.ExportStateDescription = "Exporting...";
             AppendStateDescription(Due_LogLevels.Info, updateRecord, updateRecord.ExportStateDescription);
 

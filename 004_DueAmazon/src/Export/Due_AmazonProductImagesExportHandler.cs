@@ -139,7 +139,7 @@ namespace Due.Amazon.Export
             {
                 var msg = "Cannot find a barcode item for the given barcode string " + itemCode;
 
-                updateRecord.ExportState = (int)Due_AmazonStates.Error;
+                updateRecord.ExportState = (int)Due_AmazonExportState.Error;
                 updateRecord.ExportStateDescription = msg;
                 AppendStateDescription(Due_LogLevels.Error, updateRecord, msg);
                 // The record is marked exported even in error, so it is not taken from the queue
@@ -156,7 +156,7 @@ namespace Due.Amazon.Export
             {
                 var msg = "Cannot find a product for the given barcode " + itemCode;
 
-                updateRecord.ExportState = (int)Due_AmazonStates.Error;
+                updateRecord.ExportState = (int)Due_AmazonExportState.Error;
                 updateRecord.ExportStateDescription = msg;
                 AppendStateDescription(Due_LogLevels.Error, updateRecord, msg);
                 MarkAsExported(updateRecord, dm);
@@ -190,7 +190,7 @@ namespace Due.Amazon.Export
 
             // Pending, not completed: the outcome is only known once the marketplace processes the
             // feed.
-            updateRecord.ExportState = (int)Due_AmazonStates.Exporting;
+            updateRecord.ExportState = (int)Due_AmazonExportState.Pending;
             updateRecord.ExportStateDescription = "Exporting...";
             AppendStateDescription(Due_LogLevels.Information, updateRecord, updateRecord.ExportStateDescription);
             OnWorkItemPending(updateRecord, dm);

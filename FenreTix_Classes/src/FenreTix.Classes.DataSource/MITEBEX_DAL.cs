@@ -102,9 +102,6 @@ namespace FenreTix.Classes.DataSource
         {
             if (data == null)
                 throw new MITEBEX_ArgumentNullException(1513, "data", "Cannot save a null XML node into the storage " + Code.Value);
-            if (saveMode == MITEBEX_DataSourceSaveMode.None)
-                return;
-
             string path = GetDataFilePath(code);
             lock (_sync)
             {

@@ -5,7 +5,7 @@ namespace FenreTix.Classes.DataSource
     /// </summary>
     public enum MITEBEX_DataSourceSaveMode
     {
-        /// <summary>Nothing is written.</summary>
+        /// <summary>No particular mode: written whether it exists or not.</summary>
         None = 0,
         /// <summary>Written whether it exists or not.</summary>
         Always,

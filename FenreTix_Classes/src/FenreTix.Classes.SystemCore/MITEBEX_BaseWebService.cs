@@ -69,6 +69,13 @@ namespace FenreTix.Classes.SystemCore
                 Session.Remove(_usernameSessionKey);
         }
 
+        /// <summary>True when a user is logged in this session (or authenticated by the request).</summary>
+        [WebMethod(EnableSession = true)]
+        public bool IsAuthenticated()
+        {
+            return !string.IsNullOrEmpty(Username);
+        }
+
         /// <summary>True when the service can answer (the base: the system core has started).</summary>
         [WebMethod(EnableSession = true)]
         public virtual bool CheckServiceStatus()
