@@ -4,16 +4,17 @@
 # nginx (own config, pid and logs under a temporary folder) passes every request to it.
 # Runs in the foreground; Ctrl-C or TERM stops both. Build 021 first (it fills bin/).
 # Example: 021_DueUpgradeServerWS/site/run.sh 8080
+# A second argument serves another site folder the same way (the sync tool server's run.sh does).
 set -e
 PORT="${1:-8080}"
 FCGI_PORT=$((PORT + 1))
-SITE="$(cd "$(dirname "$0")" && pwd)"
-RUNDIR="$(mktemp -d /tmp/due-upgrade-site.XXXXXX)"
+SITE="$(cd "${2:-$(dirname "$0")}" && pwd)"
+RUNDIR="$(mktemp -d /tmp/due-site.XXXXXX)"
 # nginx workers (nobody, when started as root) buffer large answers under it.
 chmod 755 "$RUNDIR"
 
-if [ ! -f "$SITE/bin/DueUpgradeServerWS.dll" ]; then
-  echo "bin/ is empty: build 021_DueUpgradeServerWS/DueUpgradeServerWS.csproj first" >&2
+if ! ls "$SITE"/bin/*.dll >/dev/null 2>&1; then
+  echo "$SITE/bin is empty: build the site's project first" >&2
   exit 1
 fi
 
@@ -48,7 +49,7 @@ cd "$SITE"
 fastcgi-mono-server4 /applications=/:"$SITE"/ /socket=tcp:127.0.0.1:$FCGI_PORT > "$RUNDIR/fastcgi.log" 2>&1 &
 FCGI_PID=$!
 trap 'kill $FCGI_PID 2>/dev/null; [ -f "$RUNDIR/nginx.pid" ] && kill $(cat "$RUNDIR/nginx.pid") 2>/dev/null; exit 0' INT TERM
-echo "Upgrade server site on http://127.0.0.1:$PORT/ (logs in $RUNDIR)"
+echo "$SITE on http://127.0.0.1:$PORT/ (logs in $RUNDIR)"
 nginx -c "$RUNDIR/nginx.conf" &
 NGINX_PID=$!
 wait $NGINX_PID

@@ -1,8 +1,8 @@
 // Replacement for the Amazon MWS client library (not served by any registry): a client that keeps
 // the submitted feeds in a folder on this machine (MarketplaceWebServiceConfig.FeedsFolder) and
-// processes each one from its content: the status goes _SUBMITTED_ -> _DONE_ at the first status
-// request, and the processing report counts the messages of the feed and gives an error for each
-// malformed one.
+// processes each one from its content: each status request moves it one step (_SUBMITTED_ ->
+// _IN_PROGRESS_ -> _DONE_), and the processing report counts the messages of the feed and gives
+// an error for each malformed one.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -87,7 +87,10 @@ namespace MarketplaceWebService
             };
         }
 
-        /// <summary>A submitted feed is processed when its status is first asked for.</summary>
+        /// <summary>
+        /// Each status request moves a feed one step on, as Amazon does over time: _SUBMITTED_ to
+        /// _IN_PROGRESS_, then _IN_PROGRESS_ to _DONE_ with its processing report.
+        /// </summary>
         public GetFeedSubmissionListResponse GetFeedSubmissionList(GetFeedSubmissionListRequest request)
         {
             var requestId = Guid.NewGuid().ToString();
@@ -106,6 +109,11 @@ namespace MarketplaceWebService
                     if (info.FeedProcessingStatus == "_SUBMITTED_")
                     {
                         info.StartedProcessingDate = DateTime.UtcNow;
+                        info.FeedProcessingStatus = "_IN_PROGRESS_";
+                        SaveInfo(info, LoadMerchant(id));
+                    }
+                    else if (info.FeedProcessingStatus == "_IN_PROGRESS_")
+                    {
                         var report = BuildProcessingReport(File.ReadAllBytes(FeedPath(id, "feed")), LoadMerchant(id));
                         File.WriteAllText(FeedPath(id, "report"), report, new UTF8Encoding(false));
                         info.CompletedProcessingDate = DateTime.UtcNow;

@@ -117,7 +117,7 @@ namespace DueSyncTool.Tests
             int port = FindFreePorts();
             string site = CopySite();
             string baseUri = "http://127.0.0.1:" + port + "/";
-            ProcessStartInfo psi = new ProcessStartInfo("sh", "\"" + Path.Combine(site, "run.sh") + "\" " + port);
+            ProcessStartInfo psi = new ProcessStartInfo("sh", "\"" + Path.Combine(FindSiteFolder(), "run.sh") + "\" " + port + " \"" + site + "\"");
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
             psi.RedirectStandardError = true;

@@ -83,6 +83,25 @@ namespace FenreTix.Tests
         }
 
         [Fact]
+        public void Provider_ServesItsCache_RenewReloads_DeletedItemsLeaveTheCache()
+        {
+            MITEBEX_SystemCore core = HostTests.StartHost(_folder, "FenreTix.Classes.Business.MITEBEX_ContactServicePlugin, FenreTixClasses");
+            FenreTix.Classes.Business.MITEBEX_ContactService contacts = core.FindService<FenreTix.Classes.Business.MITEBEX_ContactService>();
+            MITEBEX_ICode code = contacts.GetNewItem(HostTests.Admin, "", "Anna", "Rossi", true).Code;
+            MITEBEX_IDAL storage = core.DALProvider.GetItem(new MITEBEX_StringCode("contactsStorage"), null);
+
+            FenreTix.Classes.Business.MITEBEX_Contact cached = (FenreTix.Classes.Business.MITEBEX_Contact)contacts.GetItem(code, HostTests.Admin).DynamicReference;
+            System.Xml.XmlNode stored = storage.LoadData(code, null);
+            stored.SelectSingleNode("firstName").InnerText = "Anita";
+            storage.SaveData(stored, code, MITEBEX_DataSourceSaveMode.Update, null);
+
+            Assert.Same(cached, contacts.GetItem(code, HostTests.Admin).DynamicReference);
+            Assert.Equal("Anita", ((FenreTix.Classes.Business.MITEBEX_Contact)contacts.GetItem(code, FenreTix.Classes.DesignPatterns.Provider.MITEBEX_CacheBehaviour.Renew, HostTests.Admin).DynamicReference).FirstName);
+            storage.DeleteData(code, null);
+            Assert.Null(contacts.GetItem(code, HostTests.Admin));
+        }
+
+        [Fact]
         public void Host_ServicesFindEachOther_ByType_Interface_AndCode_UnknownPluginRefused()
         {
             MITEBEX_SystemCore core = HostTests.StartHost(_folder,

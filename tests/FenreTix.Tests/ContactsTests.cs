@@ -4,6 +4,7 @@ using FenreTix.Classes.Business;
 using FenreTix.Classes.Business.VCard;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.DesignPatterns.Provider;
+using FenreTix.Classes.Membership;
 using FenreTix.Classes.SystemCore;
 using Xunit;
 
@@ -52,6 +53,26 @@ namespace FenreTix.Tests
             MITEBEX_Contact back = MITEBEX_VCardDownloadUtils.Upload(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(vcf.ToString())), vcards, HostTests.Admin);
             Assert.Equal(anna.Code.Value, back.CodeString);
             Assert.Equal("anna@rossi.example", back.Email1Address);
+        }
+
+        [Fact]
+        public void J31_MembershipUser_BoundToANewContact_IsFoundByUsername()
+        {
+            MITEBEX_SystemCore core = HostTests.StartHost(_folder, "FenreTix.Classes.Business.MITEBEX_ContactServicePlugin, FenreTixClasses");
+            MITEBEX_ContactService contacts = core.FindService<MITEBEX_ContactService>();
+            MITEBEX_XmlMembershipProvider membership = new MITEBEX_XmlMembershipProvider();
+            System.Collections.Specialized.NameValueCollection config = new System.Collections.Specialized.NameValueCollection();
+            config["xmlFileName"] = Path.Combine(_folder, "Users.xml");
+            membership.Initialize("xmlUsers", config);
+            System.Web.Security.MembershipCreateStatus status;
+            System.Web.Security.MembershipUser user = membership.CreateUser("marco", "secret", "marco@b.example", null, null, true, null, out status);
+
+            MITEBEX_IItemHandler bound = MITEBEX_UtilsContactsMembership.BindUserToNewContact(HostTests.Admin, membership, contacts, user);
+
+            MITEBEX_IContact found = MITEBEX_UtilsContactsMembership.GetContactByUsername("MARCO", contacts, membership, HostTests.Admin);
+            Assert.Equal(bound.Code.Value, found.CodeString);
+            Assert.Equal("marco@b.example", found.Email1Address);
+            Assert.Throws<FenreTix.Classes.Utils.MITEBEX_InvalidOperationException>(() => MITEBEX_UtilsContactsMembership.GetUser(membership, "nobody"));
         }
     }
 }

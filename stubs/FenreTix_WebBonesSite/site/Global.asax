@@ -1,0 +1,1 @@
+<%@ Application Language="C#" Inherits="FenreTix.WebBonesSite.MITEBEX_WebBonesSiteApplication" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="FenreTix.WebBonesSite.ContactsWS_Editing, FenreTix_WebBonesSite" %>

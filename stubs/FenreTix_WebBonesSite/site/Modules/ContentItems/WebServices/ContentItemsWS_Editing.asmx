@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="FenreTix.WebBonesSite.ContentItemsWS_Editing, FenreTix_WebBonesSite" %>

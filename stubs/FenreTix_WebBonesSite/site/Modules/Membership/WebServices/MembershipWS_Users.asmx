@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="FenreTix.WebBonesSite.MembershipWS_Users, FenreTix_WebBonesSite" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="FenreTix.WebBonesSite.ProductsWS_Catalog, FenreTix_WebBonesSite" %>

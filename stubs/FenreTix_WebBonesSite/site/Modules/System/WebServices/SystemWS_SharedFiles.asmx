@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="FenreTix.WebBonesSite.SystemWS_SharedFiles, FenreTix_WebBonesSite" %>
