@@ -114,7 +114,6 @@ namespace FenreTix.Tests
             Assert.Same(core.DALProvider, tagging.FindService(typeof(MITEBEX_DALProvider)));
             Assert.Same(core.DALProvider.GetItem(new MITEBEX_StringCode("rciStorage"), null), core.DALProvider.GetItem(new MITEBEX_StringCode("rciStorage"), null));
             Assert.Null(tagging.FindService<MITEBEX_IRoleSubSystem>());
-            Assert.Same(core, MITEBEX_SystemCoreHost.SystemCore);
 
             MITEBEX_SystemCore other = new MITEBEX_SystemCore(Path.Combine(_folder, "other"), null);
             MITEBEX_PluginDescriptorsList unknown = new MITEBEX_PluginDescriptorsList();

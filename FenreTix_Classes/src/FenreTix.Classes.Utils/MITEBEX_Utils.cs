@@ -43,6 +43,23 @@ namespace FenreTix.Classes.Utils
             return Convert.ToString(o, CultureInfo.InvariantCulture);
         }
 
+        /// <summary>The whole text content of a stream (UTF-8 unless a byte order mark says otherwise), or an empty string for null.</summary>
+        public static string SafeCastToString(Stream s)
+        {
+            if (s == null)
+                return string.Empty;
+            if (s.CanSeek)
+                s.Position = 0;
+            using (StreamReader reader = new StreamReader(s, Encoding.UTF8, true, 1024, true))
+                return reader.ReadToEnd();
+        }
+
+        /// <summary>The inner text of an XML node, or an empty string for null.</summary>
+        public static string SafeCastToString(System.Xml.XmlNode node)
+        {
+            return node == null ? string.Empty : node.InnerText;
+        }
+
         /// <summary>The object's text, or <paramref name="defaultValue"/> when it is null or has no readable content.</summary>
         public static string SafeCastToStringIfEmptyOrNull(object o, string defaultValue)
         {

@@ -1,5 +1,6 @@
 // Stand-in host (not product code): the application of the web shop site that 027's SOAP clients
-// call. It starts the FenreTix system core of the site with its storages under App_Data and makes
+// call. It starts the FenreTix system core of the site with its storages under App_Data (their
+// searches on the SQL Server database that web.config names) and makes
 // sure the upload user of web.config exists.
 using System;
 using System.IO;
@@ -32,7 +33,8 @@ namespace FenreTix.WebBonesSite
                 root => MITEBEX_XmlSerializationProcessor.Default.SerializeIntoXmlNode_IXmlSerializable(root,
                     new MITEBEX_StringCode(MITEBEX_ContentItemCode.GetNewUniqueCodeInstance(new System.Globalization.CultureInfo(culture)).Value), "defaultLogicalOwnerCode"));
 
-            MITEBEX_SystemCore core = new MITEBEX_SystemCore(storages, null);
+            // The storages' searches (stored procedures) run on the SQL Server database of web.config.
+            MITEBEX_SystemCore core = new MITEBEX_SystemCore(storages, WebConfigurationManager.AppSettings["StoragesConnectionString"]);
             MITEBEX_PluginDescriptorsList plugins = new MITEBEX_PluginDescriptorsList();
             plugins.Add(new MITEBEX_PluginDescriptor("order0", "FenreTix.Classes.RelationalContents.MITEBEX_RelationalContentItemsServicePlugin, FenreTixClassesRelationalContent"));
             plugins.Add(new MITEBEX_PluginDescriptor("order1", "FenreTix.Classes.Business.MITEBEX_ContactServicePlugin, FenreTixClasses"));
