@@ -9,45 +9,45 @@ using Due.Sys;
 using Due.Utils;
 using Due.Windows.Wpf;
 using Due.Windows.Wpf.DataGuis;
-using Due.TelmeTra.Transactions.Core;
+using Due.WebBones.Transactions.Core;
 using System.ComponentModel.Composition;
 using System.Runtime.CompilerServices;
 using Due.Legacy.Entities.Sys;
 using Due.Legacy.Entities;
 
-namespace Due.TelmeTra
+namespace Due.WebBones
 {
     /// <summary>
-    /// Interaction logic for Due_TelmeTraOrdersSyncGui.xaml
+    /// Interaction logic for Due_WebBonesOrdersSyncGui.xaml
     /// </summary>
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [Export(typeof(Due_TelmeTraOrdersSyncGui))]
-    [ExportMetadata("ConfigurationGui", "Due.TelmeTra.Due_TelmeTraOrdersSyncConfig")]
-    [ExportMetadata("SmallIconUri", "pack://application:,,,/Due_PluginTelmeTraSync;component/Res/Images/Due_TelmeTraOrdersSyncGui.png")]
+    [Export(typeof(Due_WebBonesOrdersSyncGui))]
+    [ExportMetadata("ConfigurationGui", "Due.WebBones.Due_WebBonesOrdersSyncConfig")]
+    [ExportMetadata("SmallIconUri", "pack://application:,,,/Due_PluginWebBonesSync;component/Res/Images/Due_WebBonesOrdersSyncGui.png")]
     [ExportMetadata("GuiType", "WPF")]
     [ExportMetadata("Group0", "Tools")]
-    [ExportMetadata("Group1", "TelmeTra")]
-    public partial class Due_TelmeTraOrdersSyncGui : Due_UserWpfControl
+    [ExportMetadata("Group1", "WebBones")]
+    public partial class Due_WebBonesOrdersSyncGui : Due_UserWpfControl
     {
         #region attributi
 
-        Due_TelmeTraSyncManager _lazyTelmeTraSyncManager;
+        Due_WebBonesSyncManager _lazyWebBonesSyncManager;
 
         #endregion attributi
 
         #region Proprietà
 
-        public Due_TelmeTraSyncManager TelmeTraSyncManager
+        public Due_WebBonesSyncManager WebBonesSyncManager
         {
             get
             {
                 // The manager is fetched from the pool on first use and cached. WiresUp and the
                 // Execute bindings therefore work against the same instance.
-                if (_lazyTelmeTraSyncManager == null)
+                if (_lazyWebBonesSyncManager == null)
                 {
-                    _lazyTelmeTraSyncManager = Due_ManagersPool.GetManager<Due_TelmeTraSyncManager>();
+                    _lazyWebBonesSyncManager = Due_ManagersPool.GetManager<Due_WebBonesSyncManager>();
                 }
-                return _lazyTelmeTraSyncManager;
+                return _lazyWebBonesSyncManager;
             }
         }
 
@@ -67,7 +67,7 @@ namespace Due.TelmeTra
 
         #region Constructor
 
-        public Due_TelmeTraOrdersSyncGui() : base()
+        public Due_WebBonesOrdersSyncGui() : base()
         {
             this.InitializeComponent();
         }
@@ -104,11 +104,11 @@ namespace Due.TelmeTra
                 {
                     try
                     {
-                        UpgradeBTN.DataContext = TelmeTraSyncManager;
-                        StopBTN.DataContext = TelmeTraSyncManager;
+                        UpgradeBTN.DataContext = WebBonesSyncManager;
+                        StopBTN.DataContext = WebBonesSyncManager;
                         // The timer panel binds to the plugin object rather than the sync manager,
                         // because the state of automatic mode is read from there.
-                        LoopModeTimerInfoSP.DataContext = this.PluginsManager.GetPlugin<Due_TelmeTraSyncWpfPlugin>();
+                        LoopModeTimerInfoSP.DataContext = this.PluginsManager.GetPlugin<Due_WebBonesSyncWpfPlugin>();
                     }
                     catch (Exception ex)
                     {
@@ -138,7 +138,7 @@ namespace Due.TelmeTra
 
         #region Private Methods
 
-        private static ILog _log = LogManager.GetLogger(typeof(Due_TelmeTraOrdersSyncGui));
+        private static ILog _log = LogManager.GetLogger(typeof(Due_WebBonesOrdersSyncGui));
 
         #region WiresUp
 
@@ -148,7 +148,7 @@ namespace Due.TelmeTra
             // to the UI thread with Dispatcher.Invoke before touching the grid or the log box.
             // Each one catches and logs its own exception, so a display error never travels back
             // into the importer.
-            TelmeTraSyncManager.TransactionsImporter.WorkPlanCreated += delegate(object wpcSender, EventArgs wpcEvent)
+            WebBonesSyncManager.TransactionsImporter.WorkPlanCreated += delegate(object wpcSender, EventArgs wpcEvent)
             {
                 Dispatcher.Invoke
                 (
@@ -159,11 +159,11 @@ namespace Due.TelmeTra
                             // Underscores in the database name become spaces, so "Orders_2_Main"
                             // appears as "Orders 2 Main" in the heading shown above the grid and
                             // in the log.
-                            string name = "Stato di avanzamento dei downloads dal sito web '" + TelmeTraSyncManager.WebSiteUrl + "' verso il database '" + TelmeTraSyncManager.DatabaseFullName.Replace("_", " ") + "'";
+                            string name = "Stato di avanzamento dei downloads dal sito web '" + WebBonesSyncManager.WebSiteUrl + "' verso il database '" + WebBonesSyncManager.DatabaseFullName.Replace("_", " ") + "'";
                             // The work plan is rebuilt from TransactionsToImport whenever a new
                             // plan is created, so the started, completed and failed notifications
                             // that follow refer to items in that list.
-                            this.OrdersWebServiceWorkPlan.Initialize(TelmeTraSyncManager.TransactionsImporter.TransactionsToImport, name, _columnsGenerator);
+                            this.OrdersWebServiceWorkPlan.Initialize(WebBonesSyncManager.TransactionsImporter.TransactionsToImport, name, _columnsGenerator);
 
                             LogUnsafe(name);
                         }
@@ -175,7 +175,7 @@ namespace Due.TelmeTra
                 );
             };
 
-            TelmeTraSyncManager.TransactionsImporter.WorkItemStarted += delegate(object wpcSender, Due_TransactionsImporterItemEventArgs wpcEvent)
+            WebBonesSyncManager.TransactionsImporter.WorkItemStarted += delegate(object wpcSender, Due_TransactionsImporterItemEventArgs wpcEvent)
             {
                 Dispatcher.Invoke
                 (
@@ -194,7 +194,7 @@ namespace Due.TelmeTra
                 );
             };
 
-            TelmeTraSyncManager.TransactionsImporter.WorkItemCompleted += delegate(object wpcSender, Due_TransactionsImporterItemEventArgs wpcEvent)
+            WebBonesSyncManager.TransactionsImporter.WorkItemCompleted += delegate(object wpcSender, Due_TransactionsImporterItemEventArgs wpcEvent)
             {
                 Dispatcher.Invoke
                 (
@@ -214,7 +214,7 @@ namespace Due.TelmeTra
             };
 
 
-            TelmeTraSyncManager.TransactionsImporter.WorkItemFailed += delegate(object wpcSender, Due_TransactionsImporterItemEventArgs wpcEvent)
+            WebBonesSyncManager.TransactionsImporter.WorkItemFailed += delegate(object wpcSender, Due_TransactionsImporterItemEventArgs wpcEvent)
             {
                 Dispatcher.Invoke
                 (
@@ -233,7 +233,7 @@ namespace Due.TelmeTra
                 );
             };
 
-            TelmeTraSyncManager.TransactionsImporter.WebServiceLoginFailed += delegate(object wpcSender, EventArgs wpcEvent)
+            WebBonesSyncManager.TransactionsImporter.WebServiceLoginFailed += delegate(object wpcSender, EventArgs wpcEvent)
             {
                 Dispatcher.Invoke
                 (
@@ -252,7 +252,7 @@ namespace Due.TelmeTra
                 );
             };
 
-            TelmeTraSyncManager.TransactionsImporter.WebServiceLoginSucceeded += delegate(object wpcSender, EventArgs wpcEvent)
+            WebBonesSyncManager.TransactionsImporter.WebServiceLoginSucceeded += delegate(object wpcSender, EventArgs wpcEvent)
             {
                 Dispatcher.Invoke
                 (
@@ -288,7 +288,7 @@ namespace Due.TelmeTra
         {
             try
             {
-                TelmeTraSyncManager.Stop();
+                WebBonesSyncManager.Stop();
             }
             catch (Exception ex)
             {
@@ -314,7 +314,7 @@ namespace Due.TelmeTra
 
                 // Start is the only code path in this screen that begins a download, and it runs
                 // only after the check above has passed.
-                TelmeTraSyncManager.Start(); 
+                WebBonesSyncManager.Start(); 
             }
             catch (Exception ex)
             {

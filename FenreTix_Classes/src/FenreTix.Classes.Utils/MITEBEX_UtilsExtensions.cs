@@ -25,6 +25,18 @@ namespace FenreTix.Classes.Utils
             return MITEBEX_Utils.SafeCastToString(o);
         }
 
+        /// <summary>The node's text (an empty string for null).</summary>
+        public static string SafeCastToString(this XmlNode node)
+        {
+            return MITEBEX_Utils.SafeCastToString(node);
+        }
+
+        /// <summary>The document's XML text (an empty string for null).</summary>
+        public static string SafeCastToString(this XmlDocument dom)
+        {
+            return dom == null ? string.Empty : dom.OuterXml;
+        }
+
         public static string GetFirstNotEmptyAndNotNullString(this string[] values)
         {
             return MITEBEX_Utils.GetFirstNotEmptyAndNotNullString(values);
