@@ -12,8 +12,6 @@ using Due.Windows.Wpf.DataGuis;
 using Due.WebBones.Transactions.Core;
 using System.ComponentModel.Composition;
 using System.Runtime.CompilerServices;
-using Due.Legacy.Entities.Sys;
-using Due.Legacy.Entities;
 
 namespace Due.WebBones
 {

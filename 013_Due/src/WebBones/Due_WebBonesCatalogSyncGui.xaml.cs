@@ -20,8 +20,6 @@ using System.Windows.Threading;
 using Due.Windows.Wpf.DataGuis;
 using System.Diagnostics;
 using Due.Globalization;
-using Due.WebUtils.Automation;
-using Due.WebUtils.Xrm;
 
 namespace Due.WebBones {
     [Export(typeof(Due_WebBonesCatalogSyncGui))]
