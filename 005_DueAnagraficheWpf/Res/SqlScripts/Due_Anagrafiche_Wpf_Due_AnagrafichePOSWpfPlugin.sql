@@ -1,0 +1,4 @@
+-- Prerequisite script of the anagraphics plug-in (Due_AnagraficheWpfPlugin), run by
+-- Due_SqlScriptsManager before the plug-in loads. Neither this plug-in nor the POS anagraphics
+-- plug-in (Due_AnagrafichePOSWpfPlugin) names any database object of its own: the script
+-- creates nothing.
