@@ -23,11 +23,21 @@ namespace DueCore.Tests
                 listener.Start();
                 var server = new Thread(() =>
                 {
-                    for (int i = 0; i < 2; i++)
+                    try
                     {
-                        var context = listener.GetContext();
-                        context.Response.StatusCode = context.Request.Url.AbsolutePath == "/ok" ? 200 : 500;
-                        context.Response.Close();
+                        for (int i = 0; i < 2; i++)
+                        {
+                            var context = listener.GetContext();
+                            context.Response.StatusCode = context.Request.Url.AbsolutePath == "/ok" ? 200 : 500;
+                            context.Response.Close();
+                        }
+                    }
+                    catch (HttpListenerException)
+                    {
+                        // the listener was closed by the test
+                    }
+                    catch (System.ObjectDisposedException)
+                    {
                     }
                 });
                 server.IsBackground = true;
@@ -37,6 +47,7 @@ namespace DueCore.Tests
                 Assert.False(Due_UtilsWeb.IsValidUri("http://127.0.0.1:" + port + "/broken", 10000));
                 Assert.False(Due_UtilsWeb.IsValidUri("not an address", 10000));
                 Assert.False(Due_UtilsWeb.IsValidUri("ftp://127.0.0.1/", 10000));
+                server.Join(10000);
             }
         }
     }
