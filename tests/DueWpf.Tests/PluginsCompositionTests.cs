@@ -45,7 +45,7 @@ namespace DueWpf.Tests
         {
             Due_PluginsManager manager = LoadPlugins(null);
 
-            // 005 needs its SQL script, which is not there: it is left out, the others load.
+            // Without a SQL scripts folder 005 can't run its prerequisite script: it is left out, the others load.
             Assert.Null(manager.GetPlugin<Due.Anagrafiche.Wpf.Due_AnagraficheWpfPlugin>());
             Assert.Equal(9, manager.Plugins.Count);
             Assert.IsType<Due.Anagrafiche.Wpf.Due_AnagrafichePOSWpfPlugin>(manager.Plugins[0]); // priority 100
