@@ -39,7 +39,7 @@ namespace SAPBusinessObjects.WPF.Viewer
         /// <summary>
         /// Shows the current template and data of the report
         /// </summary>
-        public void RefreshReport()
+        private void RefreshReport()
         {
             _templateTB.Text = _reportSource == null ? null : _reportSource.FileName;
             object data = _reportSource == null ? null : _reportSource.DataSource;

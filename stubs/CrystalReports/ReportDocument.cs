@@ -1,14 +1,13 @@
 // Plain stand-in for Crystal Reports' ReportDocument (CrystalDecisions, not served by any
 // registry): it keeps the template file it was loaded from and the data it was given; the
 // stand-in viewer shows them. No report rendering takes place.
-using System;
 using System.Collections;
 using System.Data;
 using System.IO;
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
-    public class ReportDocument : IDisposable
+    public class ReportDocument
     {
         /// <summary>
         /// Template file of the report
@@ -35,11 +34,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void SetDataSource(IEnumerable enumerable)
         {
             DataSource = enumerable;
-        }
-
-        public void Dispose()
-        {
-            DataSource = null;
         }
     }
 }

@@ -21,12 +21,10 @@ namespace MarketplaceWebService
         private static readonly object _sync = new object();
         private static readonly string[] _operationTypes = { "Update", "Delete", "PartialUpdate" };
 
-        private readonly string _awsAccessKeyId;
         private readonly MarketplaceWebServiceConfig _config;
 
         public MarketplaceWebServiceClient(string awsAccessKeyId, string awsSecretAccessKey, MarketplaceWebServiceConfig config)
         {
-            _awsAccessKeyId = awsAccessKeyId;
             _config = config ?? new MarketplaceWebServiceConfig();
         }
 

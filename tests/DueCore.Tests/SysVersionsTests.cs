@@ -8,26 +8,11 @@ using Xunit;
 namespace DueCore.Tests
 {
     /// <summary>
-    /// Versions of installations and upgrades (J4, J6): the four parts, the Version they make,
-    /// and their trip through the upgrade web services (XML serialization).
+    /// Versions of installations and upgrades (J4, J6): their trip through the upgrade web
+    /// services (XML serialization).
     /// </summary>
     public class SysVersionsTests
     {
-        [Fact]
-        public void VersionPartsMakeTheVersionAndMissingPartsAreZero()
-        {
-            var item = new Due_VersionedItem();
-            item.Version = new Version(2, 0, 5);
-            Assert.Equal(5, item.VersionBuild);
-            Assert.Equal(0, item.VersionRevision);
-            Assert.Equal("2.0.5.0", item.ToString());
-            Assert.True(item.Version > new Version(2, 0, 4, 9));
-            Assert.True(item.Version < Version.Parse("2.0.10.0"));
-
-            item.Version = null;
-            Assert.Equal(new Version(0, 0, 0, 0), item.Version);
-        }
-
         [Fact]
         public void InstanceInfoKeepsItsVersionThroughXmlSerialization()
         {

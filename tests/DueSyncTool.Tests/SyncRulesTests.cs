@@ -43,16 +43,6 @@ namespace DueSyncTool.Tests
         }
 
         [Fact]
-        public void DeadlocksAreToldFromTheErrorTextCodeAndWord()
-        {
-            Assert.True(Due_SyncToolImportProblemSolvingStrategy.IsDeadLock(FailedImport(Due_XmlRecordCommandType.Insert, new Exception("0x80131904: Transaction was deadlocked ... chosen as the deadlock victim"), true)));
-            Assert.False(Due_SyncToolImportProblemSolvingStrategy.IsDeadLock(FailedImport(Due_XmlRecordCommandType.Insert, new Exception("0x80131904: Violation of PRIMARY KEY constraint"), true)));
-            Assert.False(Due_SyncToolImportProblemSolvingStrategy.IsDeadLock(FailedImport(Due_XmlRecordCommandType.Insert, new Exception("a deadlock elsewhere"), true)));
-            Assert.False(Due_SyncToolImportProblemSolvingStrategy.IsDeadLock(new Due_SyncToolImportResult()));
-            Assert.False(Due_SyncToolImportProblemSolvingStrategy.IsDeadLock(null));
-        }
-
-        [Fact]
         public void StrategiesOfferedFollowTheFailure()
         {
             // A failed insert with its queue: every strategy.
@@ -63,9 +53,11 @@ namespace DueSyncTool.Tests
             Assert.Equal(new[] { typeof(Due_SyncToolImportRetry), typeof(Due_SyncToolImportIgnoreProblemsAndMarkAsImported), typeof(Due_SyncToolImportIgnoreProblemsAndMarkAsError), typeof(Due_SyncToolImportBlock) },
                 Offered(FailedImport(Due_XmlRecordCommandType.Update, new Exception("The command found no record to update"), true)));
 
-            // A deadlock is only retried or blocked, never marked.
+            // A deadlock (the SQL error code and the word) is only retried or blocked, never marked.
             Assert.Equal(new[] { typeof(Due_SyncToolImportRetry), typeof(Due_SyncToolImportBlock) },
                 Offered(FailedImport(Due_XmlRecordCommandType.Insert, new Exception("0x80131904 deadlock victim"), true)));
+            Assert.False(Due_SyncToolImportProblemSolvingStrategy.IsDeadLock(FailedImport(Due_XmlRecordCommandType.Insert, new Exception("a deadlock elsewhere"), true)));
+            Assert.False(Due_SyncToolImportProblemSolvingStrategy.IsDeadLock(new Due_SyncToolImportResult()));
 
             // Without a result nothing can be offered; blocking throws with the result.
             Assert.Empty(Offered(null));

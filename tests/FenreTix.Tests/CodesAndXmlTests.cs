@@ -93,7 +93,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void ContactSearch_MatchesAllWords_CaseInsensitive()
+        public void ContactSearch_OtherOperators_AnyWord_BlankMatchesNothing_WholeWords()
         {
             MITEBEX_Contact c = new MITEBEX_Contact();
             c.FirstName = "Anna";
@@ -102,8 +102,7 @@ namespace FenreTix.Tests
             c.Email1Address = "anna@rossi.example";
             MITEBEX_IItemHandler h = new MITEBEX_ItemHandler(c, default(MITEBEX_CacheBehaviour), null);
 
-            Assert.True(new MITEBEX_ContactContainsWords("anna bern", MITEBEX_MatchOperator.AND).Match(h));
-            Assert.False(new MITEBEX_ContactContainsWords("anna zurich", MITEBEX_MatchOperator.AND).Match(h));
+            // All words, case-insensitive (AND) is the contact service's search, in the J31 test.
             Assert.True(new MITEBEX_ContactContainsWords("anna zurich", MITEBEX_MatchOperator.MatchOpOr).Match(h));
             Assert.False(new MITEBEX_ContactContainsWords("  ", MITEBEX_MatchOperator.MatchOpOr).Match(h));
             Assert.True(new MITEBEX_ContactContainsWords("ross", MITEBEX_MatchOperator.AND).Match(h));
