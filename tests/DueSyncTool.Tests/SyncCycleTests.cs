@@ -1,10 +1,8 @@
 using System;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Web.Services.Protocols;
 using Due.Data;
@@ -13,6 +11,7 @@ using Due.SyncTool;
 using Due.SyncTool.Web;
 using Due_SyncToolWebServerWSClient.Due_SyncToolWS;
 using Due_SyncToolNewClientGenerationContextInfo = Due_SyncToolWebServerWSClient.Due_SyncToolWS.Due_SyncToolNewClientGenerationContextInfo;
+using Due.Tests.Shared;
 using Xunit;
 
 namespace DueSyncTool.Tests
@@ -26,60 +25,12 @@ namespace DueSyncTool.Tests
     [Collection("SyncTool")]
     public class SyncCycleTests
     {
-        static string FindSiteFolder()
-        {
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string site = Path.Combine(dir.FullName, "stubs", "Due_SyncToolWS", "site");
-                if (File.Exists(Path.Combine(site, "run.sh")))
-                    return site;
-            }
-            throw new InvalidOperationException("Cannot find the site folder stubs/Due_SyncToolWS/site");
-        }
-
-        static bool IsFree(int port)
-        {
-            try
-            {
-                TcpListener listener = new TcpListener(IPAddress.Loopback, port);
-                listener.Start();
-                listener.Stop();
-                return true;
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
-        }
-
-        static int FindFreePorts()
-        {
-            Random random = new Random();
-            for (int i = 0; i < 100; i++)
-            {
-                int port = random.Next(20000, 40000);
-                if (IsFree(port) && IsFree(port + 1))
-                    return port;
-            }
-            throw new InvalidOperationException("No free port pair found");
-        }
-
         /// <summary>
         /// A fresh copy of the site (no state of earlier runs), with a master backup to hand out.
         /// </summary>
         static string CopySite()
         {
-            string source = FindSiteFolder();
-            string target = Path.Combine(Path.GetTempPath(), "due-synctool-test-" + Guid.NewGuid().ToString("N"));
-            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-            {
-                string relative = file.Substring(source.Length + 1);
-                if (relative.StartsWith("App_Data"))
-                    continue;
-                string destination = Path.Combine(target, relative);
-                Directory.CreateDirectory(Path.GetDirectoryName(destination));
-                File.Copy(file, destination);
-            }
+            string target = SiteHost.CopySite(SiteHost.FindSiteFolder("stubs", "Due_SyncToolWS", "site"), "due-synctool-test-");
             Directory.CreateDirectory(Path.Combine(target, "Downloads"));
             File.WriteAllText(Path.Combine(target, "Downloads", "Master.bak"), "master backup");
             return target;
@@ -114,15 +65,10 @@ namespace DueSyncTool.Tests
         [Fact]
         public void OneClientUploadsAPacketAndAnotherDownloadsIt()
         {
-            int port = FindFreePorts();
             string site = CopySite();
-            string baseUri = "http://127.0.0.1:" + port + "/";
-            ProcessStartInfo psi = new ProcessStartInfo("sh", "\"" + Path.Combine(FindSiteFolder(), "run.sh") + "\" " + port + " \"" + site + "\"");
-            psi.UseShellExecute = false;
-            psi.RedirectStandardOutput = true;
-            psi.RedirectStandardError = true;
-            using (Process host = Process.Start(psi))
+            using (SiteHost host = new SiteHost(SiteHost.FindSiteFolder("stubs", "Due_SyncToolWS", "site"), site))
             {
+                string baseUri = host.BaseUri;
                 try
                 {
                     Due_SyncToolManager manager = new Due_SyncToolManager();
@@ -215,9 +161,6 @@ namespace DueSyncTool.Tests
                 }
                 finally
                 {
-                    // TERM lets run.sh stop nginx and the FastCGI server it started.
-                    Process.Start("kill", "-TERM " + host.Id).WaitForExit();
-                    host.WaitForExit(10000);
                     Directory.Delete(site, true);
                 }
             }

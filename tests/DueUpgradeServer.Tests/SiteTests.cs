@@ -1,14 +1,13 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using Due.BootStrapper;
+using Due.Tests.Shared;
 using Due.Compression;
 using Due.Crypto;
 using Due.Data;
@@ -30,44 +29,6 @@ namespace DueUpgradeServer.Tests
     public class SiteTests
     {
         const string LookupPath = "/Modules/SoftwareUpgrades/WebServices/Lookup.asmx";
-
-        static string FindSiteFolder()
-        {
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string site = Path.Combine(dir.FullName, "021_DueUpgradeServerWS", "site");
-                if (File.Exists(Path.Combine(site, "run.sh")))
-                    return site;
-            }
-            throw new InvalidOperationException("Cannot find the site folder 021_DueUpgradeServerWS/site");
-        }
-
-        static bool IsFree(int port)
-        {
-            try
-            {
-                TcpListener listener = new TcpListener(IPAddress.Loopback, port);
-                listener.Start();
-                listener.Stop();
-                return true;
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
-        }
-
-        static int FindFreePorts()
-        {
-            Random random = new Random();
-            for (int i = 0; i < 50; i++)
-            {
-                int port = random.Next(20000, 40000);
-                if (IsFree(port) && IsFree(port + 1))
-                    return port;
-            }
-            throw new InvalidOperationException("No free port pair found");
-        }
 
         static string Soap(int port, string method, string body, out HttpStatusCode status)
         {
@@ -101,76 +62,63 @@ namespace DueUpgradeServer.Tests
         [Fact]
         public void LookupServiceAnswersInItsHost()
         {
-            int port = FindFreePorts();
-            ProcessStartInfo psi = new ProcessStartInfo("sh", "\"" + Path.Combine(FindSiteFolder(), "run.sh") + "\" " + port);
-            psi.UseShellExecute = false;
-            psi.RedirectStandardOutput = true;
-            psi.RedirectStandardError = true;
-            using (Process site = Process.Start(psi))
+            using (SiteHost host = new SiteHost(SiteHost.FindSiteFolder("021_DueUpgradeServerWS", "site")))
             {
-                try
+                int port = host.Port;
+                // The first request compiles Global.asax and starts the application.
+                string answer = null;
+                for (int i = 0; i < 120 && answer == null; i++)
                 {
-                    // The first request compiles Global.asax and starts the application.
-                    string answer = null;
-                    for (int i = 0; i < 120 && answer == null; i++)
+                    try
                     {
-                        try
-                        {
-                            using (WebClient client = new WebClient())
-                                answer = client.DownloadString("http://127.0.0.1:" + port + LookupPath + "/IsWorking");
-                        }
-                        catch (WebException)
-                        {
-                            Thread.Sleep(1000);
-                        }
+                        using (WebClient client = new WebClient())
+                            answer = client.DownloadString("http://127.0.0.1:" + port + LookupPath + "/IsWorking");
                     }
-                    Assert.Contains(">true</boolean>", answer);
-
-                    HttpStatusCode status;
-                    Assert.Contains("<GetVersionResult>1</GetVersionResult>", Soap(port, "GetVersion", "", out status));
-                    Assert.Contains("<CheckServiceStatusResult>true</CheckServiceStatusResult>", Soap(port, "CheckServiceStatus", "", out status));
-
-                    // The bootstrapper's client, pointed at the site by its settings: the server
-                    // works, and the licence lookup ends in a fault from the licence database.
-                    NameValueCollection settings = new NameValueCollection();
-                    settings["Due_UpgradeServer_Proxy_Due_UpgradeServerProxyManager_UpgradeServerUrl"] = "http://127.0.0.1";
-                    settings["Due_UpgradeServer_Proxy_Due_UpgradeServerProxyManager_UpgradeServerPort"] = port.ToString();
-                    settings["Due_UpgradeServer_Proxy_Due_UpgradeServerProxyManager_LookupServiceRelativeUrl"] = LookupPath.TrimStart('/');
-                    Due_SettingsHandler.Initialize(new Due_WebApplicationSettings(settings));
-                    Due_UpgradeServerProxyManager proxy = new Due_UpgradeServerProxyManager();
-                    Assert.True(proxy.IsWorking());
-
-                    Due_SoftwareInstanceInfo info = new Due_SoftwareInstanceInfo();
-                    info.Name = "DUE";
-                    info.LicenseKey = "NO-SUCH-KEY";
-                    info.Version = new Version(1, 0, 0, 0);
-                    SoapException fault = Assert.Throws<SoapException>(() => proxy.SearchUpgrade(info));
-                    Assert.Contains("Due_LicensedCustomersManager.GetLicenseInfo", fault.Message);
-
-                    // The bootstrapper's workflow with the managers its start-up registers: the
-                    // search reaches the server and fails there (10002), and with no package
-                    // already downloaded it ends with "no upgrade available" (20003).
-                    Due_ManagersPool.AddManager(new Due_SoftwareInstanceInfoManager());
-                    Due_ManagersPool.AddManager(proxy);
-                    Due_ManagersPool.AddManager(new Due_CryptographyManager());
-                    Due_ManagersPool.AddManager(new Due_SqlServerBackupRestoreManager());
-                    Due_ManagersPool.AddManager(new Due_CompressionManager());
-                    Due_BootStrapperWorkFlow workFlow = new Due_BootStrapperWorkFlow();
-                    List<long> codes = new List<long>();
-                    List<Exception> errors = new List<Exception>();
-                    workFlow.MessageRaised += (sender, e) => { codes.Add(e.Code); errors.Add(e.Exception); };
-                    Hashtable parameters = new Hashtable();
-                    parameters["e"] = Path.GetFileName(typeof(SiteTests).Assembly.Location);
-                    Assert.True(workFlow.Execute(parameters));
-                    Assert.Equal(new long[] { 10002, 20003 }, codes.ToArray());
-                    Assert.IsType<SoapException>(errors[0]);
+                    catch (WebException)
+                    {
+                        Thread.Sleep(1000);
+                    }
                 }
-                finally
-                {
-                    // TERM lets run.sh stop nginx and the FastCGI server it started.
-                    Process.Start("kill", "-TERM " + site.Id).WaitForExit();
-                    site.WaitForExit(10000);
-                }
+                Assert.Contains(">true</boolean>", answer);
+
+                HttpStatusCode status;
+                Assert.Contains("<GetVersionResult>1</GetVersionResult>", Soap(port, "GetVersion", "", out status));
+                Assert.Contains("<CheckServiceStatusResult>true</CheckServiceStatusResult>", Soap(port, "CheckServiceStatus", "", out status));
+
+                // The bootstrapper's client, pointed at the site by its settings: the server
+                // works, and the licence lookup ends in a fault from the licence database.
+                NameValueCollection settings = new NameValueCollection();
+                settings["Due_UpgradeServer_Proxy_Due_UpgradeServerProxyManager_UpgradeServerUrl"] = "http://127.0.0.1";
+                settings["Due_UpgradeServer_Proxy_Due_UpgradeServerProxyManager_UpgradeServerPort"] = port.ToString();
+                settings["Due_UpgradeServer_Proxy_Due_UpgradeServerProxyManager_LookupServiceRelativeUrl"] = LookupPath.TrimStart('/');
+                Due_SettingsHandler.Initialize(new Due_WebApplicationSettings(settings));
+                Due_UpgradeServerProxyManager proxy = new Due_UpgradeServerProxyManager();
+                Assert.True(proxy.IsWorking());
+
+                Due_SoftwareInstanceInfo info = new Due_SoftwareInstanceInfo();
+                info.Name = "DUE";
+                info.LicenseKey = "NO-SUCH-KEY";
+                info.Version = new Version(1, 0, 0, 0);
+                SoapException fault = Assert.Throws<SoapException>(() => proxy.SearchUpgrade(info));
+                Assert.Contains("Due_LicensedCustomersManager.GetLicenseInfo", fault.Message);
+
+                // The bootstrapper's workflow with the managers its start-up registers: the
+                // search reaches the server and fails there (10002), and with no package
+                // already downloaded it ends with "no upgrade available" (20003).
+                Due_ManagersPool.AddManager(new Due_SoftwareInstanceInfoManager());
+                Due_ManagersPool.AddManager(proxy);
+                Due_ManagersPool.AddManager(new Due_CryptographyManager());
+                Due_ManagersPool.AddManager(new Due_SqlServerBackupRestoreManager());
+                Due_ManagersPool.AddManager(new Due_CompressionManager());
+                Due_BootStrapperWorkFlow workFlow = new Due_BootStrapperWorkFlow();
+                List<long> codes = new List<long>();
+                List<Exception> errors = new List<Exception>();
+                workFlow.MessageRaised += (sender, e) => { codes.Add(e.Code); errors.Add(e.Exception); };
+                Hashtable parameters = new Hashtable();
+                parameters["e"] = Path.GetFileName(typeof(SiteTests).Assembly.Location);
+                Assert.True(workFlow.Execute(parameters));
+                Assert.Equal(new long[] { 10002, 20003 }, codes.ToArray());
+                Assert.IsType<SoapException>(errors[0]);
             }
         }
     }

@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Due.Data;
 using Due.Sys;
@@ -15,6 +13,7 @@ using FenreTix.Classes.IO;
 using FenreTix.Classes.Products;
 using FenreTix.Classes.Products.Web;
 using FenreTix.Classes.RelationalContents;
+using Due.Tests.Shared;
 using Xunit;
 
 namespace DueWebShop.Tests
@@ -27,73 +26,15 @@ namespace DueWebShop.Tests
     [Collection("WebShop")]
     public class CatalogueUploadTests
     {
-        static string FindSiteFolder()
-        {
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string site = Path.Combine(dir.FullName, "stubs", "FenreTix_WebBonesSite", "site");
-                if (File.Exists(Path.Combine(site, "run.sh")))
-                    return site;
-            }
-            throw new InvalidOperationException("Cannot find the site folder stubs/FenreTix_WebBonesSite/site");
-        }
-
-        static bool IsFree(int port)
-        {
-            try
-            {
-                TcpListener listener = new TcpListener(IPAddress.Loopback, port);
-                listener.Start();
-                listener.Stop();
-                return true;
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
-        }
-
-        static int FindFreePorts()
-        {
-            Random random = new Random();
-            for (int i = 0; i < 100; i++)
-            {
-                int port = random.Next(20000, 40000);
-                if (IsFree(port) && IsFree(port + 1))
-                    return port;
-            }
-            throw new InvalidOperationException("No free port pair found");
-        }
-
-        /// <summary>A fresh copy of the site, without the storages and users of earlier runs.</summary>
-        static string CopySite()
-        {
-            string source = FindSiteFolder();
-            string target = Path.Combine(Path.GetTempPath(), "due-webshop-test-" + Guid.NewGuid().ToString("N"));
-            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-            {
-                string relative = file.Substring(source.Length + 1);
-                if (relative.StartsWith("App_Data"))
-                    continue;
-                string destination = Path.Combine(target, relative);
-                Directory.CreateDirectory(Path.GetDirectoryName(destination));
-                File.Copy(file, destination);
-            }
-            return target;
-        }
-
         [Fact]
         public void J24_UploaderLogsIntoTheSite_AndSendsACategoryAndAProduct_UpToTheSiteDatabase()
         {
-            int port = FindFreePorts();
-            string site = CopySite();
-            string baseUri = "http://127.0.0.1:" + port + "/";
-            ProcessStartInfo psi = new ProcessStartInfo("sh", "\"" + Path.Combine(FindSiteFolder(), "run.sh") + "\" " + port + " \"" + site + "\"");
-            psi.UseShellExecute = false;
-            psi.RedirectStandardOutput = true;
-            psi.RedirectStandardError = true;
-            using (Process host = Process.Start(psi))
+            // A fresh copy of the site, without the storages and users of earlier runs.
+            string siteFolder = SiteHost.FindSiteFolder("stubs", "FenreTix_WebBonesSite", "site");
+            string site = SiteHost.CopySite(siteFolder, "due-webshop-test-");
+            using (SiteHost host = new SiteHost(siteFolder, site))
             {
+                string baseUri = host.BaseUri;
                 try
                 {
                     Due_WebBonesSyncManager sync = new Due_WebBonesSyncManager();
@@ -144,9 +85,6 @@ namespace DueWebShop.Tests
                 }
                 finally
                 {
-                    // TERM lets run.sh stop nginx and the FastCGI server it started.
-                    Process.Start("kill", "-TERM " + host.Id).WaitForExit();
-                    host.WaitForExit(10000);
                     Directory.Delete(site, true);
                 }
             }

@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Reflection;
 using System.Resources;
 using Due.Utils;
 using log4net;
@@ -18,8 +21,8 @@ namespace Due.Sys
     {
         private static readonly ILog _log = LogManager.GetLogger(typeof(Due_BaseManager));
 
-        private ResourceManager _lazyResourceManager;
-        private bool _resourcesMissing;
+        private static readonly Dictionary<Assembly, ResourceManager> _resourceManagers = new Dictionary<Assembly, ResourceManager>();
+        private static readonly HashSet<Assembly> _assembliesWithoutResources = new HashSet<Assembly>();
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -105,21 +108,39 @@ namespace Due.Sys
 
         public string GetLocalizedString(string key, string defaultValue)
         {
-            string resourceKey = GetType().FullName.Replace('.', '_') + "_" + key;
-            if (_resourcesMissing)
-                return defaultValue;
-            try
+            return GetLocalizedStringOf(GetType(), key, defaultValue);
+        }
+
+        /// <summary>
+        /// The string "<c>Namespace_Type_key</c>" of the owner's assembly resources
+        /// (<c>AssemblyName.Resources</c>), or <paramref name="defaultValue"/> when the assembly has
+        /// none or lacks the key. Managers and screens share it.
+        /// </summary>
+        public static string GetLocalizedStringOf(Type owner, string key, string defaultValue)
+        {
+            string resourceKey = owner.FullName.Replace('.', '_') + "_" + key;
+            Assembly assembly = owner.Assembly;
+            lock (_resourceManagers)
             {
-                if (_lazyResourceManager == null)
-                    _lazyResourceManager = new ResourceManager(GetType().Assembly.GetName().Name + ".Resources", GetType().Assembly);
-                string value = _lazyResourceManager.GetString(resourceKey);
-                return value ?? defaultValue;
-            }
-            catch (MissingManifestResourceException)
-            {
-                _log.WarnFormat("No localized resources in assembly '{0}'", GetType().Assembly.GetName().Name);
-                _resourcesMissing = true;
-                return defaultValue;
+                if (_assembliesWithoutResources.Contains(assembly))
+                    return defaultValue;
+                try
+                {
+                    ResourceManager resourceManager;
+                    if (!_resourceManagers.TryGetValue(assembly, out resourceManager))
+                    {
+                        resourceManager = new ResourceManager(assembly.GetName().Name + ".Resources", assembly);
+                        _resourceManagers[assembly] = resourceManager;
+                    }
+                    string value = resourceManager.GetString(resourceKey);
+                    return value ?? defaultValue;
+                }
+                catch (MissingManifestResourceException)
+                {
+                    _log.WarnFormat("No localized resources in assembly '{0}'", assembly.GetName().Name);
+                    _assembliesWithoutResources.Add(assembly);
+                    return defaultValue;
+                }
             }
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
-using System.Resources;
 using System.Windows.Controls;
 using Due.Globalization;
 using Due.MEF;
@@ -20,8 +19,6 @@ namespace Due.Sys
     {
         private static readonly ILog _log = LogManager.GetLogger(typeof(Due_UserWpfControl));
 
-        private ResourceManager _lazyResourceManager;
-        private bool _resourcesMissing;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -179,22 +176,7 @@ namespace Due.Sys
 
         public string GetLocalizedString(string key, string defaultValue)
         {
-            string resourceKey = GetType().FullName.Replace('.', '_') + "_" + key;
-            if (_resourcesMissing)
-                return defaultValue;
-            try
-            {
-                if (_lazyResourceManager == null)
-                    _lazyResourceManager = new ResourceManager(GetType().Assembly.GetName().Name + ".Resources", GetType().Assembly);
-                string value = _lazyResourceManager.GetString(resourceKey);
-                return value ?? defaultValue;
-            }
-            catch (MissingManifestResourceException)
-            {
-                _log.WarnFormat("No localized resources in assembly '{0}'", GetType().Assembly.GetName().Name);
-                _resourcesMissing = true;
-                return defaultValue;
-            }
+            return Due_BaseManager.GetLocalizedStringOf(GetType(), key, defaultValue);
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using System.Web.Security;
 using System.Web.UI.WebControls;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Web;
@@ -21,8 +20,7 @@ namespace FenreTix.Classes.Controls
         /// <summary>The service of the system core that is a <typeparamref name="T"/>, or null.</summary>
         public T FindService<T>() where T : class
         {
-            MITEBEX_SystemCore core = SystemCore;
-            return core != null ? core.FindService<T>() : null;
+            return MITEBEX_SystemCoreHost.FindService<T>();
         }
 
         /// <summary>The service of the system core connected with the given code, or null.</summary>
@@ -41,14 +39,7 @@ namespace FenreTix.Classes.Controls
         /// <summary>The identity of the signed-in user (the anonymous user when nobody is signed in).</summary>
         public MITEBEX_IIdentityProfile Identity
         {
-            get
-            {
-                if (Context == null || Context.User == null || !Context.User.Identity.IsAuthenticated)
-                    return MITEBEX_IdentityProfile.CreateAnonymousUser();
-                MITEBEX_IRoleSubSystem roles = FindService<MITEBEX_IRoleSubSystem>();
-                return new MITEBEX_IdentityProfile(Context.User.Identity.Name,
-                    roles != null ? roles.Provider : (Roles.Enabled ? Roles.Provider : null));
-            }
+            get { return MITEBEX_SystemCoreHost.GetIdentity(Context); }
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Web;
-using System.Web.Security;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Web;
 using FenreTix.Classes.Utils;
@@ -21,8 +20,7 @@ namespace FenreTix.Classes.SystemCore
         /// <summary>The service of the system core that is a <typeparamref name="T"/>, or null.</summary>
         public T FindService<T>() where T : class
         {
-            MITEBEX_SystemCore core = SystemCore;
-            return core != null ? core.FindService<T>() : null;
+            return MITEBEX_SystemCoreHost.FindService<T>();
         }
 
         /// <summary>Where the web application answers (null while the system core has not started).</summary>
@@ -55,15 +53,9 @@ namespace FenreTix.Classes.SystemCore
         /// </summary>
         public MITEBEX_IIdentityProfile GetIdentity(HttpContext context, bool mustBeAuthenticated)
         {
-            if (context == null || context.User == null || !context.User.Identity.IsAuthenticated)
-            {
-                if (mustBeAuthenticated)
-                    throw new HttpException(401, "The request needs an authenticated user");
-                return MITEBEX_IdentityProfile.CreateAnonymousUser();
-            }
-            MITEBEX_IRoleSubSystem roles = FindService<MITEBEX_IRoleSubSystem>();
-            return new MITEBEX_IdentityProfile(context.User.Identity.Name,
-                roles != null ? roles.Provider : (Roles.Enabled ? Roles.Provider : null));
+            if (mustBeAuthenticated && (context == null || context.User == null || !context.User.Identity.IsAuthenticated))
+                throw new HttpException(401, "The request needs an authenticated user");
+            return MITEBEX_SystemCoreHost.GetIdentity(context);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Web;
-using System.Web.Security;
 using System.Web.UI;
 using FenreTix.Classes.DataSource;
 using FenreTix.Classes.Security;
@@ -25,8 +24,7 @@ namespace FenreTix.Classes.SystemCore
         /// <summary>The service of the system core that is a <typeparamref name="T"/>, or null.</summary>
         public T FindService<T>() where T : class
         {
-            MITEBEX_SystemCore core = SystemCore;
-            return core != null ? core.FindService<T>() : null;
+            return MITEBEX_SystemCoreHost.FindService<T>();
         }
 
         /// <summary>Where the web application answers (null while the system core has not started).</summary>
@@ -38,14 +36,7 @@ namespace FenreTix.Classes.SystemCore
         /// <summary>The identity of the signed-in user (the anonymous user when nobody is signed in).</summary>
         public MITEBEX_IIdentityProfile Identity
         {
-            get
-            {
-                if (Context == null || Context.User == null || !Context.User.Identity.IsAuthenticated)
-                    return MITEBEX_IdentityProfile.CreateAnonymousUser();
-                MITEBEX_IRoleSubSystem roles = FindService<MITEBEX_IRoleSubSystem>();
-                return new MITEBEX_IdentityProfile(Context.User.Identity.Name,
-                    roles != null ? roles.Provider : (Roles.Enabled ? Roles.Provider : null));
-            }
+            get { return MITEBEX_SystemCoreHost.GetIdentity(Context); }
         }
 
         /// <summary>Throws when the control cannot work: the base needs a started system core.</summary>
