@@ -1126,12 +1126,13 @@ namespace Due.SyncTool
 
                 FileInfo backup = DownloadNewClientDatabase(descriptor, context.Info.DownloadLocationFolderPath);
                 backup = DecompressNewClientDatabaseIfNeeded(backup);
-                RestoreNewClientDatabase(backup, context.Info);
 
-                // Il nuovo client lavora con le sue credenziali sul suo database.
+                // Il nuovo client lavora con le sue credenziali sul suo database: set before the
+                // restore, whose completion event has the settings saved.
                 ServiceBaseUri = context.ServiceBaseUri;
                 ServiceUid = context.Info.Username;
                 ServicePwd = context.Info.Password;
+                RestoreNewClientDatabase(backup, context.Info);
                 PreferentialDatabaseFullName = Due_DbUtils.GetFullDbName(Due_DbUtils.GetNewSqlConnection(context.Info.DatabaseServerAddress, context.Info.DatabaseName, context.Info.DatabaseUsername, context.Info.DatabasePassword));
             }
             catch (Exception ex)

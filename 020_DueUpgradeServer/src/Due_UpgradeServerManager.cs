@@ -676,7 +676,7 @@ namespace Due.UpgradeServer
             if (this.InstallersSearchFilter == null)
                 throw new InvalidOperationException(String.Format("Cannot get the product package installer file for product id {0} of version {1} without a valid Installers Search Filter", productId, requestedVersion));
 
-            // The setting may hold several comma-separated patterns; their matches are combined,
+            // The setting may hold several semicolon-separated patterns; their matches are combined,
             // so a file matched by two patterns is counted twice and triggers the error below.
             String[] productPackageInstallerFilesSearchFilters = this.InstallersSearchFilter.ToListFromCsv<String>();
 

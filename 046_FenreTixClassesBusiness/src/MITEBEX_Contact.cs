@@ -1778,16 +1778,6 @@ namespace FenreTix.Classes.Business
             set { _webPage = value; }
         }
         #endregion
-        #region ExtendedProperties
-        /// <summary>
-        /// The named extended properties of the contact, saved with it.
-        /// </summary>
-        public MITEBEX_XmlSerializablePropertyBag ExtendedProperties
-        {
-            get { return _extendedProperties; }
-        }
-        #endregion
-
         #region GeoLocation
         /// <summary>
         /// Gets & Sets Geo Location info

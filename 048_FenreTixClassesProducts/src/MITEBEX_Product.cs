@@ -57,7 +57,7 @@ namespace FenreTix.Classes.Products
 
         private MITEBEX_ICode _licenseCode;
         [MITEBEX_DataInterfaceField(MITEBEX_Direction.SET, MITEBEX_KeyType.UNIQUE)]
-        public MITEBEX_ICode LicenseCode { get; set; }
+        public MITEBEX_ICode LicenseCode { get { return _licenseCode; } set { _licenseCode = value; } }
 
         private MITEBEX_ICode _productDescriptionCode;
 

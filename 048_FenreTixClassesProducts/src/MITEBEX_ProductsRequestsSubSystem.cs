@@ -209,7 +209,7 @@ namespace FenreTix.Classes.Products
                 searchLevel = 1;
                 // Buyer and reseller must both match on the same request before its orders are
                 // searched.
-                if (request.Customer.Code == buyerUniversalKey && request.Reseller.Code == resellerUniversalKey)
+                if (request.Customer.Code.Equals(buyerUniversalKey) && request.Reseller.Code.Equals(resellerUniversalKey))
                 {
                     searchLevel = 2;
                     if (request.ContainsOrder(productOrderUniversalKey.Value))

@@ -8,6 +8,9 @@ namespace FenreTix.Classes.Products
     public class MITEBEX_ProductsServicePlugin : MITEBEX_Plugin
     {
         private readonly MITEBEX_StringCode _productsStorageDALCode = new MITEBEX_StringCode("productsStorage");
+        private readonly MITEBEX_StringCode _productsRequestsStorageDALCode = new MITEBEX_StringCode("productsRequestsStorage");
+        private readonly MITEBEX_StringCode _messageTemplatesDALCode = new MITEBEX_StringCode("messageTemplates");
+        private readonly MITEBEX_StringCode _messageTemplatesStylesDALCode = new MITEBEX_StringCode("messageTemplatesStyles");
         private static readonly ILog _log = LogManager.GetLogger(typeof(MITEBEX_ProductsServicePlugin));
 
         public MITEBEX_ProductsServicePlugin(MITEBEX_IPluginsHost host, string pluginProductOrderCodeString) : base(host, pluginProductOrderCodeString)
@@ -52,7 +55,15 @@ namespace FenreTix.Classes.Products
             var catalogService = new MITEBEX_ProductsCatalogService(base.Host);
             catalogService.Code = new MITEBEX_StringCode(catalogService.GetType().Name);
             base.ConnectSubSystemToHost(catalogService, identity);
-
+            // The products requests send their messages through the host's messaging service, with
+            // the templates (and their styles) of their own storages.
+            var requestsService = new MITEBEX_ProductsRequestsSubSystem(base.Host);
+            requestsService.Code = new MITEBEX_StringCode(requestsService.GetType().Name);
+            base.ConnectSubSystemToHost(requestsService, identity);
+            requestsService.AddDataSource(base.DALProvider.GetItem(_productsRequestsStorageDALCode, identity));
+            requestsService.CustomersMessagingSubSystem = requestsService.FindService<FenreTix.Classes.Messaging.MITEBEX_MessagingSubSystem>();
+            requestsService.MessageTemplatesSource = (FenreTix.Classes.DataSource.MITEBEX_DAL)base.DALProvider.GetItem(_messageTemplatesDALCode, identity);
+            requestsService.MessageTemplatesStylesSource = (FenreTix.Classes.DataSource.MITEBEX_DAL)base.DALProvider.GetItem(_messageTemplatesStylesDALCode, identity);
         }
 
     }

@@ -19,9 +19,9 @@ namespace DueCore.Tests
 
             Assert.Empty(Due_CollectionUtils.ToListFromCsv<string>(""));
             Assert.Empty(Due_CollectionUtils.ToListFromCsv<string>(null));
-            Assert.Equal(new[] { 1, 2, 3 }, "1, 2,,3".ToListFromCsv<int>());
+            Assert.Equal(new[] { 1, 2, 3 }, "1; 2;;3".ToListFromCsv<int>());
             Assert.Equal(new[] { "a", "b" }, Due_CollectionUtils.ToListFromCsv<string>("a|b", "|"));
-            Assert.Throws<FormatException>(() => Due_CollectionUtils.ToListFromCsv<int>("1,x"));
+            Assert.Throws<FormatException>(() => Due_CollectionUtils.ToListFromCsv<int>("1;x"));
 
             Assert.Equal("a\r\nb", Due_StringUtils.ToCsv(new[] { "a", " ", "b" }, "\r\n", true).ToString());
         }

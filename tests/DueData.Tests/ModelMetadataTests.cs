@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Data.Entity.Core.Mapping;
+using System.Data.Entity.Core.Metadata.Edm;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.IO;
@@ -14,8 +17,10 @@ namespace DueData.Tests
 {
     /// <summary>
     /// Every context is built on the metadata that the connection strings name
-    /// (res://Assembly/ContextName.csdl|.ssdl|.msl): the resources must be there and describe
-    /// every entity type, property and relationship that the classes declare.
+    /// (res://Assembly/ContextName.csdl|.ssdl|.msl): the resources must be there, load together
+    /// without error (read by EF6's loader of the same EF4 formats, since Mono's System.Data.Entity
+    /// ships without EF's schema files) and describe every entity type, property and relationship
+    /// that the classes declare.
     /// </summary>
     public class ModelMetadataTests
     {
@@ -32,19 +37,34 @@ namespace DueData.Tests
         [InlineData(typeof(Due_EntitiesDM))]
         [InlineData(typeof(LicenzeEntities))]
         [InlineData(typeof(AI_DownloadTrackingEntities))]
-        public void ModelMetadataDescribesTheClasses(Type contextType)
+        public void ModelMetadataLoadsAndDescribesTheClasses(Type contextType)
         {
             Assembly assembly = contextType.Assembly;
             XDocument csdl = Resource(assembly, contextType.Name + ".csdl");
-            Resource(assembly, contextType.Name + ".ssdl");
-            Resource(assembly, contextType.Name + ".msl");
+            XDocument ssdl = Resource(assembly, contextType.Name + ".ssdl");
+            XDocument msl = Resource(assembly, contextType.Name + ".msl");
+            // The loaders throw a MetadataException that lists every schema or mapping error; then
+            // the mapping views must compile.
+            var edmItems = new EdmItemCollection(new[] { csdl.CreateReader() });
+            var storeItems = new StoreItemCollection(new[] { ssdl.CreateReader() });
+            var errors = new List<EdmSchemaError>();
+            new StorageMappingItemCollection(edmItems, storeItems, new[] { msl.CreateReader() }).GenerateViews(errors);
+            Assert.True(errors.Count == 0, string.Join("\n", errors.Select(e => e.Message)));
             XNamespace edm = csdl.Root.Name.Namespace;
 
             var container = csdl.Root.Element(edm + "EntityContainer");
             Assert.Equal(contextType.Name, (string)container.Attribute("Name"));
 
-            var relationships = assembly.GetCustomAttributes(typeof(EdmRelationshipAttribute), false).Cast<EdmRelationshipAttribute>()
-                .Select(r => r.RelationshipNamespaceName + "." + r.RelationshipName).ToList();
+            var relationships = new List<string>();
+            foreach (EdmRelationshipAttribute r in assembly.GetCustomAttributes(typeof(EdmRelationshipAttribute), false))
+            {
+                relationships.Add(r.RelationshipNamespaceName + "." + r.RelationshipName);
+                // Both ends have the multiplicity (ZeroOrOne, One, Many) of the model's association.
+                var ends = csdl.Root.Elements(edm + "Association").Single(a => (string)a.Attribute("Name") == r.RelationshipName)
+                    .Elements(edm + "End").ToDictionary(e => (string)e.Attribute("Role"), e => (string)e.Attribute("Multiplicity"));
+                string[] m = { "0..1", "1", "*" };
+                Assert.True(ends[r.Role1Name] == m[(int)r.Role1Multiplicity] && ends[r.Role2Name] == m[(int)r.Role2Multiplicity], r.RelationshipName);
+            }
             foreach (Type t in assembly.GetTypes())
             {
                 var entity = (EdmEntityTypeAttribute)Attribute.GetCustomAttribute(t, typeof(EdmEntityTypeAttribute));

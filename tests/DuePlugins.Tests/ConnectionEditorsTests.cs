@@ -3,19 +3,21 @@ using System.Linq;
 using Due.Data;
 using Due.Data.Plugins;
 using Due.Utils;
+using Due.Windows.Forms;
 using Xunit;
 
 namespace DuePlugins.Tests
 {
     /// <summary>
     /// J18: a connection saved by an editor is the one the connection manager builds from then on,
-    /// and the one the editor host preselects; the plug-in offers the pooled connection manager.
+    /// the one the editor host preselects and the one the shell's settings hold at the next start;
+    /// the plug-in offers the pooled connection manager.
     /// </summary>
     [Collection("ManagersPool")]
     public class ConnectionEditorsTests
     {
         [Fact]
-        public void Entity_connection_saved_by_the_editor_becomes_the_application_connection()
+        public void Entity_connection_saved_by_the_editor_becomes_the_application_connection_and_is_kept()
         {
             Due_ConnectionManager manager = PluginsTestSupport.EnsureSqlConnection();
             try
@@ -30,6 +32,13 @@ namespace DuePlugins.Tests
                 Assert.Equal(typeof(EntityConnection).AssemblyQualifiedName, manager.ConnectionType); // the host preselects this editor
                 var connection = Assert.IsType<EntityConnection>(manager.GetNewConnection());
                 Assert.Equal("DD_TEST", Due_DbUtils.GetDbName(connection));
+
+                // The next start reads the pair from the shell's settings.
+                var saved = new ShellSettings();
+                Assert.Equal(cs, saved.GlobalConnectionString);
+                Assert.Equal(typeof(EntityConnection).AssemblyQualifiedName, saved.GlobalConnectionStringType);
+                Due_SettingsHandler.Initialize(saved);
+                Assert.Equal(cs, new Due_ConnectionManager().GetNewConnection().ConnectionString);
 
                 var plugin = new Due_ConnectionEditorWpfPlugin();
                 PluginsTestSupport.Invoke(plugin, "LoadManagers");

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Linq;
+using System.Resources;
 using Due.Errors;
 using Due.MEF;
 using Due.Sys;
@@ -46,6 +47,15 @@ namespace DuePlugins.Tests
             {
                 errors.IsEnabled = false;
             }
+        }
+
+        [Fact]
+        public void Environment_screens_have_the_baml_their_classes_load()
+        {
+            var assembly = typeof(Due_DueCoreEnvironmentWpfPlugin).Assembly;
+            using (var reader = new ResourceReader(assembly.GetManifestResourceStream("Due_PluginDueCoreEnvironment.g.resources")))
+                Assert.Equal(new[] { "due/sys/due_duecoreenvironmentconfiggui.baml", "due/sys/due_duecoreerrorsmanagerconfiggui.baml", "due/sys/due_duecoremanualsenderrorfeedgui.baml" },
+                             reader.Cast<DictionaryEntry>().Select(e => (string)e.Key).OrderBy(k => k));
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using Due.Data;
 using Due.Sys;
+using Due.Windows.Forms;
 using Xunit;
 
 namespace DuePlugins.Tests
@@ -27,12 +28,15 @@ namespace DuePlugins.Tests
 
         /// <summary>
         /// A connection manager in the pool holding the SQL connection above (saved as the
-        /// connection editor saves it).
+        /// connection editor saves it, in the shell's settings).
         /// </summary>
         public static Due_ConnectionManager EnsureSqlConnection()
         {
             if (Due_ManagersPool.GetManager<Due_ConnectionManager>() == null)
+            {
+                Due_SettingsHandler.Initialize(new ShellSettings());
                 Due_ManagersPool.AddManager(new Due_ConnectionManager());
+            }
             new Due_ConnectionSetterFromTypeAndString().Execute(typeof(SqlConnection), SqlConnectionString, true);
             return Due_ManagersPool.GetManager<Due_ConnectionManager>();
         }

@@ -101,7 +101,7 @@ namespace DuePrint.Tests
                 receiver.Client.ReceiveTimeout = 5000;
                 var manager = NewManager(false);
                 manager.BroadcastUdpMessagePort = ((IPEndPoint)receiver.Client.LocalEndPoint).Port;
-                manager.BroadcastUdpMessageAddressesCsv = "127.0.0.1, 127.0.0.1";
+                manager.BroadcastUdpMessageAddressesCsv = "127.0.0.1; 127.0.0.1";
                 manager.BroadcastUdpMessageText = "Job {0} ({1}) failed";
                 // As the print monitor plug-in's UDP output does (without the spooler's job info).
                 manager.ExecuteUdpNotification += (s, e) =>
@@ -125,7 +125,7 @@ namespace DuePrint.Tests
         public void ErrorStatusesAreLoadedFromTheStoredList()
         {
             var manager = new Due_PrintNotificationManager();
-            manager.SetAbsoluteSetting("ErrorStatuses", "JOB_STATUS_PAPEROUT, JOB_STATUS_OFFLINE");
+            manager.SetAbsoluteSetting("ErrorStatuses", "JOB_STATUS_PAPEROUT; JOB_STATUS_OFFLINE");
             Assert.Throws<InvalidOperationException>(() => manager.LoadSettings(false, true));
 
             manager.LoadSettings(true, true);

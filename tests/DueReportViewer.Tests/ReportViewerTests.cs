@@ -32,7 +32,7 @@ namespace DueReportViewer.Tests
         public void ParsesTheSwitchesWithTheirDefaults()
         {
             var p = Parse("/r=report.rdlc", "/q=SELECT * FROM T WHERE A = @a", "/i=127.0.0.1", "/d=DueDb",
-                "/gui=0", "/pr", "/pn=Office", "/sqlpar=@a=1=2,@b=x");
+                "/gui=0", "/pr", "/pn=Office", "/sqlpar=@a=1=2;@b=x");
             Assert.Equal("report.rdlc", p.ReportPath);
             Assert.Equal("SELECT * FROM T WHERE A = @a", p.Query);
             Assert.Equal("127.0.0.1", p.DatabaseInstance);
@@ -62,7 +62,7 @@ namespace DueReportViewer.Tests
                 Assert.Throws<InvalidOperationException>(() => Parse(args));
             }
             Assert.Throws<InvalidOperationException>(() => Parse(required.Concat(new[] { "/rdn" }).ToArray()));
-            var ex = Assert.Throws<InvalidOperationException>(() => Parse(required.Concat(new[] { "/sqlpar=@a=1,@b" }).ToArray()));
+            var ex = Assert.Throws<InvalidOperationException>(() => Parse(required.Concat(new[] { "/sqlpar=@a=1;@b" }).ToArray()));
             Assert.Contains("2°", ex.Message);
         }
 

@@ -113,10 +113,11 @@ namespace DueSyncTool.Tests
                     Assert.False(other.AreVersionsCompatible);
                     Assert.Equal("4242", other.ServerVersion);
 
-                    // The proxy's own check needs the database versions: it stops at the connection.
+                    // The proxy's own check needs the database versions: with the managers as the
+                    // shell registers them (the WPF base's, then 031's) it stops at the connection.
                     Assert.Throws<InvalidOperationException>(() => clientA.CheckCompatibility());
+                    Due_ManagersPool.AddBaseManagers();
                     Due_ManagersPool.AddManager(new Due_DbVersionManager());
-                    Due_ManagersPool.AddManager(new Due_ComponentsVersionManager());
                     Due_ConnectionManager connection = Due_ManagersPool.AddManager(new Due_ConnectionManager());
                     connection.ConnectionType = typeof(SqlConnection).AssemblyQualifiedName;
                     connection.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=Due;Integrated Security=False;User ID=sa;Password=x;Connect Timeout=2";

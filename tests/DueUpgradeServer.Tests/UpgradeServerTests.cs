@@ -37,8 +37,8 @@ namespace DueUpgradeServer.Tests
             settings["Due_UpgradeServer_Due_UpgradeServerManager_LocalUnifiedUpdatesRepositoryPath"] = repository;
             settings["Due_UpgradeServer_Due_UpgradeServerManager_SqlServerExpressDownloadUriPattern"] = "http://127.0.0.1/sql/{0}/{1}/{2}/SQLEXPR.exe";
             settings["Due_UpgradeServer_Due_UpgradeServerManager_SqlServerExpressWithAdvancedServicesDownloadUriPattern"] = "http://127.0.0.1/sql/{0}/{1}/{2}/SQLEXPRADV.exe";
-            settings["Due_Data_Due_ConnectionManager_ConnectionType"] = typeof(System.Data.EntityClient.EntityConnection).AssemblyQualifiedName;
-            settings["Due_Data_Due_ConnectionManager_ConnectionString"] = LicencesConnectionString;
+            settings["GlobalConnectionStringType"] = typeof(System.Data.EntityClient.EntityConnection).AssemblyQualifiedName;
+            settings["GlobalConnectionString"] = LicencesConnectionString;
             Due_SettingsHandler.Initialize(new Due_WebApplicationSettings(settings));
 
             Due_ManagersPool.AddManager(new Due_ConnectionManager());

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using FenreTix.Classes.Business;
 using FenreTix.Classes.Business.VCard;
 using FenreTix.Classes.Codes;
@@ -73,6 +74,38 @@ namespace FenreTix.Tests
             Assert.Equal(bound.Code.Value, found.CodeString);
             Assert.Equal("marco@b.example", found.Email1Address);
             Assert.Throws<FenreTix.Classes.Utils.MITEBEX_InvalidOperationException>(() => MITEBEX_UtilsContactsMembership.GetUser(membership, "nobody"));
+        }
+
+        [Fact]
+        public void J31_SavedContact_NotifiesByMail_TheContactThatTheConfiguredRuleNames()
+        {
+            MITEBEX_ContactCode annaCode = new MITEBEX_ContactCode();
+            RelationalContentTests.Store(_folder, "configuration", "MITEBEX_NotificationsService", "<MITEBEX_NotificationsService><rules><rule>" +
+                "<source/><destination>" + annaCode.Value + "</destination><filter>DataSaved</filter></rule></rules></MITEBEX_NotificationsService>");
+            using (SmtpTestListener smtp = new SmtpTestListener())
+            {
+                RelationalContentTests.Store(_folder, "configuration", "MITEBEX_MessagingSubSystem", smtp.MessagingConfiguration);
+                MITEBEX_SystemCore core = HostTests.StartHost(_folder, "FenreTix.Classes.Business.MITEBEX_ContactServicePlugin, FenreTixClasses");
+                core.FindService<MITEBEX_ContactService>().GetNewItem(HostTests.Admin, annaCode, "", "Anna", "Rossi", "Rossi Srl", "anna", "anna@rossi.example", true, MITEBEX_CacheBehaviour.CacheManaged);
+
+                string message = Assert.Single(smtp.Messages);
+                Assert.Contains("To: anna@rossi.example", message);
+                Assert.Contains("Subject: Notifica automatica", message);
+            }
+        }
+
+        [Fact]
+        public void J31_ContactsDataSet_BySearchString_HoldsTheirExtendedProperties()
+        {
+            MITEBEX_SystemCore core = HostTests.StartHost(_folder, "FenreTix.Classes.Business.MITEBEX_ContactServicePlugin, FenreTixClasses");
+            MITEBEX_ContactService contacts = core.FindService<MITEBEX_ContactService>();
+            MITEBEX_Contact anna = (MITEBEX_Contact)contacts.GetNewItem(HostTests.Admin, "", "Anna", "Rossi", "Rossi Srl", "anna", "anna@rossi.example", true).DynamicReference;
+            anna.ExtendedProperties["vip"] = "1";
+            anna.SaveData(FenreTix.Classes.DataSource.MITEBEX_DataSourceSaveMode.Update, HostTests.Admin);
+
+            System.Data.DataRow row = Assert.Single(contacts.FindAsUsernameAuthorizedMappingDataSetBySearchString("anna", "read", "marco").Tables[0].Rows.Cast<System.Data.DataRow>());
+            Assert.Equal("Anna", row["FirstName"]);
+            Assert.Equal("1", row["ExtendedPropertyvip"]);
         }
     }
 }

@@ -8,6 +8,8 @@ using FenreTix.Classes.Codes;
 using FenreTix.Classes.DesignPatterns.Provider;
 using FenreTix.Classes.Globalization;
 using FenreTix.Classes.Products;
+using FenreTix.Classes.RelationalContents;
+using FenreTix.Classes.RelationalContents.Web;
 using FenreTix.Classes.SystemCore;
 using Xunit;
 
@@ -15,7 +17,8 @@ namespace FenreTix.Tests
 {
     /// <summary>
     /// J35 products through the plug-ins host (create, find, update, delete in the products
-    /// storage) and J36 products requests (activation keys of the orders while their licence lasts).
+    /// storage) and J36 products requests (activation keys of the orders while their licence lasts,
+    /// licence approval by mail).
     /// </summary>
     public class ProductsTests : IDisposable
     {
@@ -48,17 +51,12 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J36_ProductsRequest_GivesTheStoredActivationKey_OnlyWhileTheLicenseLasts()
+        public void J36_ProductsRequest_GivesTheStoredActivationKey_ToEqualCodes_OnlyWhileTheLicenseLasts()
         {
             MITEBEX_SystemCore core = StartShop();
             MITEBEX_ProductsService products = core.FindService<MITEBEX_ProductsService>();
             MITEBEX_ContactService contacts = core.FindService<MITEBEX_ContactService>();
-            // The site registers the requests service with its storage, as it does for its own services.
-            MITEBEX_ProductsRequestsSubSystem requests = new MITEBEX_ProductsRequestsSubSystem(core);
-            requests.Code = new MITEBEX_StringCode(requests.GetType().Name);
-            core.AddSubSystem(requests);
-            requests.Initialize(requests.Code, core.ConfigurationSource, HostTests.Admin);
-            requests.AddDataSource(core.DALProvider.GetItem(new MITEBEX_StringCode("productsRequestsStorage"), HostTests.Admin));
+            MITEBEX_ProductsRequestsSubSystem requests = core.FindService<MITEBEX_ProductsRequestsSubSystem>();
 
             FenreTix.Classes.Business.MITEBEX_IContact buyer = (FenreTix.Classes.Business.MITEBEX_IContact)contacts.GetItem(contacts.GetNewItem(HostTests.Admin, "", "Anna", "Rossi", "Rossi Srl", "anna", "anna@rossi.example", true).Code, HostTests.Admin).DynamicReference;
             FenreTix.Classes.Business.MITEBEX_IContact reseller = (FenreTix.Classes.Business.MITEBEX_IContact)contacts.GetItem(contacts.GetNewItem(HostTests.Admin, "", "Marco", "Bianchi", "Bianchi Spa", "marco", "marco@bianchi.example", true).Code, HostTests.Admin).DynamicReference;
@@ -75,11 +73,60 @@ namespace FenreTix.Tests
             request.SaveData(MITEBEX_DataSourceSaveMode.Insert, HostTests.Admin);
             requests.ClearCache();
 
-            MITEBEX_ActivationKeyContainer key = requests.GetActivationKey(buyer.Code, reseller.Code, current, app.NameString, HostTests.Admin);
+            // The buyer's and reseller's codes as a client sends them: equal values, other objects.
+            MITEBEX_ContactCode buyerCode = new MITEBEX_ContactCode(buyer.CodeString), resellerCode = new MITEBEX_ContactCode(reseller.CodeString);
+            MITEBEX_ActivationKeyContainer key = requests.GetActivationKey(buyerCode, resellerCode, current, app.NameString, HostTests.Admin);
             Assert.True(key.IsValid);
             Assert.Equal("S0VZ", key.GetValue().Value);
-            Assert.False(requests.GetActivationKey(buyer.Code, reseller.Code, expired, app.NameString, HostTests.Admin).IsValid);
-            Assert.False(requests.GetActivationKey(reseller.Code, buyer.Code, current, app.NameString, HostTests.Admin).IsValid);
+            Assert.False(requests.GetActivationKey(buyerCode, resellerCode, expired, app.NameString, HostTests.Admin).IsValid);
+            Assert.False(requests.GetActivationKey(resellerCode, buyerCode, current, app.NameString, HostTests.Admin).IsValid);
+        }
+
+        [Fact]
+        public void J36_LicenseApproval_SendsTheTemplatesMessages_AndStoresTheCustomersConfirmation()
+        {
+            using (SmtpTestListener smtp = new SmtpTestListener())
+            {
+                RelationalContentTests.Store(_folder, "configuration", "MITEBEX_MessagingSubSystem", smtp.MessagingConfiguration);
+                RelationalContentTests.Store(_folder, "rciStyles", "License", "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\">" +
+                    "<xsl:template match=\"/\"><p><xsl:value-of select=\"*/name\"/></p></xsl:template></xsl:stylesheet>");
+                RelationalContentTests.Store(_folder, "messageTemplatesStyles", "Mail", "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\">" +
+                    "<xsl:output method=\"text\"/><xsl:template match=\"/\">License text: <xsl:value-of select=\"message/body\"/></xsl:template></xsl:stylesheet>");
+                foreach (string template in new[] { "ProductOrder_LicenseConfirmationRequest", "ProductOrder_LicenseConfirmedByCustomer" })
+                    RelationalContentTests.Store(_folder, "messageTemplates", template, "<messageTemplate><subject>" + template + "</subject><style>Mail</style></messageTemplate>");
+                MITEBEX_SystemCore core = StartShop();
+                MITEBEX_ContactService contacts = core.FindService<MITEBEX_ContactService>();
+                MITEBEX_ProductsService products = core.FindService<MITEBEX_ProductsService>();
+                MITEBEX_ProductsRequestsSubSystem requests = core.FindService<MITEBEX_ProductsRequestsSubSystem>();
+
+                MITEBEX_RelationalContentItem license = (MITEBEX_RelationalContentItem)core.FindService<MITEBEX_RelationalContentItemsService>().GetNewItem(HostTests.Admin, "eula", "End user license", "Terms", new System.Globalization.CultureInfo("it-IT"), true).DynamicReference;
+                license.ExtendedProperties["renderingStyle"] = "License";
+                license.SaveData(MITEBEX_DataSourceSaveMode.Update, HostTests.Admin);
+                MITEBEX_Contact developer = (MITEBEX_Contact)contacts.GetNewItem(HostTests.Admin, "", "Dev", "Team", "Dev Srl", "dev", "dev@dev.example", true).DynamicReference;
+                developer.WebPage = "http://127.0.0.1/";
+                developer.SaveData(MITEBEX_DataSourceSaveMode.Update, HostTests.Admin);
+                MITEBEX_Product app = (MITEBEX_Product)products.GetNewItem(HostTests.Admin, new MITEBEX_ProductCode(), new MITEBEX_LocalizedStrings("it-IT", "Gestionale"), true, MITEBEX_CacheBehaviour.CacheManaged).DynamicReference;
+                app.LicenseCode = license.Code;
+                app.SaveData(MITEBEX_DataSourceSaveMode.Update, HostTests.Admin);
+                MITEBEX_ProductsRequest request = (MITEBEX_ProductsRequest)requests.GetNewItem(HostTests.Admin, "Order 1", developer, developer, false, MITEBEX_CacheBehaviour.CacheManaged).DynamicReference;
+                request.SetCreator(developer);
+                request.AddProductOrder(app, new MITEBEX_ProductOrderCode(), new FenreTix.Classes.Security.MITEBEX_EncryptionDecryptionKeyPair(null, new FenreTix.Classes.Security.MITEBEX_CryptoKey("S0VZ"), "issuer"));
+                request.SaveData(MITEBEX_DataSourceSaveMode.Insert, HostTests.Admin);
+                products.ClearCache();
+                requests.ClearCache();
+
+                request = (MITEBEX_ProductsRequest)requests.GetItem(request.Code, HostTests.Admin).DynamicReference;
+                Assert.Single(requests.SendMessageToCustomerForPendingLicenseApproval(request, HostTests.Admin));
+                string notification = request.ToXmlDom().SelectSingleNode("//licenseNotificationsHistory/*/code/value").InnerText;
+                Assert.Equal(MITEBEX_ProductOrderLicenseStatus.ConfirmedByCustomer, requests.ProcessPendingLicenseApproval(request, notification, true, HostTests.Admin));
+
+                Assert.Equal(2, smtp.Messages.Length);
+                Assert.Contains("Subject: ProductOrder_LicenseConfirmedByCustomer", smtp.Messages[1]);
+                Assert.Contains("License text: <p>End user license</p>", smtp.Messages[1]);
+                requests.ClearCache();
+                request = (MITEBEX_ProductsRequest)requests.GetItem(request.Code, HostTests.Admin).DynamicReference;
+                Assert.Equal(MITEBEX_ProductOrderLicenseStatus.ConfirmedByCustomer, request.GetOrders()[0].ProductLicenseStatus);
+            }
         }
 
         [Fact]

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Security.Principal;
 using System.Text;
+using System.Web;
 using System.Xml;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.DataSource;
@@ -25,22 +27,24 @@ namespace FenreTix.Tests
                 Directory.Delete(_folder, true);
         }
 
-        private void Store(string storage, string code, string xml)
+        private const string ReadMapping = "<MITEBEX_RelationalContentItemsService><defaultItemsAuthorizationMapping>" +
+            "<mapping key=\"read\"><deny users=\"?\"/><allow users=\"*\"/></mapping>" +
+            "</defaultItemsAuthorizationMapping></MITEBEX_RelationalContentItemsService>";
+
+        /// <summary>Stores an item (XML) into a storage of the host's storages folder.</summary>
+        internal static void Store(string folder, string storage, string code, string xml)
         {
             XmlDocument dom = new XmlDocument();
             dom.LoadXml(xml);
-            new MITEBEX_DAL(new MITEBEX_StringCode(storage), Path.Combine(_folder, storage), null)
+            new MITEBEX_DAL(new MITEBEX_StringCode(storage), Path.Combine(folder, storage), null)
                 .SaveData(dom, new MITEBEX_StringCode(code), MITEBEX_DataSourceSaveMode.Always, HostTests.Admin);
         }
 
         [Fact]
         public void J37_ContentItems_CreatedReferencedFoundAndRenderedThroughTheirStyle_ReadersFilteredByTheDefaultMapping()
         {
-            Store("configuration", "MITEBEX_RelationalContentItemsService",
-                "<MITEBEX_RelationalContentItemsService><defaultItemsAuthorizationMapping>" +
-                "<mapping key=\"read\"><deny users=\"?\"/><allow users=\"*\"/></mapping>" +
-                "</defaultItemsAuthorizationMapping></MITEBEX_RelationalContentItemsService>");
-            Store("rciStyles", "Simple",
+            Store(_folder, "configuration", "MITEBEX_RelationalContentItemsService", ReadMapping);
+            Store(_folder, "rciStyles", "Simple",
                 "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\">" +
                 "<xsl:param name=\"rciCode\"/><xsl:template match=\"/\"><div id=\"{$rciCode}\"><h1><xsl:value-of select=\"*/name\"/></h1>" +
                 "<xsl:for-each select=\"*/references/*\"><a><xsl:value-of select=\"name\"/></a></xsl:for-each></div></xsl:template></xsl:stylesheet>");
@@ -63,6 +67,48 @@ namespace FenreTix.Tests
             using (XmlWriter writer = XmlWriter.Create(html, new XmlWriterSettings { OmitXmlDeclaration = true }))
                 core.FindService<MITEBEX_WebContentItemsRenderingEngine>().Render(found, "http://127.0.0.1/", writer, HostTests.Admin);
             Assert.StartsWith("<div id=\"" + page.CodeString + "\"><h1>Home page</h1><a>", html.ToString());
+        }
+
+        private MITEBEX_RelationalContentItem StartWithAPage(out MITEBEX_SystemCore core)
+        {
+            Store(_folder, "configuration", "MITEBEX_RelationalContentItemsService", ReadMapping);
+            core = HostTests.StartHost(_folder, "FenreTix.Classes.RelationalContents.MITEBEX_RelationalContentItemsServicePlugin, FenreTixClassesRelationalContent");
+            return (MITEBEX_RelationalContentItem)core.FindService<MITEBEX_RelationalContentItemsService>().GetNewItem(HostTests.Admin, "news", "News", "Today",
+                core.FindService<MITEBEX_GlobalizationService>().SupportedCultures.GetFirstCultureInfo(), true).DynamicReference;
+        }
+
+        [Fact]
+        public void J37_ContentItemPublishedForAll_IsAllowedToEveryUser()
+        {
+            MITEBEX_SystemCore core;
+            MITEBEX_RelationalContentItem page = StartWithAPage(out core);
+
+            page.ApplySecuritySet(new MITEBEX_WebConfigurationSchemas().Schemas["All"]);
+
+            Assert.Equal(MITEBEX_AuthorizationAction.Allow, page.GetUserAuthorization("anna"));
+            Assert.True(page.IsUserAllowed(MITEBEX_IdentityProfile.AnonymousUsername));
+        }
+
+        [Fact]
+        public void J37_ContentItem_FoundByItsExtendedProperty_ThroughTheSearchWebService()
+        {
+            MITEBEX_SystemCore core;
+            MITEBEX_RelationalContentItem page = StartWithAPage(out core);
+            page.ExtendedProperties["section"] = "sport";
+            page.SaveData(MITEBEX_DataSourceSaveMode.Update, HostTests.Admin);
+
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(TextWriter.Null));
+            HttpContext.Current.User = new GenericPrincipal(new GenericIdentity("anna"), new string[0]);
+            try
+            {
+                MITEBEX_WebContentItemsSearchEngineWS search = new MITEBEX_WebContentItemsSearchEngineWS();
+                Assert.Equal(new[] { page.CodeString }, search.FindByExtendedProperty("section", "sport"));
+                Assert.Empty(search.FindByExtendedProperty("section", "news"));
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
         }
     }
 }

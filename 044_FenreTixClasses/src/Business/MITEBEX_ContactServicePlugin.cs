@@ -1,5 +1,7 @@
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.DataSource;
+using FenreTix.Classes.Messaging;
+using FenreTix.Classes.Notifications;
 using FenreTix.Classes.RelationalContents.Web;
 using FenreTix.Classes.Services;
 using FenreTix.Classes.Plugins;
@@ -9,7 +11,8 @@ using log4net;
 namespace FenreTix.Classes.Business
 {
     /// <summary>
-    /// Plugin that creates the contact service and the vCard factory and connects both to the host.
+    /// Plugin that creates the contact service, the notifications of its changes (sent to the
+    /// contacts that the rules name) and the vCard factory and connects them to the host.
     /// </summary>
     public class MITEBEX_ContactServicePlugin : MITEBEX_Plugin
     {
@@ -42,6 +45,14 @@ namespace FenreTix.Classes.Business
             var dataSource = this.DALProvider.GetItem(_contactsStorageDALCode, identity);
 
             contactsSSS.AddDataSource(dataSource);
+
+            // The rules of the notifications service's configuration say which contact a change is
+            // sent to, through the host's messaging service.
+            var notificationsSSS = new MITEBEX_NotificationsService(this.Host);
+            notificationsSSS.Code = new MITEBEX_StringCode(notificationsSSS.GetType().Name);
+            this.ConnectSubSystemToHost(notificationsSSS, identity);
+            notificationsSSS.StartObserving(contactsSSS);
+            notificationsSSS.Dispatchers.Add(new MITEBEX_ContactNotificationSender(contactsSSS, contactsSSS.FindService<MITEBEX_MessagingSubSystem>()));
 
             var contentsWebService = contactsSSS.FindService<MITEBEX_RelationalContentItemsService>();
 

@@ -11,7 +11,8 @@ namespace Due.Data
     /// The application's source of database connections. Connections come from the connection
     /// provider when one is set (e.g. the bootstrapper's registry provider); otherwise they are
     /// built from the stored connection type (assembly qualified name) and connection string,
-    /// the pair that the connection editors save.
+    /// the pair that the connection editors save: the settings GlobalConnectionStringType and
+    /// GlobalConnectionString.
     /// </summary>
     public class Due_ConnectionManager : Due_BaseManager, Due_IConnectionManager
     {
@@ -39,14 +40,14 @@ namespace Due.Data
 
         public string ConnectionType
         {
-            get { return GetAbsoluteSetting("ConnectionType"); }
-            set { SetAbsoluteSetting("ConnectionType", value); }
+            get { return Due_SettingsUtils.GetSimpleSetting(ManagerConfigurationSettings, "GlobalConnectionStringType"); }
+            set { ManagerConfigurationSettings["GlobalConnectionStringType"] = value; }
         }
 
         public string ConnectionString
         {
-            get { return GetAbsoluteSetting("ConnectionString"); }
-            set { SetAbsoluteSetting("ConnectionString", value); }
+            get { return Due_SettingsUtils.GetSimpleSetting(ManagerConfigurationSettings, "GlobalConnectionString"); }
+            set { ManagerConfigurationSettings["GlobalConnectionString"] = value; }
         }
 
         public bool IsDelegatingConnectionGeneration

@@ -1,5 +1,6 @@
 using System;
 using Due.Sys;
+using Due.Windows.Forms;
 
 namespace Due.Data
 {
@@ -12,8 +13,9 @@ namespace Due.Data
         private static log4net.ILog _log = log4net.LogManager.GetLogger(typeof(Due_ConnectionSetterFromTypeAndString));
 
         /// <summary>
-        /// Saves the pair in the connection manager's settings; with dropConnectionProvider the
-        /// manager leaves any connection provider it was given and uses the pair.
+        /// Saves the pair in the connection manager's settings (and the settings themselves); with
+        /// dropConnectionProvider the manager leaves any connection provider it was given and uses
+        /// the pair.
         /// </summary>
         public void Execute(Type connectionType, string connectionString, bool dropConnectionProvider)
         {
@@ -33,6 +35,7 @@ namespace Due.Data
             {
                 connectionManager.SetConnectionProvider(null);
             }
+            Due_SettingsHandler.SaveFromManagersAndReload();
             _log.Info("Connection saved, type " + connectionType.Name);
         }
     }

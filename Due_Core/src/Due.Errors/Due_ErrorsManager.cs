@@ -1,6 +1,8 @@
 using System;
+using System.Net;
 using Due.Sys;
 using Due.Utils;
+using WS = Due_ErrorsServerWSClient.Due_ErrorsServerWS;
 
 namespace Due.Errors
 {
@@ -48,6 +50,28 @@ namespace Due.Errors
             {
                 SetAbsoluteSetting("ErrorReportsWebServicePwd", value);
                 OnPropertyChanged("ErrorReportsWebServicePwd");
+            }
+        }
+
+        /// <summary>
+        /// Sends a report to the errors server's web service at ErrorReportsWebServiceUrl: logs in
+        /// with ErrorReportsWebServiceUid and ErrorReportsWebServicePwd (the session cookie keeps
+        /// the login), then sends the error and the installation it happened on. Gives the
+        /// server's id of the report; throws when the login is refused.
+        /// </summary>
+        public string SendErrorReport(Due_ErrorReport report)
+        {
+            using (WS.Due_ErrorsServerWS service = new WS.Due_ErrorsServerWS())
+            {
+                service.Url = ErrorReportsWebServiceUrl;
+                service.CookieContainer = new CookieContainer();
+                if (!service.Login(ErrorReportsWebServiceUid, ErrorReportsWebServicePwd))
+                    throw new UnauthorizedAccessException("The errors server " + ErrorReportsWebServiceUrl + " refused the login of '" + ErrorReportsWebServiceUid + "'");
+
+                WS.Due_ErrorDescriptor error = new WS.Due_ErrorDescriptor();
+                Due_ReflectionUtils.CopyProperties(report.Error, error);
+                error.ErrorText = report.Error.Error == null ? null : report.Error.Error.ToString();
+                return service.SendErrorReport(error, report.Instance);
             }
         }
 

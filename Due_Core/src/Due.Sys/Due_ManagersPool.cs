@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Due.Data;
+using Due.MEF;
 using log4net;
 
 namespace Due.Sys
@@ -76,6 +78,18 @@ namespace Due.Sys
             {
                 return (T)_managers.Find(m => m is T);
             }
+        }
+
+        /// <summary>
+        /// Registers the base managers of the WPF applications (their base services):
+        /// configuration, experience mode, plug-ins and components versions.
+        /// </summary>
+        public static void AddBaseManagers()
+        {
+            AddManager(new Due_ConfigurationManager());
+            AddManager(new Due_UXManager());
+            AddManager(new Due_PluginsManager());
+            AddManager(new Due_ComponentsVersionManager());
         }
     }
 }

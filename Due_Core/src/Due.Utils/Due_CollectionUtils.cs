@@ -7,18 +7,18 @@ namespace Due.Utils
     public static class Due_CollectionUtils
     {
         /// <summary>
-        /// The items of a separated list ("a, b,c"), trimmed and converted to
+        /// The items of a separated list ("a; b;c"), trimmed and converted to
         /// <typeparamref name="T"/> (enums by name or number, ignoring case; other types in the
         /// invariant culture). Blank items are skipped, so a null or blank text gives an empty
         /// array. An item that can't be converted throws a FormatException naming it.
         /// </summary>
-        public static T[] ToListFromCsv<T>(this string csv, string separator = ",")
+        public static T[] ToListFromCsv<T>(this string csv, string separator = ";")
         {
             List<T> result = new List<T>();
             if (string.IsNullOrWhiteSpace(csv))
                 return result.ToArray();
             if (string.IsNullOrEmpty(separator))
-                separator = ",";
+                separator = ";";
 
             foreach (string rawItem in csv.Split(new[] { separator }, StringSplitOptions.None))
             {

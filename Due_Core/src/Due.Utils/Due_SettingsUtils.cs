@@ -9,7 +9,7 @@ namespace Due.Utils
     /// <summary>
     /// Reads settings from a NameValueCollection (appSettings and the like). An "absolute" setting
     /// belongs to a class: its key is the full name of the class with '_' for '.', then '_' and
-    /// the simple key, e.g. "Due_Data_Due_ConnectionManager_ConnectionString".
+    /// the simple key, e.g. "Due_SyncTool_Due_SyncToolManager_ServiceBaseUri".
     /// </summary>
     public static class Due_SettingsUtils
     {

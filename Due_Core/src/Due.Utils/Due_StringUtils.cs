@@ -93,7 +93,7 @@ namespace Due.Utils
         /// <paramref name="skipEmptyItems"/> the null and blank items are left out. Due_CollectionUtils.ToListFromCsv
         /// reads the result back.
         /// </summary>
-        public static StringBuilder ToCsv<T>(this T[] items, string separator = ",", bool skipEmptyItems = false)
+        public static StringBuilder ToCsv<T>(this T[] items, string separator = ";", bool skipEmptyItems = false)
         {
             StringBuilder sb = new StringBuilder();
             if (items == null)

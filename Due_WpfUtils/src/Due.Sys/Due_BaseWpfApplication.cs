@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows;
+using Due.ApplicationInfo;
 using Due.Data;
 using Due.Errors;
 using Due.MEF;
@@ -30,6 +31,8 @@ namespace Due.Sys
 
         protected Due_BaseWpfApplication()
         {
+            // The log as the configuration file's log4net section sets it
+            log4net.Config.XmlConfigurator.Configure();
             Parameters = new Hashtable();
         }
 
@@ -99,13 +102,11 @@ namespace Due.Sys
         }
 
         /// <summary>
-        /// Base services: configuration, experience mode and plug-ins managers
+        /// Base services: configuration, experience mode, plug-ins and components versions managers
         /// </summary>
         protected virtual void InitializeBaseServices()
         {
-            Due_ManagersPool.AddManager(new Due_ConfigurationManager());
-            Due_ManagersPool.AddManager(new Due_UXManager());
-            Due_ManagersPool.AddManager(new Due_PluginsManager());
+            Due_ManagersPool.AddBaseManagers();
         }
 
         protected abstract void InitializeSettings();
@@ -135,15 +136,15 @@ namespace Due.Sys
         }
 
         /// <summary>
-        /// Reports an error for the errors server, when the errors manager has reporting enabled:
-        /// the report (error, installation and company) is written to the error log, the errors
-        /// server's web service not being part of the suite. With notifyUser the user is told
-        /// where the report is.
+        /// Sends an error to the errors server through the errors manager's web service, when the
+        /// manager has reporting enabled: the report carries the error, the installation and the
+        /// company. A report that cannot be sent is logged; with notifyUser the user is told the
+        /// report's id, or the failure is thrown to the caller.
         /// </summary>
         public void SendToErrorsServer(Due_ErrorDescriptor errorDescriptor, bool notifyUser)
         {
             Due_ErrorsManager errorsManager = Due_ManagersPool.GetManager<Due_ErrorsManager>();
-            if (errorsManager != null && !errorsManager.IsEnabled)
+            if (errorsManager == null || !errorsManager.IsEnabled)
             {
                 _log.InfoFormat("Error report not sent (reporting disabled): {0}", errorDescriptor);
                 return;
@@ -151,17 +152,29 @@ namespace Due.Sys
 
             Due_ErrorReport report = new Due_ErrorReport();
             report.Error = errorDescriptor;
+            report.Instance = (Due_ManagersPool.GetManager<Due_SoftwareInstanceInfoManager>() ?? new Due_SoftwareInstanceInfoManager()).GetSoftwareInfoFromExecutingAssembly();
             SafePopulateErrorReportWithCompanyInfo(report);
 
-            _log.ErrorFormat("Error report: {0} (company '{1}', {2}, {3}, {4})", errorDescriptor,
-                report.Instance.CompanyName, report.Instance.CompanyBusinessCode,
-                report.Instance.CompanyContactEmail, report.Instance.CompanyContactPhone);
             if (errorDescriptor.Error != null)
                 Due_LogUtils.LogErrorSafe(errorDescriptor.Error);
 
+            string reportId;
+            try
+            {
+                reportId = errorsManager.SendErrorReport(report);
+            }
+            catch (Exception exc)
+            {
+                _log.Error("Error report not sent to " + errorsManager.ErrorReportsWebServiceUrl + ": " + errorDescriptor, exc);
+                if (notifyUser)
+                    throw;
+                return;
+            }
+            _log.InfoFormat("Error report {0} sent: {1}", reportId, errorDescriptor);
+
             if (notifyUser)
             {
-                MessageBox.Show("La segnalazione è stata registrata nel file\r\n" + Due_LogUtils.GetLastErrorLogLocation().FullName,
+                MessageBox.Show("La segnalazione è stata inviata al server errori (n. " + reportId + ")",
                     "Segnalazione errore", MessageBoxButton.OK, MessageBoxImage.Information);
             }
         }
@@ -269,7 +282,9 @@ namespace Due.Sys
                     if (noGui)
                         throw;
 
-                    Window editor = MefContainer.GetExportedValues<Due.Windows.Wpf.Due_IConnectionStringEditor>().OfType<Window>().FirstOrDefault();
+                    // The editor window is a shared part, which can't be shown again once closed:
+                    // each pass takes it from a container of its own
+                    Window editor = new CompositionContainer(MefContainer.Catalog).GetExportedValues<Due.Windows.Wpf.Due_IConnectionStringEditor>().OfType<Window>().FirstOrDefault();
                     if (editor == null || editor.ShowDialog() != true)
                         throw;
                 }

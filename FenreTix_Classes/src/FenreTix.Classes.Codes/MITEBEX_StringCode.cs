@@ -78,6 +78,17 @@ namespace FenreTix.Classes.Codes
             return Value;
         }
 
+        /// <summary>Two codes are equal when both are null or their values are equal.</summary>
+        public static bool operator ==(MITEBEX_StringCode a, MITEBEX_StringCode b)
+        {
+            return ReferenceEquals(a, b) || (!ReferenceEquals(a, null) && a.Equals(b));
+        }
+
+        public static bool operator !=(MITEBEX_StringCode a, MITEBEX_StringCode b)
+        {
+            return !(a == b);
+        }
+
         /// <summary>The value of the code (null for a null code).</summary>
         public static explicit operator string(MITEBEX_StringCode c)
         {

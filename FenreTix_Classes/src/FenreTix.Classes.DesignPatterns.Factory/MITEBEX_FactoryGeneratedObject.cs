@@ -19,7 +19,7 @@ namespace FenreTix.Classes.DesignPatterns.Factory
     public abstract class MITEBEX_FactoryGeneratedObject : MITEBEX_XmlSerializableDeserializable, MITEBEX_IFactoryGeneratedObject, MITEBEX_IHasExtendedProperties, MITEBEX_IHasExtendedMetadata
     {
         private const string _codeTagName = "code";
-        private const string _extendedPropertiesTagName = "objectExtendedProperties";
+        private const string _extendedPropertiesTagName = "extendedProperties";
 
         [NonSerialized]
         private MITEBEX_IAbstractFactory _creatorFactory;

@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
 using System.Linq;
+using System.Net.Configuration;
 using System.Net.Mail;
+using System.Xml;
 using log4net;
 using FenreTix.Classes.Business;
 using FenreTix.Classes.Codes;
@@ -14,12 +18,15 @@ namespace FenreTix.Classes.Messaging
 {
     /// <summary>
     /// Sends e-mail messages to contacts (at their first e-mail address) through the SMTP server
-    /// of the application's configuration (system.net/mailSettings); each message sent is
-    /// described by an event.
+    /// of its configuration (smtpHost, smtpPort), else of the application's configuration
+    /// (system.net/mailSettings); each message sent is described by an event.
     /// </summary>
     public class MITEBEX_MessagingSubSystem : MITEBEX_Service
     {
         private static readonly ILog _log = LogManager.GetLogger(typeof(MITEBEX_MessagingSubSystem));
+
+        private string _smtpHost;
+        private int _smtpPort;
 
         public MITEBEX_MessagingSubSystem(MITEBEX_IService parent)
             : base(parent)
@@ -29,6 +36,13 @@ namespace FenreTix.Classes.Messaging
         public override string Name
         {
             get { return "Messaging sub system"; }
+        }
+
+        public override void FromXmlNode(XmlNode nodo)
+        {
+            base.FromXmlNode(nodo);
+            _smtpHost = SerializationProcessor.FromParentXmlNode_String(nodo, "smtpHost", string.Empty);
+            _smtpPort = SerializationProcessor.FromParentXmlNode_Int32(nodo, "smtpPort", 25);
         }
 
         /// <summary>
@@ -77,6 +91,19 @@ namespace FenreTix.Classes.Messaging
                 message.IsBodyHtml = isBodyHtml;
                 using (SmtpClient client = new SmtpClient())
                 {
+                    if (MITEBEX_Utils.HasReadableContent(_smtpHost))
+                    {
+                        client.Host = _smtpHost;
+                        client.Port = _smtpPort;
+                    }
+                    // A pickup folder of the configuration (relative: under the application's folder)
+                    // receives the messages as files; Mono's SmtpClient does not read it by itself.
+                    SmtpSection smtp = ConfigurationManager.GetSection("system.net/mailSettings/smtp") as SmtpSection;
+                    if (smtp != null && smtp.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+                    {
+                        client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+                        client.PickupDirectoryLocation = Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, smtp.SpecifiedPickupDirectory.PickupDirectoryLocation)).FullName;
+                    }
                     if (string.IsNullOrEmpty(client.Host) && client.DeliveryMethod == SmtpDeliveryMethod.Network)
                         throw new MITEBEX_InvalidOperationException(1684, "No SMTP server is configured (system.net/mailSettings) to send '" + subject + "'");
                     client.Send(message);

@@ -110,12 +110,15 @@ namespace FenreTix.Classes.Security
                 .Any(s => string.Equals(s.Trim(), entity, StringComparison.OrdinalIgnoreCase));
         }
 
+        /// <summary>The action of the first rule that names the entity; users="*" names every user, users="?" the anonymous one.</summary>
         private MITEBEX_AuthorizationAction GetAuthorization(MITEBEX_ICode code, string attributeName, string entity)
         {
+            bool user = attributeName == _usersAttributeName;
+            bool anonymous = string.IsNullOrEmpty(entity) || entity == MITEBEX_IdentityProfile.AnonymousUsername;
             foreach (XmlNode n in GetAuthorizationElement(GetAuthorizationRulesXmlDocument(code)).ChildNodes)
             {
                 XmlElement rule = n as XmlElement;
-                if (rule != null && Names(rule, attributeName, entity))
+                if (rule != null && (Names(rule, attributeName, entity) || (user && (Names(rule, attributeName, "*") || (anonymous && Names(rule, attributeName, "?"))))))
                     return rule.Name == _allowTagName ? MITEBEX_AuthorizationAction.Allow : MITEBEX_AuthorizationAction.DENY;
             }
             return MITEBEX_AuthorizationAction.None;

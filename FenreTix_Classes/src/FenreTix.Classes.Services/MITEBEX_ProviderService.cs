@@ -181,7 +181,7 @@ namespace FenreTix.Classes.Services
             Provider.ClearCache();
         }
 
-        /// <summary>The codes of the items whose stored XML satisfies <paramref name="predicate"/>.</summary>
+        /// <summary>The codes of the items whose stored XML document satisfies <paramref name="predicate"/>.</summary>
         public IQueryable<MITEBEX_ICode> QueryKeys(Func<XmlNode, bool> predicate, MITEBEX_IIdentityProfile identity)
         {
             List<MITEBEX_ICode> found = new List<MITEBEX_ICode>();
@@ -190,7 +190,7 @@ namespace FenreTix.Classes.Services
                 foreach (MITEBEX_ICode code in factory.Source.GetAllKeys())
                 {
                     XmlNode data = factory.Source.LoadData(code, identity);
-                    if (data != null && predicate(data))
+                    if (data != null && predicate(data.OwnerDocument))
                         found.Add(code);
                 }
             }

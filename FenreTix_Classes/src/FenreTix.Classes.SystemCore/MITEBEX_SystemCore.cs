@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Xml;
 using log4net;
 using FenreTix.Classes.Business;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.DataSource;
+using FenreTix.Classes.DesignPatterns.Provider;
 using FenreTix.Classes.Globalization;
+using FenreTix.Classes.Messaging;
 using FenreTix.Classes.Plugins;
 using FenreTix.Classes.Security;
 using FenreTix.Classes.Services;
@@ -17,7 +20,8 @@ namespace FenreTix.Classes.SystemCore
     /// The plug-ins host of a site: it owns the DAL provider of the storages (one folder each
     /// under the storages folder), creates the plug-ins it is started with and lets each one
     /// connect its services, so that every service finds the others through FindService.
-    /// The services read their configuration from the "configuration" storage, under their code.
+    /// The services read their configuration from the "configuration" storage, under their code;
+    /// the host reads there the codes of the site's customer, reseller and developer contacts.
     /// </summary>
     public class MITEBEX_SystemCore : MITEBEX_Service, MITEBEX_IPluginsHost
     {
@@ -28,6 +32,9 @@ namespace FenreTix.Classes.SystemCore
 
         private readonly MITEBEX_DALProvider _dalProvider;
         private readonly List<MITEBEX_Plugin> _plugins = new List<MITEBEX_Plugin>();
+        private string _productCustomerCode;
+        private string _productResellerCode;
+        private string _productDeveloperCode;
 
         /// <param name="storagesFolder">The folder that holds the storages.</param>
         /// <param name="connectionString">The SQL Server database of the named searches and scripts (may be empty).</param>
@@ -89,6 +96,15 @@ namespace FenreTix.Classes.SystemCore
                 globalization.Initialize(globalization.Code, ConfigurationSource, identity);
             }
 
+            // The messages to the contacts, sent through the SMTP server its configuration names.
+            if (FindService<MITEBEX_MessagingSubSystem>() == null)
+            {
+                MITEBEX_MessagingSubSystem messaging = new MITEBEX_MessagingSubSystem(this);
+                messaging.Code = new MITEBEX_StringCode(messaging.GetType().Name);
+                AddSubSystem(messaging);
+                messaging.Initialize(messaging.Code, ConfigurationSource, identity);
+            }
+
             foreach (MITEBEX_PluginDescriptor descriptor in plugins)
             {
                 MITEBEX_Plugin plugin = CreatePlugin(descriptor);
@@ -96,6 +112,13 @@ namespace FenreTix.Classes.SystemCore
                 plugin.Connect(identity);
                 _log.Info("Plugin " + descriptor + " connected");
             }
+
+            // The site's description, read from the configuration under the host's code.
+            Initialize(Code, ConfigurationSource, identity);
+            MITEBEX_IContactService contacts = FindService<MITEBEX_IContactService>();
+            ProductCustomer = GetContact(contacts, _productCustomerCode, identity);
+            ProductReseller = GetContact(contacts, _productResellerCode, identity);
+            ProductDeveloper = GetContact(contacts, _productDeveloperCode, identity);
 
             MITEBEX_SystemCoreHost.SystemCore = this;
         }
@@ -108,6 +131,14 @@ namespace FenreTix.Classes.SystemCore
             return AppDomain.CurrentDomain.GetAssemblies()
                 .Select(a => a.GetType(pluginName, false))
                 .FirstOrDefault(x => x != null);
+        }
+
+        private static MITEBEX_IContact GetContact(MITEBEX_IContactService contacts, string code, MITEBEX_IIdentityProfile identity)
+        {
+            if (contacts == null || !MITEBEX_Utils.HasReadableContent(code))
+                return null;
+            MITEBEX_IItemHandler item = contacts.GetItem(new MITEBEX_StringCode(code), identity);
+            return item != null ? item.DynamicReference as MITEBEX_IContact : null;
         }
 
         private MITEBEX_Plugin CreatePlugin(MITEBEX_PluginDescriptor descriptor)
@@ -139,6 +170,15 @@ namespace FenreTix.Classes.SystemCore
 
         /// <summary>The keywords of the site (pages' meta keywords).</summary>
         public string Keywords { get; set; }
+
+        /// <summary>Reads the codes of the site's contacts: productCustomer, productReseller, productDeveloper.</summary>
+        public override void FromXmlNode(XmlNode nodo)
+        {
+            base.FromXmlNode(nodo);
+            _productCustomerCode = SerializationProcessor.FromParentXmlNode_String(nodo, "productCustomer", string.Empty);
+            _productResellerCode = SerializationProcessor.FromParentXmlNode_String(nodo, "productReseller", string.Empty);
+            _productDeveloperCode = SerializationProcessor.FromParentXmlNode_String(nodo, "productDeveloper", string.Empty);
+        }
         #endregion
     }
 }

@@ -54,10 +54,13 @@ namespace FenreTix.Classes.Utils
                 return reader.ReadToEnd();
         }
 
-        /// <summary>The inner text of an XML node, or an empty string for null.</summary>
+        /// <summary>
+        /// The XML of a node that holds elements (its callers parse it, e.g. a stored template),
+        /// else the node's text; an empty string for null.
+        /// </summary>
         public static string SafeCastToString(System.Xml.XmlNode node)
         {
-            return node == null ? string.Empty : node.InnerText;
+            return node == null ? string.Empty : node.SelectSingleNode("*") != null ? node.OuterXml : node.InnerText;
         }
 
         /// <summary>The object's text, or <paramref name="defaultValue"/> when it is null or has no readable content.</summary>

@@ -25,7 +25,7 @@ namespace FenreTix.Classes.Utils
             return MITEBEX_Utils.SafeCastToString(o);
         }
 
-        /// <summary>The node's text (an empty string for null).</summary>
+        /// <summary>The node's XML when it holds elements, else its text (an empty string for null).</summary>
         public static string SafeCastToString(this XmlNode node)
         {
             return MITEBEX_Utils.SafeCastToString(node);

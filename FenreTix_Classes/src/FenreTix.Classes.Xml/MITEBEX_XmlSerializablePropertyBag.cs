@@ -7,13 +7,15 @@ namespace FenreTix.Classes.Xml
 {
     /// <summary>
     /// A dictionary of values by name that serializes itself to XML, one element
-    /// (<see cref="GetInnerElementTagName"/>) per entry with the name in its "key" attribute.
+    /// (<see cref="GetInnerElementTagName"/>) per entry with the name in its "key" element and the
+    /// value in its "value" element.
     /// In safe mode a missing name reads as the default value instead of throwing.
     /// </summary>
     [Serializable]
     public abstract class MITEBEX_XmlSerializablePropertyBag<T> : MITEBEX_XmlSerializableDeserializable, IEnumerable<KeyValuePair<string, T>>
     {
-        private const string _keyAttributeName = "key";
+        private const string _keyTagName = "key";
+        private const string _valueTagName = "value";
 
         private readonly Dictionary<string, T> _values = new Dictionary<string, T>();
         private readonly bool _safeMode;
@@ -95,9 +97,10 @@ namespace FenreTix.Classes.Xml
             XmlDocument doc = parentNode as XmlDocument ?? parentNode.OwnerDocument;
             foreach (KeyValuePair<string, T> kvp in _values)
             {
-                XmlElement e = doc.CreateElement(GetInnerElementTagName());
-                e.SetAttribute(_keyAttributeName, kvp.Key);
-                parentNode.AppendChild(e);
+                XmlElement entry = doc.CreateElement(GetInnerElementTagName());
+                entry.AppendChild(doc.CreateElement(_keyTagName)).InnerText = kvp.Key;
+                XmlElement e = (XmlElement)entry.AppendChild(doc.CreateElement(_valueTagName));
+                parentNode.AppendChild(entry);
                 MITEBEX_IXmlSerializable s = kvp.Value as MITEBEX_IXmlSerializable;
                 if (s != null)
                     s.SerializeIntoXmlNode(e);
@@ -114,8 +117,10 @@ namespace FenreTix.Classes.Xml
             foreach (XmlNode n in nodo.ChildNodes)
             {
                 XmlElement e = n as XmlElement;
-                if (e == null || e.Name != GetInnerElementTagName() || !e.HasAttribute(_keyAttributeName))
+                XmlNode key = e != null && e.Name == GetInnerElementTagName() ? e.SelectSingleNode(_keyTagName) : null;
+                if (key == null)
                     continue;
+                e = (XmlElement)e.SelectSingleNode(_valueTagName) ?? e.OwnerDocument.CreateElement(_valueTagName);
                 T value;
                 if (typeof(MITEBEX_IXmlDeserializable).IsAssignableFrom(typeof(T)))
                 {
@@ -128,7 +133,7 @@ namespace FenreTix.Classes.Xml
                 {
                     value = (T)Convert.ChangeType(e.InnerText, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
                 }
-                _values[e.GetAttribute(_keyAttributeName)] = value;
+                _values[key.InnerText] = value;
             }
         }
 

@@ -32,6 +32,16 @@ namespace FenreTix.WebBonesSite
             StoreConfigurationIfMissing(storages, "MITEBEX_ProductsService", admin,
                 root => MITEBEX_XmlSerializationProcessor.Default.SerializeIntoXmlNode_IXmlSerializable(root,
                     new MITEBEX_StringCode(MITEBEX_ContentItemCode.GetNewUniqueCodeInstance(new System.Globalization.CultureInfo(culture)).Value), "defaultLogicalOwnerCode"));
+            // Every new content item starts with this authorization mapping: its "read" set is the one
+            // that the catalogue replaces with the security set of a new category or product presenter.
+            StoreConfigurationIfMissing(storages, "MITEBEX_RelationalContentItemsService", admin, root =>
+            {
+                MITEBEX_AuthorizationSet read = new MITEBEX_AuthorizationSet();
+                read.FromXmlString("<node><allow users=\"*\"/></node>");
+                MITEBEX_AuthorizationMapping mapping = new MITEBEX_AuthorizationMapping();
+                mapping.Add("read", read);
+                MITEBEX_XmlSerializationProcessor.Default.SerializeIntoXmlNode_IXmlSerializable(root, mapping, "defaultItemsAuthorizationMapping");
+            });
 
             // The storages' searches (stored procedures) run on the SQL Server database of web.config.
             MITEBEX_SystemCore core = new MITEBEX_SystemCore(storages, WebConfigurationManager.AppSettings["StoragesConnectionString"]);

@@ -1,12 +1,20 @@
 // Stand-in host (not product code): the products catalogue web service of the web shop site, on
 // the FenreTix base MITEBEX_ProductsCatalogBaseWS. Each web method runs the catalogue service of
-// the site's system core after checking that the logged in user may edit products.
+// the site's system core after checking that the logged in user may edit products. Prices lists
+// and currencies are kept in the configuration of the catalogue and currency services; rendering
+// caches are built by the content items rendering control.
 using System;
 using System.Web.Services;
 using System.Xml;
 using FenreTix.Classes.Codes;
+using FenreTix.Classes.DataSource;
+using FenreTix.Classes.DesignPatterns.Provider;
+using FenreTix.Classes.Economy;
 using FenreTix.Classes.Products;
 using FenreTix.Classes.Products.Web;
+using FenreTix.Classes.RelationalContents;
+using FenreTix.Classes.RelationalContents.Web;
+using FenreTix.Classes.Services;
 
 namespace FenreTix.WebBonesSite
 {
@@ -139,6 +147,71 @@ namespace FenreTix.WebBonesSite
         {
             CheckPermission();
             ProductsCatalogProvider.DeleteExtendedInfoPredefinedValue(definitionID, predefinedValueID);
+        }
+
+        [WebMethod(EnableSession = true)]
+        public void SetPricesLists(XmlNode pricesLists, string defaultPricesListCode)
+        {
+            CheckPermission();
+            MITEBEX_ProductsPricesListsList lists = new MITEBEX_ProductsPricesListsList();
+            lists.FromXmlNode(pricesLists);
+            ProductsCatalogProvider.PricesLists = lists;
+            ProductsCatalogProvider.DefaultPricesListCode = defaultPricesListCode;
+            SaveConfiguration(ProductsCatalogProvider);
+        }
+
+        [WebMethod(EnableSession = true)]
+        public void SetCurrencies(XmlElement currencies)
+        {
+            CheckPermission();
+            MITEBEX_CurrencyManager currencyManager = FindService<MITEBEX_CurrencyManager>();
+            MITEBEX_CurrencyDescriptorsList list = new MITEBEX_CurrencyDescriptorsList();
+            list.FromXmlNode(currencies);
+            currencyManager.Currencies = list;
+            SaveConfiguration(currencyManager);
+        }
+
+        [WebMethod(EnableSession = true)]
+        public void GenerateCategoryRenderingCacheByCustomCode(string customCategoryCode)
+        {
+            CheckPermission();
+            MITEBEX_RelationalContentItem[] categories = ProductsCatalogProvider.FindCategoriesByCustomCode(new MITEBEX_StringCode(customCategoryCode), Identity);
+            if (categories != null)
+                foreach (MITEBEX_RelationalContentItem category in categories)
+                    RenderOnCache(new MITEBEX_ContentItemCode(category.CodeString));
+        }
+
+        [WebMethod(EnableSession = true)]
+        public void GenerateProductRenderingCacheByCustomCode(string customProductCode)
+        {
+            CheckPermission();
+            MITEBEX_IItemHandler[] products = ProductsCatalogProvider.FindProductsByCustomCode(new MITEBEX_StringCode(customProductCode), Identity);
+            if (products != null)
+                foreach (MITEBEX_IItemHandler product in products)
+                    foreach (MITEBEX_StringCode presentation in ((MITEBEX_Product)product.DynamicReference).Presentations)
+                        RenderOnCache(new MITEBEX_ContentItemCode(presentation.Value));
+        }
+
+        [WebMethod(EnableSession = true)]
+        public void GenerateCategoriesRenderingCache()
+        {
+            CheckPermission();
+            MITEBEX_ICode[] categories = ProductsCatalogProvider.GetCategoriesCodes(Identity);
+            if (categories != null)
+                foreach (MITEBEX_ICode category in categories)
+                    RenderOnCache(new MITEBEX_ContentItemCode(category.Value));
+        }
+
+        /// <summary>Stores the service's configuration, which the system core reads at the next start.</summary>
+        private void SaveConfiguration(MITEBEX_Service service)
+        {
+            SystemCore.ConfigurationSource.SaveData(service.ToXmlDom(), service.Code, MITEBEX_DataSourceSaveMode.Always, Identity);
+        }
+
+        /// <summary>Renders the content item as the site's pages show it and keeps the output as its rendering cache.</summary>
+        private static void RenderOnCache(MITEBEX_ILocalizedPrefixedTimeCode code)
+        {
+            new MITEBEX_RelationalContentItemRenderingControl { Code = code }.RenderOnCache();
         }
     }
 }

@@ -152,7 +152,7 @@ namespace Due.Print
                     this.PrintNotificationManager.BroadcastUdpMessage = Due_MathUtils.ToBoolNotNullable(this.BroadcastMessageCB.IsChecked, true);
                     // Text that does not parse falls back to port 6342.
                     this.PrintNotificationManager.BroadcastUdpMessagePort = Due_MathUtils.ToInt32NotNullable(this.BroadcastMessagePortTB.Text, 6342);
-                    // Addresses are stored as typed, as a comma-separated string, with no
+                    // Addresses are stored as typed, as a semicolon-separated string, with no
                     // validation here.
                     this.PrintNotificationManager.BroadcastUdpMessageAddressesCsv = this.BroadcastMessageAddressTB.Text;
                     this.PrintNotificationManager.BroadcastUdpMessageText = this.BroadcastMessageTextTB.Text;

@@ -240,7 +240,7 @@ namespace Due.WebBones.Exporter.Handlers {
 
 		#region Warehouses
 		/// <summary>
-		/// The list is parsed on every read from the comma-separated setting.
+		/// The list is parsed on every read from the semicolon-separated setting.
 		/// </summary>
 		public int[] WebWarehouses {
 			get {

@@ -140,5 +140,17 @@ namespace EvreVia.Properties {
                 this["Due_BootStrapper_Due_BootStrapperWorkFlow_DirectoriesNotBackupedRegexCsv"] = value;
             }
         }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute(@"")]
+        public string Due_ApplicationInfo_Due_SoftwareInstanceInfoManager_LicenseKey {
+            get {
+                return ((string)(this["Due_ApplicationInfo_Due_SoftwareInstanceInfoManager_LicenseKey"]));
+            }
+            set {
+                this["Due_ApplicationInfo_Due_SoftwareInstanceInfoManager_LicenseKey"] = value;
+            }
+        }
     }
 }

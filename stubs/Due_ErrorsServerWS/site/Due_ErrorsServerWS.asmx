@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="Due.Errors.Server.Due_ErrorsServerWS, Due_ErrorsServerWS.Server" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="FenreTix.WebBonesSite.AmazonWS_Catalog, FenreTix_WebBonesSite" %>

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="FenreTix.WebBonesSite.ContentItems_ClearRenderingCache, FenreTix_WebBonesSite" %>

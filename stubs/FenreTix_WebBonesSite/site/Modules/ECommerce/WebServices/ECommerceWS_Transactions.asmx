@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="FenreTix.WebBonesSite.ECommerceWS_Transactions, FenreTix_WebBonesSite" %>

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="FenreTix.WebBonesSite.Products_CategoriesTreeView, FenreTix_WebBonesSite" %>

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="FenreTix.WebBonesSite.Products_ExtendedInfoFilters, FenreTix_WebBonesSite" %>

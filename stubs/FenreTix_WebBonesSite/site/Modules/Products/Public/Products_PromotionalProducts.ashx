@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="FenreTix.WebBonesSite.Products_PromotionalProducts, FenreTix_WebBonesSite" %>
