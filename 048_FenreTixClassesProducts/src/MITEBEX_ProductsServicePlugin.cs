@@ -64,6 +64,7 @@ namespace FenreTix.Classes.Products
             requestsService.CustomersMessagingSubSystem = requestsService.FindService<FenreTix.Classes.Messaging.MITEBEX_MessagingSubSystem>();
             requestsService.MessageTemplatesSource = (FenreTix.Classes.DataSource.MITEBEX_DAL)base.DALProvider.GetItem(_messageTemplatesDALCode, identity);
             requestsService.MessageTemplatesStylesSource = (FenreTix.Classes.DataSource.MITEBEX_DAL)base.DALProvider.GetItem(_messageTemplatesStylesDALCode, identity);
+
         }
 
     }

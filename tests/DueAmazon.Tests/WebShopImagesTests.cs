@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Threading;
 using Due.Amazon;
 using Due.Amazon.Export;
 using Due.Sys;
@@ -34,13 +33,7 @@ namespace DueAmazon.Tests
                     new Due_AmazonContentsUploader();
                     Assert.Equal(host.BaseUri + "Modules/Amazon/WebServices/AmazonWS_Catalog.asmx", Due_WebBonesAmazonWebServiceHandler.WebBonesAmazonProxy.Service.Url);
 
-                    bool logged = false;
-                    for (int i = 0; i < 120 && !logged; i++)
-                    {
-                        try { logged = Due_WebBonesAmazonWebServiceHandler.Login(); }
-                        catch (WebException) { Thread.Sleep(1000); }
-                    }
-                    Assert.True(logged);
+                    Assert.True(SiteHost.WhenStarted(() => Due_WebBonesAmazonWebServiceHandler.Login()));
 
                     // As the image handler sends it: the file as Base64, its name without spaces and '&'.
                     byte[] image = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };

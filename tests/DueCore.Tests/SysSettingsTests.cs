@@ -1,75 +1,13 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.Collections.Specialized;
-using System.Configuration;
 using System.IO;
 using Due.Sys;
+using Due.Tests.Shared;
 using Due.Windows.Forms;
 using Xunit;
 
 namespace DueCore.Tests
 {
-    /// <summary>Keeps the test settings in memory instead of the user's configuration file.</summary>
-    public class MemorySettingsProvider : SettingsProvider
-    {
-        public static readonly Dictionary<string, object> Store = new Dictionary<string, object>();
-
-        public override string ApplicationName { get; set; }
-
-        public override void Initialize(string name, NameValueCollection config)
-        {
-            base.Initialize("MemorySettingsProvider", config);
-        }
-
-        public override SettingsPropertyValueCollection GetPropertyValues(SettingsContext context, SettingsPropertyCollection collection)
-        {
-            var values = new SettingsPropertyValueCollection();
-            foreach (SettingsProperty property in collection)
-            {
-                var value = new SettingsPropertyValue(property);
-                object stored;
-                if (Store.TryGetValue(property.Name, out stored))
-                    value.PropertyValue = stored;
-                value.IsDirty = false;
-                values.Add(value);
-            }
-            return values;
-        }
-
-        public override void SetPropertyValues(SettingsContext context, SettingsPropertyValueCollection collection)
-        {
-            foreach (SettingsPropertyValue value in collection)
-                Store[value.Name] = value.PropertyValue;
-        }
-    }
-
-    /// <summary>An application's settings, as the generated Settings classes of 030 and 031.</summary>
-    [SettingsProvider(typeof(MemorySettingsProvider))]
-    public class TestApplicationSettings : ApplicationSettingsBase
-    {
-        [UserScopedSetting, DefaultSettingValue("")]
-        public string GlobalConnectionString
-        {
-            get { return (string)this["GlobalConnectionString"]; }
-            set { this["GlobalConnectionString"] = value; }
-        }
-
-        [UserScopedSetting, DefaultSettingValue("3")]
-        public int RetryCount
-        {
-            get { return (int)this["RetryCount"]; }
-            set { this["RetryCount"] = value; }
-        }
-
-        [UserScopedSetting]
-        public Hashtable DynamicSettings
-        {
-            get { return (Hashtable)this["DynamicSettings"]; }
-            set { this["DynamicSettings"] = value; }
-        }
-    }
-
     /// <summary>
     /// The application settings the managers read and write (J3/J4 start-ups load them, the
     /// configuration screens of J18, J22-J28 save them).

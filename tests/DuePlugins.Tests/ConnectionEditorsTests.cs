@@ -2,6 +2,7 @@ using System.Data.EntityClient;
 using System.Linq;
 using Due.Data;
 using Due.Data.Plugins;
+using Due.Tests.Shared;
 using Due.Utils;
 using Due.Windows.Forms;
 using Xunit;
@@ -34,7 +35,7 @@ namespace DuePlugins.Tests
                 Assert.Equal("DD_TEST", Due_DbUtils.GetDbName(connection));
 
                 // The next start reads the pair from the shell's settings.
-                var saved = new ShellSettings();
+                var saved = new TestApplicationSettings();
                 Assert.Equal(cs, saved.GlobalConnectionString);
                 Assert.Equal(typeof(EntityConnection).AssemblyQualifiedName, saved.GlobalConnectionStringType);
                 Due_SettingsHandler.Initialize(saved);

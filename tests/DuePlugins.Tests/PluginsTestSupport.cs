@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using Due.Data;
 using Due.Sys;
+using Due.Tests.Shared;
 using Due.Windows.Forms;
 using Xunit;
 
@@ -34,7 +35,7 @@ namespace DuePlugins.Tests
         {
             if (Due_ManagersPool.GetManager<Due_ConnectionManager>() == null)
             {
-                Due_SettingsHandler.Initialize(new ShellSettings());
+                Due_SettingsHandler.Initialize(new TestApplicationSettings());
                 Due_ManagersPool.AddManager(new Due_ConnectionManager());
             }
             new Due_ConnectionSetterFromTypeAndString().Execute(typeof(SqlConnection), SqlConnectionString, true);

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Threading;
 using System.Xml;
 using Due.Sys;
 using Due.WebBones;
@@ -42,13 +40,7 @@ namespace DueWebShop.Tests
                     sync.WsPwd = "uploader-pwd";
                     Due_ManagersPool.AddManager(sync);
                     new Due_ContentsUploader();
-                    bool logged = false;
-                    for (int i = 0; i < 120 && !logged; i++)
-                    {
-                        try { logged = Due_WebBonesExporterHandler.Login(); }
-                        catch (WebException) { Thread.Sleep(1000); }
-                    }
-                    Assert.True(logged);
+                    Assert.True(SiteHost.WhenStarted(() => Due_WebBonesExporterHandler.Login()));
                     test(site);
                 }
                 finally

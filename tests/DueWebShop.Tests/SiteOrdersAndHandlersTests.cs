@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Threading;
 using System.Xml;
 using Due.Sys;
 using Due.WebBones;
@@ -29,16 +27,6 @@ namespace DueWebShop.Tests
             return Due_ManagersPool.AddManager(sync);
         }
 
-        /// <summary>Retries the first call while the site starts.</summary>
-        private static T WhenStarted<T>(Func<T> call)
-        {
-            for (int i = 0; ; i++)
-            {
-                try { return call(); }
-                catch (WebException) when (i < 120) { Thread.Sleep(1000); }
-            }
-        }
-
         [Fact]
         public void J24_OrderDownload_ListsTheSiteOrdersFromADate_ReadsOne_AndNoLongerListsItOnceDelegated()
         {
@@ -56,7 +44,7 @@ namespace DueWebShop.Tests
                     PointAt(host);
                     Due_TransactionsImporter importer = new Due_TransactionsImporter();
                     NJC_ECommerceWSProxy proxy = importer.WebBonesECommerceProxy;
-                    Assert.True(WhenStarted(() => Due_WebBonesTransactionsHandler.Login()));
+                    Assert.True(SiteHost.WhenStarted(() => Due_WebBonesTransactionsHandler.Login()));
 
                     Assert.Equal("ECT_20261213100000000000,ECT_20261214100000000000", proxy.GetAllTransactionsCodesFromDateCsv(new DateTime(2026, 12, 1)));
                     Assert.Equal("ECT_20261214100000000000", proxy.GetAllTransactionsCodesFromDateCsv(new DateTime(2026, 12, 14)));
@@ -85,7 +73,7 @@ namespace DueWebShop.Tests
                 try
                 {
                     Due_WebBonesSyncManager sync = PointAt(host);
-                    Assert.Equal("Rendering cache removed (0 items found and removed)", WhenStarted(() => sync.ProductsHandlersProxy.ClearRenderingCache(sync.WebSiteUrl)));
+                    Assert.Equal("Rendering cache removed (0 items found and removed)", SiteHost.WhenStarted(() => sync.ProductsHandlersProxy.ClearRenderingCache(sync.WebSiteUrl)));
 
                     // A rendering of the catalogue root (kept beside the item) and another resource of it.
                     string root = Directory.GetFiles(Path.Combine(site, "App_Data", "Storages", "rciStorage"), "*.xml").Single();

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 
 namespace Due.Tests.Shared
 {
@@ -33,6 +34,16 @@ namespace Due.Tests.Shared
         public string BaseUri
         {
             get { return "http://127.0.0.1:" + Port + "/"; }
+        }
+
+        /// <summary>The first call to a site: retried while the site starts (up to two minutes).</summary>
+        public static T WhenStarted<T>(Func<T> call)
+        {
+            for (int i = 0; ; i++)
+            {
+                try { return call(); }
+                catch (WebException) when (i < 120) { Thread.Sleep(1000); }
+            }
         }
 
         /// <summary>The folder of the repository (searched upwards from the tests' folder) that holds a run.sh.</summary>
