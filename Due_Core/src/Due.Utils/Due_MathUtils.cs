@@ -67,15 +67,7 @@ namespace Due.Utils
                     return (bool)value ? 1 : 0;
                 return Convert.ToInt32(value, CultureInfo.InvariantCulture);
             }
-            catch (FormatException)
-            {
-                return null;
-            }
-            catch (InvalidCastException)
-            {
-                return null;
-            }
-            catch (OverflowException)
+            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException)
             {
                 return null;
             }
@@ -114,15 +106,7 @@ namespace Due.Utils
                     return (bool)value ? 1d : 0d;
                 return Convert.ToDouble(value, CultureInfo.InvariantCulture);
             }
-            catch (FormatException)
-            {
-                return null;
-            }
-            catch (InvalidCastException)
-            {
-                return null;
-            }
-            catch (OverflowException)
+            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException)
             {
                 return null;
             }
