@@ -393,8 +393,8 @@ namespace Due.Data
                 if (fixedCulture.NumberFormat != null)
                 {
                     // Opens a database connection on each call; a null symbol from the database
-                    // ends up as the currency symbol.
-                    fixedCulture.NumberFormat.CurrencySymbol = GetDefaultCurrencySymbol();
+                    // keeps the culture's own currency symbol.
+                    fixedCulture.NumberFormat.CurrencySymbol = GetDefaultCurrencySymbol() ?? fixedCulture.NumberFormat.CurrencySymbol;
                     return fixedCulture;
                 }
             }
