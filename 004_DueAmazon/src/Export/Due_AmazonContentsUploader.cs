@@ -119,6 +119,9 @@ namespace Due.Amazon.Export
                     var currentType = handlerEntry.Key;
                     var handler = handlerEntry.Value;
 
+                    // Cleared before Begin and loading, so if either throws, MarkAllAsFailed finds
+                    // null and only logs.
+                    RecordsToUpdate = null;
                     try
                     {
                         handler.Begin();
@@ -130,9 +133,6 @@ namespace Due.Amazon.Export
                         return;
                     }
 
-                    // Cleared before loading, so if the load throws, MarkAllAsFailed finds null
-                    // and only logs.
-                    RecordsToUpdate = null;
                     try
                     {
                         if(_log.IsDebugEnabled)
@@ -179,10 +179,13 @@ namespace Due.Amazon.Export
                                 };
                         }
                         record.PropertyChanged += logChangedEventHandler;
-                        // Enabled is checked again per record. Breaking out still reaches Commit
-                        // and MarkAllAsExported, which walk the whole RecordsToUpdate array.
+                        // Enabled is checked again per record. When it is off, this type is rolled
+                        // back and its records stay queued for a later run.
                         if (!Enabled)
-                            break;
+                        {
+                            handler.Rollback();
+                            return;
+                        }
                         try
                         {
                             AppendStateDescription(Due.Utils.Due_LogLevels.Info, updateRecord,"Starting processing record " + updateRecord.ID);
