@@ -63,7 +63,7 @@ namespace Due.Data
             }
 
             // The name is pasted unquoted after BEGIN TRANSACTION, so a space would split it into
-            // extra SQL. An empty name means no wrapping at all.
+            // extra SQL. An empty name means no wrapping, except in simulation mode.
             if (transactionName.HasContent() && transactionName.Contains(" "))
             {
                 throw new InvalidOperationException("No spaces are allowed in transaction names");
@@ -93,7 +93,7 @@ namespace Due.Data
                 }
                 try
                 {
-                    if (transactionName.HasContent())
+                    if (transactionName.HasContent() || simulationMode)
                     {
                         // For example, the name T1 with the script X in simulation gives "BEGIN
                         // TRANSACTION T1", X, a blank line, then "ROLLBACK". Otherwise COMMIT ends
