@@ -215,8 +215,8 @@ namespace Due.DigitalSignage
 
                     if (!Directory.Exists(outputFolder)) Directory.CreateDirectory(outputFolder);
 
-                    item.PageUri = new Uri(Path.Combine(outputFolder, item.PageFileName));
-                    item.TemplateUri = new Uri(Path.Combine(MasterPagesPath, DefaultMasterPageName, "template.htm"));
+                    item.PageUri = new Uri(Path.GetFullPath(Path.Combine(outputFolder, item.PageFileName)));
+                    item.TemplateUri = new Uri(Path.GetFullPath(Path.Combine(MasterPagesPath, DefaultMasterPageName, "template.htm")));
 
                     // Every rebuild rewrites all pages from the template, so template edits show
                     // after a Reset. A missing template.htm makes the read throw and stops the
