@@ -94,6 +94,8 @@ namespace Due.DigitalSignage
 
                 int tmp = Due_MathUtils.Constraint(value, SlideTimerMinimumIntervalSeconds, int.MaxValue);
                 SetAbsoluteSetting<int>("SlideTimerIntervalSeconds", tmp);
+                if (_slideTimer != null)
+                    _slideTimer.Interval = TimeSpan.FromSeconds(tmp);
                 OnPropertyChanged("SlideTimerIntervalSeconds");
                 OnPropertyChanged("SlideTimerInterval");
             }
@@ -190,8 +192,8 @@ namespace Due.DigitalSignage
             if (_slideTimer == null)
             {
                 _slideTimer = new DispatcherTimer();
-                // The interval is read once here, so later interval changes do not reach the
-                // running timer.
+                // The interval is read here; later interval changes are applied to the
+                // running timer by the interval setter.
                 _slideTimer.Interval = TimeSpan.FromSeconds(SlideTimerIntervalSeconds);
                 _slideTimer.Tick += SlideTick;
                 _slideTimer.IsEnabled = IsSlideTimerEnabled;
