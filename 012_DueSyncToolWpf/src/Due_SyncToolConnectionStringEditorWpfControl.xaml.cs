@@ -66,30 +66,57 @@ namespace Due.SyncTool.Wpf
         /// </summary>
         public Due_SyncToolConnectionStringEditorWpfControl()
         {
-            // The event subscriptions below go to the pooled manager. Handlers added here stay
-            // attached for as long as that manager lives.
+            // The event subscriptions go to the pooled manager. They are added when the control
+            // is loaded and removed when it is unloaded, or, if a generation is running then, when
+            // it ends.
             this.InitializeComponent();
 
             BusyIndicator1.DataContext = this;
             // The elaboration group binds to the manager, not to this control.
             ElaborationGB.DataContext = SyncToolManager;
 
-            SyncToolManager.StartingNewClientGeneration += SyncToolManager_StartingNewClientGeneration;
-            SyncToolManager.NewClientGenerationCompletedOnServer += SyncToolManager_NewClientGenerationCompletedOnServer;
-            SyncToolManager.NewClientGenerationUnexpectedError += SyncToolManager_NewClientGenerationUnexpectedError;
-            SyncToolManager.NewClientGenerationFailedOnServer += SyncToolManager_NewClientGenerationFailedOnServer;
-            SyncToolManager.StartingDownloadingNewClientDatabase += SyncToolManager_StartingDownloadingNewClientDatabase;
-            SyncToolManager.NewClientDatabaseDownloadProgressChanged += SyncToolManager_NewClientDatabaseDownloadProgressChanged;
-            SyncToolManager.CompletedDownloadingNewClientDatabase += SyncToolManager_CompletedDownloadingNewClientDatabase;
-            SyncToolManager.StartingRestoringNewClientDatabase += SyncToolManager_StartingRestoringNewClientDatabase;
-            SyncToolManager.CompletedRestoringNewClientDatabase += SyncToolManager_CompletedRestoringNewClientDatabase;
-            SyncToolManager.ErrorRestoringNewClientDatabase += SyncToolManager_ErrorRestoringNewClientDatabase;
-            SyncToolManager.StartingDecompressingNewClientDatabase += SyncToolManager_StartingDecompressingNewClientDatabase;
-            SyncToolManager.CompletedDecompressingNewClientDatabase += SyncToolManager_CompletedDecompressingNewClientDatabase;
-            SyncToolManager.WaitingNewClientGeneration += SyncToolManager_WaitingNewClientGeneration;
+            this.Loaded += (s, a) => AttachManagerEvents();
+            this.Unloaded += (s, a) => { if (!IsGuiBusy) DetachManagerEvents(); };
 
             // Configura il gestore di eventi da richiamare per lo svolgimento del lavoro
             _installWorker.DoWork += InstallAsync;
+        }
+
+        private void AttachManagerEvents()
+        {
+            DetachManagerEvents();
+            var mgr = SyncToolManager;
+            mgr.StartingNewClientGeneration += SyncToolManager_StartingNewClientGeneration;
+            mgr.NewClientGenerationCompletedOnServer += SyncToolManager_NewClientGenerationCompletedOnServer;
+            mgr.NewClientGenerationUnexpectedError += SyncToolManager_NewClientGenerationUnexpectedError;
+            mgr.NewClientGenerationFailedOnServer += SyncToolManager_NewClientGenerationFailedOnServer;
+            mgr.StartingDownloadingNewClientDatabase += SyncToolManager_StartingDownloadingNewClientDatabase;
+            mgr.NewClientDatabaseDownloadProgressChanged += SyncToolManager_NewClientDatabaseDownloadProgressChanged;
+            mgr.CompletedDownloadingNewClientDatabase += SyncToolManager_CompletedDownloadingNewClientDatabase;
+            mgr.StartingRestoringNewClientDatabase += SyncToolManager_StartingRestoringNewClientDatabase;
+            mgr.CompletedRestoringNewClientDatabase += SyncToolManager_CompletedRestoringNewClientDatabase;
+            mgr.ErrorRestoringNewClientDatabase += SyncToolManager_ErrorRestoringNewClientDatabase;
+            mgr.StartingDecompressingNewClientDatabase += SyncToolManager_StartingDecompressingNewClientDatabase;
+            mgr.CompletedDecompressingNewClientDatabase += SyncToolManager_CompletedDecompressingNewClientDatabase;
+            mgr.WaitingNewClientGeneration += SyncToolManager_WaitingNewClientGeneration;
+        }
+
+        private void DetachManagerEvents()
+        {
+            var mgr = SyncToolManager;
+            mgr.StartingNewClientGeneration -= SyncToolManager_StartingNewClientGeneration;
+            mgr.NewClientGenerationCompletedOnServer -= SyncToolManager_NewClientGenerationCompletedOnServer;
+            mgr.NewClientGenerationUnexpectedError -= SyncToolManager_NewClientGenerationUnexpectedError;
+            mgr.NewClientGenerationFailedOnServer -= SyncToolManager_NewClientGenerationFailedOnServer;
+            mgr.StartingDownloadingNewClientDatabase -= SyncToolManager_StartingDownloadingNewClientDatabase;
+            mgr.NewClientDatabaseDownloadProgressChanged -= SyncToolManager_NewClientDatabaseDownloadProgressChanged;
+            mgr.CompletedDownloadingNewClientDatabase -= SyncToolManager_CompletedDownloadingNewClientDatabase;
+            mgr.StartingRestoringNewClientDatabase -= SyncToolManager_StartingRestoringNewClientDatabase;
+            mgr.CompletedRestoringNewClientDatabase -= SyncToolManager_CompletedRestoringNewClientDatabase;
+            mgr.ErrorRestoringNewClientDatabase -= SyncToolManager_ErrorRestoringNewClientDatabase;
+            mgr.StartingDecompressingNewClientDatabase -= SyncToolManager_StartingDecompressingNewClientDatabase;
+            mgr.CompletedDecompressingNewClientDatabase -= SyncToolManager_CompletedDecompressingNewClientDatabase;
+            mgr.WaitingNewClientGeneration -= SyncToolManager_WaitingNewClientGeneration;
         }
 
 
@@ -105,7 +132,11 @@ namespace Due.SyncTool.Wpf
             // GetValue returns an object; a value that is not a bool maps to false through the
             // nullable cast.
             get { return this.GetValue(IsGuiBusyProperty) as bool? ?? false; }
-            set { this.SetValue(IsGuiBusyProperty, value); }
+            set
+            {
+                this.SetValue(IsGuiBusyProperty, value);
+                if (!value && !this.IsLoaded) DetachManagerEvents();
+            }
         }
 
         /// <summary>
