@@ -758,8 +758,8 @@ namespace Due.SyncTool.Wpf
 
         /// <summary>
         /// A new cycle begins here: Init turns Busy and the other three phase labels return to
-        /// None. ApplicationIdle is the lowest priority among these handlers, so this reset is
-        /// queued after all other pending dispatcher work.
+        /// None. It is queued at Normal priority, like the completion and download handlers, so
+        /// it runs in the order the events were raised.
         /// </summary>
         private void SyncToolManager_SyncInitializationStarted(object sender, System.EventArgs e)
         {
@@ -780,7 +780,7 @@ namespace Due.SyncTool.Wpf
                 }
 
                 Due_WPFUtils.FreeUpMemory();
-            }), DispatcherPriority.ApplicationIdle);
+            }), DispatcherPriority.Normal);
         }
 
         /// <summary>
@@ -1106,8 +1106,8 @@ namespace Due.SyncTool.Wpf
                 Due_WPFUtils.SetControlStyleByOperation(this.ImportLBL, Due_GenericOperations.None);
                 Due_WPFUtils.SetControlStyleByOperation(this.UploadLBL, Due_GenericOperations.None);
 
-                // The button is disabled only for the duration of this synchronous call; an
-                // exception skips re-enabling it.
+                // The button is disabled only for the duration of this synchronous call; on an
+                // exception it is re-enabled in the catch block.
                 this.SyncBTN.IsEnabled = false;
                 // The name says "export", yet this drives the full cycle whose Init, Download,
                 // Import and Upload events update this panel.
@@ -1116,6 +1116,7 @@ namespace Due.SyncTool.Wpf
             }
             catch (System.Exception ex)
             {
+                this.SyncBTN.IsEnabled = true;
                 Due_WPFUtils.GuiErrorMessageBox(_log, "SyncBTN_Click", null, ex);
             }
         }
