@@ -370,7 +370,7 @@ namespace Due.SyncTool.Wpf
 					return;
 				}
 				// Closing without pressing the button, after a choice, asks for confirmation; the
-				// strategy is not executed here.
+				// strategy is then executed here.
 				if (
 					!_strategyWasExplicitlyExecuted
 					&&
@@ -379,6 +379,19 @@ namespace Due.SyncTool.Wpf
 				{
 					e.Cancel = true;
 					return;
+				}
+				if (!_strategyWasExplicitlyExecuted)
+				{
+					_strategyWasExplicitlyExecuted = true;
+					selectedStrategy.Execute(Args);
+					try
+					{
+						this.DialogResult = true;
+					}
+					catch (Exception dEx)
+					{
+						_log.Warn(dEx);
+					}
 				}
 			}
 			catch (Exception wEx)
