@@ -77,12 +77,12 @@ namespace Due.ValorizzazioneMagazzino
 
                         // A barcode counts only if it was picked from the autocomplete list (Tag
                         // holds a result); typed text alone gives an empty barcode.
-                        ht.Barcode = (barcodeTB.Tag != null && barcodeTB.Tag is FindProductsBarcodes_Result ? ((FindProductsBarcodes_Result)(barcodeTB.Tag)).ID : string.Empty);
-                        // Tag is replaced by the plain barcode string, so a second search without
-                        // a new pick sends an empty barcode, since the string no longer matches
-                        // the result type.
-                        barcodeTB.Tag = ht.Barcode;
+                        ht.Barcode = (barcodeTB.Tag != null && barcodeTB.Tag is FindProductsBarcodes_Result ? ((FindProductsBarcodes_Result)(barcodeTB.Tag)).ID : ((barcodeTB.Tag as string) ?? string.Empty));
+                        // Text first: a text change clears Tag (auto-complete provider). Tag then
+                        // keeps the plain barcode string, which a second search without a new pick
+                        // reads back as the barcode.
                         barcodeTB.Text = ht.Barcode;
+                        barcodeTB.Tag = ht.Barcode;
 
                         // -1 means "no filter" for every id; the Filters getters and HasFilters
                         // use the same sentinel.
