@@ -297,7 +297,7 @@ namespace Due.ValorizzazioneMagazzino
 			}
 
 			Type ty = att.Value as Type;
-			this._currentDataProvider = Activator.CreateInstance(ty) as Due_IValorizzazioneMagazzinoManager;
+			this._currentDataProvider = (ty == null) ? null : Activator.CreateInstance(ty) as Due_IValorizzazioneMagazzinoManager;
 		}
 
 		//------------------------------------------------------------------------------
@@ -309,10 +309,13 @@ namespace Due.ValorizzazioneMagazzino
 				System.Windows.MessageBox.Show(
 					string.Format(GetLocalizedString("AlreadyWorkingOperationMessage"), Due_ValorizzazioneMagazzinoGlobalEnvironment.CurrentWorkingOperation),
 					GetLocalizedString("AlreadyWorkingOperationTitle"));
-				OnCompletedSearch(e);
-				// Clearing the slot here releases it even though the other search is still
-				// running, so a second attempt right after this one will not be blocked.
-				Due_ValorizzazioneMagazzinoGlobalEnvironment.CurrentWorkingOperation = null;
+				if (Due_ValorizzazioneMagazzinoGlobalEnvironment.CurrentWorkingOperation != this)
+				{
+					OnCompletedSearch(e);
+				}
+
+				// The slot stays with the running search, so further attempts remain blocked
+				// until it ends.
 				return;
 			}
 
@@ -615,7 +618,9 @@ namespace Due.ValorizzazioneMagazzino
 					// Resets the three counters to 0 once the search is over, so a late timer tick
 					// does nothing: UpdateProgressionGui returns early when the expected count is
 					// 0.
-					this.ShowProgressionGui();
+					this._expectedRecords = 0;
+					this._currentlyAcceptedRecords = 0;
+					this._currentlyDiscardedRecords = 0;
 					this.Dispatcher.Invoke((MyDelegate)delegate()
 					{
 						// IsEnabled is set on the UI thread because DispatcherTimer belongs to the
