@@ -30,9 +30,9 @@ namespace Due.ValorizzazioneMagazzino {
         private string _currentStateBusyMessage;
 
         /// <summary>
-        /// Set by StopSearch, possibly from another thread, and cleared only in the finally block
-        /// of FindByCriteria, so a stop requested while no search runs makes the next search return
-        /// at its first check.
+        /// Set by StopSearch, possibly from another thread, and cleared whenever FindByCriteria
+        /// returns, so a stop requested while no search runs ends only the next search, at its
+        /// first check.
         /// </summary>
         private bool _mustStop;
 
@@ -181,6 +181,9 @@ namespace Due.ValorizzazioneMagazzino {
 
             // A stop requested before this point ends the call with both outputs null.
             if (_mustStop) {
+                _mustStop = false;
+                this.CurrentMessageHandler = null;
+                this.IsWorking = false;
                 return;
             }
 
