@@ -109,7 +109,7 @@ namespace Due.WebBones.Exporter
             base.OnPropertyChanged(args);
             try
             {
-                if (args.PropertyName == "ProductsWebServiceUrl" || args.PropertyName == "SharedFilesWebServiceUrl")
+                if (args.PropertyName == "ProductsRelativeUrl" || args.PropertyName == "SharedFilesRelativeUrl")
                 {
                     InitializeWebServiceHandlers();
                 }
