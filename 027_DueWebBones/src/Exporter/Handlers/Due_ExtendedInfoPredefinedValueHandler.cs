@@ -27,11 +27,12 @@ namespace Due.WebBones.Exporter.Handlers {
 
         public override void Execute(GetPendingWebUpdatesView_Result updateRecord, Due_EntitiesDM dm) {
 
-            // Operation type 2 is accepted and does nothing here. It is not marked processed, so
-            // the record stays pending.
+            // Operation type 2 deletes the predefined value; the delete path marks the record
+            // processed itself.
             switch (updateRecord.idTipoOperazione) {
 
                 case 2:
+                    DeletePredefinedValue(updateRecord, dm);
                     break;
                 case 1:
                     UpdatePredefinedValue(updateRecord, dm);
