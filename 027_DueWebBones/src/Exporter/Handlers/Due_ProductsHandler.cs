@@ -447,7 +447,7 @@ namespace Due.WebBones.Exporter.Handlers {
 			AppendStateDescription(Due_LogLevels.Info, updateRecord, string.Format("Searching subcategories with code '{0}' in server", customSubCategoryCode));
 			MITEBEX_ContentItemCode[] lastCategoryIds = WebBonesProductsProxy.FindCategoriesCodesByCustomCategoryCode(customSubCategoryCode);
 			AppendStateDescription(Due_LogLevels.Info, updateRecord, string.Format("Subcategories returned from server with code '{0}' in server", customSubCategoryCode));
-			if (lastCategoryIds == null) {
+			if (lastCategoryIds == null || lastCategoryIds.Length == 0) {
 				if (AutogenerateMissingSubCategories) {
 					AppendStateDescription(Due_LogLevels.Warning, updateRecord, string.Format("Cannot find in WebBones a sub-category with the custom code '{0}' for the product with customProductCode={1} and customProductVariantCode={2}'. A new category will be generated to fix the problem...",
 						parentCustomCategoryCode,
