@@ -259,9 +259,8 @@ namespace Due.WebBones.Exporter.Handlers
             tabClienti customerRecord = GetCustomerByCustomerId(customerId.ToInt32NotNullable(0), dm);
             if (customerRecord != null)
             {
-                // A customer with sync turned off gets deactivated, with Codice1 used as the
-                // username. DeactivateUser marks the record itself, and the MarkAsProcessed at the
-                // end marks it a second time.
+                // A customer with sync turned off gets deactivated, with the stored web username.
+                // The record is marked once, by the MarkAsProcessed at the end.
                 if (customerRecord.WebSyncEnabled)
                 {
                     AppendStateDescription(Due_LogLevels.Debug, updateRecord, string.Format("Creating or updating web user with ID={0} and username '{1}'", customerRecord.IdCLiente, customerRecord.WebUsername));
@@ -346,9 +345,10 @@ namespace Due.WebBones.Exporter.Handlers
 
                     AppendStateDescription(Due_LogLevels.Debug, updateRecord, string.Format("Created or updated web user with ID={0} and username '{1}'", customerRecord.IdCLiente, ui.Username));
                 }
-                else
+                else if (customerRecord.WebUsername.HasContent())
                 {
-                    DeactivateUser(updateRecord, dm);
+                    AppendStateDescription(Due_LogLevels.Debug, updateRecord, string.Format("Deactivating web user '{0}'", customerRecord.WebUsername));
+                    WebBonesUsersProxy.Service.DeactivateUser(customerRecord.WebUsername);
                 }
             }
             else
