@@ -292,6 +292,7 @@ namespace Due.WebBones.Transactions.Core {
           // Rebuilds the shared proxy when the URL changes; errors are logged so a property change
           // never throws.
           case "TransactionsWebServiceUrl":
+          case "TransactionsRelativeUrl":
             InitializeWebServiceHandlers();
             break;
         }
