@@ -97,6 +97,7 @@ namespace Due.Windows.Wpf.DataGuis {
             this.Dispatcher.Invoke(
                 new MyDelegate(
                     () => {
+                        ErrorMsgLBL.Content = msg;
                         ErrorMsgLBL.Visibility = Visibility.Visible;
                         MainDG.Visibility = Visibility.Collapsed;
                     }
