@@ -245,7 +245,7 @@ namespace Due.Windows.Wpf.DataGuis
 
 		public void DisableIntegralScrolling()
 		{
-			ScrollViewer.SetCanContentScroll(WorkPlanDG, true);
+			ScrollViewer.SetCanContentScroll(WorkPlanDG, false);
 		}
 
         #region Utility
