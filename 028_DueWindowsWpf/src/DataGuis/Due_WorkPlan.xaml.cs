@@ -197,7 +197,7 @@ namespace Due.Windows.Wpf.DataGuis
 
         public void DisableIntegralScrolling()
         {
-            ScrollViewer.SetCanContentScroll(WorkPlanDG, true);
+            ScrollViewer.SetCanContentScroll(WorkPlanDG, false);
         }
 
         private delegate void MyDelegate();
