@@ -85,6 +85,11 @@ namespace Due.Windows.Wpf
                 return false;
             }
 
+            if (pi.PropertyType.BaseType == typeof(RelatedEnd))
+            {
+                return false;
+            }
+
             return true;
         }
 
