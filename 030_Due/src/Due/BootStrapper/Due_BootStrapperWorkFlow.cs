@@ -1125,13 +1125,13 @@ namespace Due.BootStrapper {
 				throw new DirectoryNotFoundException(string.Format("La directory {0} non esiste.", updateScriptsPath));
 			}
 
-			var files = dirInfo.GetFiles("*.sql");
+			var files = dirInfo.GetFiles("*.sql").OrderBy(f => f.Name, StringComparer.OrdinalIgnoreCase).ToArray();
 			bool executeSucceded = true;
 
 			var scriptsExecutor = Due_ManagersPool.GetManager<Due_SqlScriptsManager>();
 			var scriptMessageList = new Due_TwoColumnMessageListSortedByTitle();
-			// Scripts run in the order GetFiles returns them, which .NET does not guarantee to be
-			// sorted. A failing script is logged and the loop goes on to the next one; the method
+			// Scripts run in file name order, compared without regard to case. A failing script
+			// is logged and the loop goes on to the next one; the method
 			// returns false if any script failed.
 			foreach(var script in files) {
 				try {
