@@ -219,15 +219,17 @@ namespace FenreTix.Classes.Business.VCard
             if (card.Longitude != null)
                 contact.GeoLocation.Longitude = card.Longitude.Value;
 
-            if (card.Nicknames.Count > 0)
-                contact.Nickname = card.Nicknames[0];
+            String nickname = card.Nicknames.Cast<String>().FirstOrDefault(p => p != null && !p.StartsWith("Skype: ") && !p.StartsWith("ICQ: ") && !p.StartsWith("LinkedIn: ") && !p.StartsWith("Live Messenger: "));
+            if (nickname != null)
+                contact.Nickname = nickname;
             contact.SkypeNameOrNumber = GetNickName(card, "Skype: ");
             contact.ICQNumber = GetNickName(card, "ICQ: ");
             contact.LinkedInUID = GetNickName(card, "LinkedIn: ");
             contact.LiveMessengerEncodedUID = GetNickName(card, "Live Messenger: ");
 
-            if (card.Notes.Count > 0)
-                contact.ShortDescription = card.Notes[0].Text;
+            vCardNote descriptionNote = card.Notes.Cast<vCardNote>().FirstOrDefault(p => p != null && (p.Text == null || (!p.Text.StartsWith("Codice fiscale: ") && !p.Text.StartsWith("Partita IVA: "))));
+            if (descriptionNote != null)
+                contact.ShortDescription = descriptionNote.Text;
 
             contact.BusinessFaxNumber = SafeGetPhoneNumber(card.Phones.FirstOrDefault(p => p.IsFax && p.IsWork));
             contact.BusinessTelephoneNumber = SafeGetPhoneNumber(card.Phones.FirstOrDefault(p => p.IsVoice && p.IsWork));
