@@ -802,8 +802,7 @@ namespace FenreTix.Classes.Business
         }
         #endregion
         /// <summary>
-        /// ToString feeds GetHashCode, so anything that changes FriendlyDescription also changes
-        /// the hash.
+        /// ToString returns FriendlyDescription, so it changes whenever that description changes.
         /// </summary>
         public override string ToString()
         {
@@ -1600,13 +1599,13 @@ namespace FenreTix.Classes.Business
             return false;
         }
         /// <summary>
-        /// The hash comes from ToString, that is from FriendlyDescription, not from CodeString. It
-        /// changes whenever the company name, full company name, person name, nickname, first
-        /// e-mail or web page changes.
+        /// The hash comes from CodeString, the same value that equality compares, so equal
+        /// contacts always give the same hash.
         /// </summary>
         public override int GetHashCode()
         {
-            return this.ToString().GetHashCode();
+            string code = this.CodeString;
+            return code == null ? 0 : code.GetHashCode();
         }
         #endregion
         #region evaluateAuthorization
