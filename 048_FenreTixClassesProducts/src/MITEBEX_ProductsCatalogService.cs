@@ -578,6 +578,7 @@ namespace FenreTix.Classes.Products {
 
               
                         presenter.AddFiles(files2, ThumbnailService);
+                        presenter.SaveData(MITEBEX_DataSourceSaveMode.Always, this.Identity);
                         ret++;
                     }
 
@@ -750,6 +751,9 @@ namespace FenreTix.Classes.Products {
                 this.CategoriesProvider.EnsureMultiCultureItem(identity, localizedparentCategoryCode);
                 // UnbindCategoryFromParentCategory and GetParentCategoryByChildCategoryCode read
                 // this stored parent code later.
+                if (category.ExtendedProperties[PARENT_CATEGORY_CODE_PARAM_NAME] != localizedparentCategoryCode.Value) {
+                    this.UnbindCategoryFromParentCategory(category, identity);
+                }
                 category.ExtendedProperties[PARENT_CATEGORY_CODE_PARAM_NAME] = localizedparentCategoryCode.Value;
 
                 // Saved before the files are added, and saved again after them.
