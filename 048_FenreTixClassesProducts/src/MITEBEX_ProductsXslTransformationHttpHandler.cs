@@ -34,8 +34,8 @@ namespace FenreTix.Classes.Products
 
 			#region Protected properties
 				/// <summary>
-				/// The DAL is looked up by the concrete handler's full type name, but the field is
-				/// static, so the first subclass to ask fixes it for every subclass.
+				/// The DAL is looked up by the concrete handler's full type name and kept per
+				/// handler instance, so each subclass uses its own data layer.
 				/// </summary>
 				protected MITEBEX_IDAL DAL 
 					{ 
@@ -144,8 +144,9 @@ namespace FenreTix.Classes.Products
 				protected MITEBEX_ICode GetCacheCode(HttpContext context) 
 				{
 					GetTransformationArguments(context);
-					// "NEP" remains only when the session holds no "Xsl" key; otherwise the name
-					// is "k=v" pairs joined by "_", e.g. "XslPage=2_XslSort=name".
+					// "NEP" remains only when neither the session nor the query string holds an
+					// "Xsl" key; otherwise the name is "k=v" pairs joined by "_", e.g.
+					// "XslPage=2_XslSort=name".
 					string toRet = "NEP"; bool isFirst = true;
 					foreach (string k in context.Session.Keys)
 					{ 
@@ -158,10 +159,19 @@ namespace FenreTix.Classes.Products
 							toRet += k + "=" + v; isFirst = false;
 						}
 					}
+					foreach (string k in context.Request.QueryString.AllKeys)
+					{
+						if ((k != null) && (k.StartsWith("Xsl")))
+						{
+							string v = context.Request.QueryString[k];
+							if (!isFirst) { toRet += "_"; } else { toRet = string.Empty; }
+							toRet += k + "=" + v; isFirst = false;
+						}
+					}
 					toRet = MITEBEX_Utils.GetSafeFileName(toRet);
 					
-					// Only session parameters shape the cache name, so query-string "Xsl" values
-					// that differ share one cached output.
+					// Session and query-string parameters both shape the cache name, so differing
+					// "Xsl" values get separate cached outputs.
 					return new MITEBEX_StringCode(toRet + ".njcrc");
 				}
 
@@ -340,7 +350,7 @@ namespace FenreTix.Classes.Products
 				private static readonly ILog _log = LogManager.GetLogger(typeof(MITEBEX_ProductsXslTransformationHttpHandler));
 				private static SortedDictionary<string, XslCompiledTransform> _compiledTransforms = new SortedDictionary<string,XslCompiledTransform>();
 				private static bool _cacheCompiledTransform = true;
-				private static MITEBEX_IDAL _lazyDAL = null;
+				private MITEBEX_IDAL _lazyDAL = null;
 			#endregion
 		}
 }
