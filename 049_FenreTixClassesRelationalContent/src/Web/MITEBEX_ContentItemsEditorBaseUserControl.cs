@@ -305,7 +305,7 @@ namespace FenreTix.Classes.RelationalContents.Web
 				// holding any other implementation throws InvalidCastException here.
 				return (MITEBEX_RelationalContentItem) ContentItemHandler.DynamicReference;
 			}
-			// Assigning an item turns off every code source and installs its parent handler
+			// Assigning an item turns off every code source but view state and installs its parent handler
 			// directly. Later reads then return this item instead of resolving a code. A null
 			// value throws on value.ParentItemHandler.
 			set {
@@ -314,7 +314,7 @@ namespace FenreTix.Classes.RelationalContents.Web
 				this._contentItemCodeFromCaller = null; 
 				this.UseContentItemCodeFromQueryString = false;
 				this.UseContentItemCodeFromReferrerQueryString = false;
-				this.UseContentItemCodeFromViewState = false;
+				this.UseContentItemCodeFromViewState = true;
 				this._contentItemCodeFromViewState = null;
 				this._lazyCurrentContentItemHandler = value.ParentItemHandler;
 				
@@ -438,9 +438,11 @@ namespace FenreTix.Classes.RelationalContents.Web
 			if (newReference.ValueContentType == "Image" || newReference.ValueContentType == "Thumbnail")
 			{
 				try {
-					System.Drawing.Image imageFromFile = System.Drawing.Image.FromFile(fileFullName);
+					using (System.Drawing.Image imageFromFile = System.Drawing.Image.FromFile(fileFullName))
+					{
                     newReference.ExtendedProperties["width"] = imageFromFile.Width.ToString();
                     newReference.ExtendedProperties["height"] = imageFromFile.Height.ToString();
+					}
 				}
 				catch (Exception ex) {
 					_log.Error("CreateReference",ex);
