@@ -235,7 +235,7 @@ namespace FenreTix.Classes.RelationalContents.Web
                         || strTemp == "-")
                         strTemp = ContentItem.ShortName;
                 }
-                Page.Title = SystemCore.ProductCustomer.CompanyName;
+                Page.Title = (SystemCore != null && SystemCore.ProductCustomer != null) ? SystemCore.ProductCustomer.CompanyName : string.Empty;
                 string strPageTitleForRendering = MITEBEX_Utils.GetFirstNotEmptyAndNotNullString(ContentItem != null ? ContentItem.ExtendedProperties["webPageTitle"] : null, strTemp);
                 // The separator is only added when there is a title part. For example, company
                 // "Acme" and item "Chair" give "Acme - Chair", and with no item the title is just
