@@ -486,8 +486,8 @@ namespace FenreTix.Classes.Tagging
                 callback += "$('#" + TagsContainerClientID + "').html(oh+l);";
                 callback += "})}";
 
-                // The text box value is appended to the query string without encoding.
-                Attributes["onkeyup"] = "javascript:$('#" + TagsContainerClientID + "').empty();$.getJSON('" + TagsProviderUrl + "?content='+$('#" + ClientID + "').val()," + callback + ");";
+                // The text box value is URL-encoded before being appended to the query string.
+                Attributes["onkeyup"] = "javascript:$('#" + TagsContainerClientID + "').empty();$.getJSON('" + TagsProviderUrl + "?content='+encodeURIComponent($('#" + ClientID + "').val())," + callback + ");";
             }
         }
 
