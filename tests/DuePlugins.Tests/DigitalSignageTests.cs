@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Windows.Threading;
 using Due.DigitalSignage;
 using Xunit;
 
@@ -27,6 +28,18 @@ namespace DuePlugins.Tests
             Assert.Equal(7, plugin.SlideTimerIntervalSeconds);
             plugin.SlideTimerIntervalSeconds = 0;
             Assert.Equal(TimeSpan.FromSeconds(3), plugin.SlideTimerInterval);
+        }
+
+        [Fact]
+        public void A_new_slide_interval_reaches_the_running_timer()
+        {
+            var plugin = new Due_DigitalSignageWpfPlugin();
+            plugin.SetAbsoluteSetting("SlideTimerIntervalSeconds", 10);
+            var timer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(10) };
+            typeof(Due_DigitalSignageWpfPlugin).GetField("_slideTimer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(plugin, timer);
+
+            plugin.SlideTimerIntervalSeconds = 25;
+            Assert.Equal(TimeSpan.FromSeconds(25), timer.Interval);
         }
 
         [Fact]
