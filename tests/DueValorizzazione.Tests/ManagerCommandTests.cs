@@ -89,5 +89,35 @@ namespace DueValorizzazione.Tests
             Assert.Contains("p_barcode=NULL, p_familyId=0, p_subFamilyId=NULL", command);
             Assert.Contains("p_productCreatorId=12, p_productProviderId=NULL", command);
         }
+
+        [Fact]
+        public void A_stop_while_no_search_runs_ends_only_the_next_search()
+        {
+            Due_ManagersPool.AddManager(new Due_ConnectionManager(new UnopenedConnectionProvider()));
+            DebugLog();
+
+            var manager = new Due.ValorizzazioneMagazzino.FiFo.Due_ValorizzazioneMagazzinoFiFoManager();
+            Due_ValorizzazioneMagazzinoFilters filters = new Due_ValorizzazioneMagazzinoFilters();
+            filters.Date = new DateTime(2020, 12, 31);
+            List<string> messages = new List<string>();
+            EventHandler<Due_EventArgs> handler = (s, e) =>
+            {
+                messages.Add(e.InfoTxt);
+                manager.StopSearch();
+            };
+            ObservableCollection<Due_WarehouseValorizationAcceptedItem> accepted;
+            ObservableCollection<Due_WarehouseValorizationDiscardedItem> discarded;
+
+            manager.StopSearch();
+            manager.FindByCriteria(filters, out accepted, out discarded, handler);
+            Assert.False(manager.IsWorking);
+            Assert.False(Due_ApplicationStaticEnvironment.IsWorkingThreadTraced(manager.Key));
+            Assert.Empty(messages);
+
+            // The next search runs up to the command again.
+            manager.FindByCriteria(filters, out accepted, out discarded, handler);
+            Assert.Equal(new[] { "Creating connection scope..." }, messages);
+            Assert.False(manager.IsWorking);
+        }
     }
 }
