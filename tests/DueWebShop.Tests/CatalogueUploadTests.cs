@@ -89,5 +89,29 @@ namespace DueWebShop.Tests
                 }
             }
         }
+
+        [Fact]
+        public void J24_UploaderANewRelativeUrl_PointsTheProductsAndSharedFilesProxiesAtIt()
+        {
+            Due_WebBonesSyncManager sync = new Due_WebBonesSyncManager();
+            sync.WebSiteUrl = "http://127.0.0.1:9/shop";
+            Due_ManagersPool.AddManager(sync);
+
+            Due_ContentsUploader uploader = new Due_ContentsUploader();
+            string productsUrl = uploader.ProductsRelativeUrl;
+            string sharedFilesUrl = uploader.SharedFilesRelativeUrl;
+            try
+            {
+                uploader.ProductsRelativeUrl = "Modules/Shop/Catalog.asmx";
+                Assert.Equal("http://127.0.0.1:9/shop/Modules/Shop/Catalog.asmx", Due_WebBonesExporterHandler.WebBonesProductsProxy.Service.Url);
+                uploader.SharedFilesRelativeUrl = "Modules/Shop/Files.asmx";
+                Assert.Equal("http://127.0.0.1:9/shop/Modules/Shop/Files.asmx", Due_WebBonesExporterHandler.WebBonesSharedFilesProxy.Service.Url);
+            }
+            finally
+            {
+                uploader.ProductsRelativeUrl = productsUrl;
+                uploader.SharedFilesRelativeUrl = sharedFilesUrl;
+            }
+        }
     }
 }

@@ -32,6 +32,26 @@ namespace DueWebShop.Tests
         }
 
         [Fact]
+        public void J24_OrderDownload_ANewRelativeUrl_PointsTheSharedProxyAtIt()
+        {
+            Due_WebBonesSyncManager sync = new Due_WebBonesSyncManager();
+            sync.WebSiteUrl = "http://127.0.0.1:9/shop";
+            Due_ManagersPool.AddManager(sync);
+
+            Due_TransactionsImporter importer = new Due_TransactionsImporter();
+            string relativeUrl = importer.TransactionsRelativeUrl;
+            try
+            {
+                importer.TransactionsRelativeUrl = "Modules/Shop/Orders.asmx";
+                Assert.Equal("http://127.0.0.1:9/shop/Modules/Shop/Orders.asmx", importer.WebBonesECommerceProxy.Service.Url);
+            }
+            finally
+            {
+                importer.TransactionsRelativeUrl = relativeUrl;
+            }
+        }
+
+        [Fact]
         public void J24_OrderImportCore_ReadsThePlainTransactionCode_AndRefusesAnOrderWithoutOne()
         {
             Due.XmlFilesTransactionImporter.Due_XmlFilesTransactionsImporter settings = new Due.XmlFilesTransactionImporter.Due_XmlFilesTransactionsImporter();
