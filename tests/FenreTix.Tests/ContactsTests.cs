@@ -57,6 +57,36 @@ namespace FenreTix.Tests
         }
 
         [Fact]
+        public void J31_VCardImport_KeepsLabelledHandlesAndNotesOutOfNicknameAndDescription()
+        {
+            MITEBEX_SystemCore core = HostTests.StartHost(_folder, "FenreTix.Classes.Business.MITEBEX_ContactServicePlugin, FenreTixClasses");
+            Thought.vCards.vCard card = new Thought.vCards.vCard();
+            card.GivenName = "Anna";
+            card.Nicknames.Add("Skype: anna.rossi");
+            card.Notes.Add("Codice fiscale: RSSNNA80A41H501X");
+            card.Notes.Add("Customer since 2010");
+
+            MITEBEX_Contact imported = core.FindService<MITEBEX_VCardFactory>().GetItem(card, HostTests.Admin);
+
+            Assert.Equal("anna.rossi", imported.SkypeNameOrNumber);
+            Assert.NotEqual("Skype: anna.rossi", imported.Nickname);
+            Assert.Equal("Customer since 2010", imported.ShortDescription);
+        }
+
+        [Fact]
+        public void J31_Contacts_WithTheSameCode_HaveTheSameHash()
+        {
+            MITEBEX_Contact anna = new MITEBEX_Contact();
+            anna.FirstName = "Anna";
+            MITEBEX_Contact renamed = new MITEBEX_Contact();
+            renamed.CodeString = anna.CodeString;
+            renamed.FirstName = "Marta";
+
+            Assert.Equal(anna, renamed);
+            Assert.Contains(renamed, new System.Collections.Generic.HashSet<MITEBEX_Contact> { anna });
+        }
+
+        [Fact]
         public void J31_MembershipUser_BoundToANewContact_IsFoundByUsername()
         {
             MITEBEX_SystemCore core = HostTests.StartHost(_folder, "FenreTix.Classes.Business.MITEBEX_ContactServicePlugin, FenreTixClasses");

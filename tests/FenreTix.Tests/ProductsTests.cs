@@ -152,5 +152,41 @@ namespace FenreTix.Tests
             Assert.False(products.Exists(boots.Code, HostTests.Admin));
             Assert.False(catalog.DeleteProductByCode(boots.Code, HostTests.Admin));
         }
+
+        private class BoxHandler : MITEBEX_ProductsXslTransformationHttpHandler
+        {
+            public override string GetServerSideXslPath() { return "~/Box.xsl"; }
+            protected override XmlDocument GetDOM(System.Web.HttpContext context) { return null; }
+            public MITEBEX_IDAL Storage { get { return DAL; } }
+            public string CacheName(System.Web.HttpContext context) { return GetCacheCode(context).Value; }
+        }
+
+        private class ListHandler : BoxHandler
+        {
+        }
+
+        private static System.Web.HttpContext Request(string query)
+        {
+            System.Web.HttpContext context = new System.Web.HttpContext(new System.Web.HttpRequest("Box.ashx", "http://localhost/Box.ashx", query), new System.Web.HttpResponse(TextWriter.Null));
+            System.Web.SessionState.SessionStateUtility.AddHttpSessionStateToContext(context, new System.Web.SessionState.HttpSessionStateContainer("s1",
+                new System.Web.SessionState.SessionStateItemCollection(), new System.Web.HttpStaticObjectsCollection(), 20, true,
+                System.Web.HttpCookieMode.UseCookies, System.Web.SessionState.SessionStateMode.InProc, false));
+            return context;
+        }
+
+        [Fact]
+        public void J35_XslHandlers_UseTheirOwnStorage_AndCacheEachQueryStringParameterSetApart()
+        {
+            MITEBEX_SystemCoreHost.SystemCore = StartShop();
+            try
+            {
+                Assert.NotSame(new BoxHandler().Storage, new ListHandler().Storage);
+                Assert.NotEqual(new BoxHandler().CacheName(Request("XslPage=1")), new BoxHandler().CacheName(Request("XslPage=2")));
+            }
+            finally
+            {
+                MITEBEX_SystemCoreHost.SystemCore = null;
+            }
+        }
     }
 }

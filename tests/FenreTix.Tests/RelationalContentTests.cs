@@ -77,6 +77,26 @@ namespace FenreTix.Tests
                 core.FindService<MITEBEX_GlobalizationService>().SupportedCultures.GetFirstCultureInfo(), true).DynamicReference;
         }
 
+        private class EditorControl : MITEBEX_ContentItemsEditorBaseUserControl
+        {
+            public object Save() { return SaveViewState(); }
+            public void Load(object state) { LoadViewState(state); }
+            public string Code { get { return GetCode(); } }
+        }
+
+        [Fact]
+        public void J37_EditorGivenAnItem_FindsItsCodeAgainAfterAPostback()
+        {
+            MITEBEX_SystemCore core;
+            MITEBEX_RelationalContentItem page = StartWithAPage(out core);
+            EditorControl shown = new EditorControl();
+            shown.ContentItem = page;
+
+            EditorControl postedBack = new EditorControl();
+            postedBack.Load(shown.Save());
+            Assert.Equal(page.CodeString, postedBack.Code);
+        }
+
         [Fact]
         public void J37_ContentItemPublishedForAll_IsAllowedToEveryUser()
         {
