@@ -17,7 +17,7 @@ using Xunit;
 namespace DueAmazon.Tests
 {
     /// <summary>
-    /// J25: the catalogue feeds go to the Amazon MWS replacement (stubs/MarketplaceWebService, feeds
+    /// The catalogue feeds go to the Amazon MWS replacement (stubs/MarketplaceWebService, feeds
     /// kept in a local folder) and come back with a processing report computed from their content.
     /// The export queue and the marketplace list are in SQL Server: a run stops at the connection,
     /// so the feed is built from items given here, and the upload calls that Commit makes after

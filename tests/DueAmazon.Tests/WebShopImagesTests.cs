@@ -10,14 +10,14 @@ using Xunit;
 namespace DueAmazon.Tests
 {
     /// <summary>
-    /// J25 images: the images that the image feed points at are uploaded to the web shop's Amazon
+    /// Amazon images: the images that the image feed points at are uploaded to the web shop's Amazon
     /// service (a copy of the stand-in web shop site started by its run.sh) through the uploader's
     /// web service handler, and are served at the URL the upload answers.
     /// </summary>
     public class WebShopImagesTests
     {
         [Fact]
-        public void J25_ProductImage_IsUploadedToTheWebShop_AndServedAtTheUrlItAnswers()
+        public void ProductImage_IsUploadedToTheWebShop_AndServedAtTheUrlItAnswers()
         {
             string siteFolder = SiteHost.FindSiteFolder("stubs", "FenreTix_WebBonesSite", "site");
             string site = SiteHost.CopySite(siteFolder, "due-amazon-images-");

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DueCore.Tests
 {
-    /// <summary>Switches on the command line (J1, J2, J4) and absolute settings (J5, J6, J23).</summary>
+    /// <summary>Switches on the command line and absolute settings.</summary>
     public class ArgumentsAndSettingsTests
     {
         [Fact]
@@ -14,12 +14,12 @@ namespace DueCore.Tests
         {
             Hashtable p = Due_ApplicationArgumentsUtils.Parse(new[] { "/n=1", "/gui", "/pr=0", "/d=notanumber", "!DEMO!", "/q=select 1" });
 
-            Assert.Equal(1, Due_HashtableUtils.SafeGet(p, "n", 0));            // J4 notify with /n=1
+            Assert.Equal(1, Due_HashtableUtils.SafeGet(p, "n", 0));            // Notify with /n=1
             Assert.True(Due_HashtableUtils.SafeGet(p, "gui", false));          // a bare switch is true
             Assert.False(Due_HashtableUtils.SafeGet(p, "pr", true));           // /pr=0 is false
             Assert.Equal(-1, Due_HashtableUtils.SafeGet(p, "d", -1));          // unconvertible: default
             Assert.Equal(5, p.SafeGet<int>("missing", 5));
-            Assert.True(p.ContainsKey("!DEMO!"));                              // J2 demo token
+            Assert.True(p.ContainsKey("!DEMO!"));                              // Demo token
             Assert.Equal("select 1", Due_HashtableUtils.SafeGet<string>(p, "q", null));
         }
 

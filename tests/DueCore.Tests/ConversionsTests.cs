@@ -13,7 +13,7 @@ namespace DueCore.Tests
         [Fact]
         public void CsvListsRoundTripAndBlankListsAreEmpty()
         {
-            // J28: the error statuses are saved with ToCsv and loaded with ToListFromCsv.
+            // The error statuses are saved with ToCsv and loaded with ToListFromCsv.
             string csv = Due_StringUtils.ToCsv(new[] { Status.Error, Status.Offline }).ToString();
             Assert.Equal(new[] { Status.Error, Status.Offline }, Due_CollectionUtils.ToListFromCsv<Status>(csv));
 
@@ -47,7 +47,7 @@ namespace DueCore.Tests
         [Fact]
         public void ConstraintKeepsValuesInRange()
         {
-            // J23: an unset DateTime is sent to SQL Server as its minimum date.
+            // An unset DateTime is sent to SQL Server as its minimum date.
             DateTime min = SqlDateTime.MinValue.Value, max = SqlDateTime.MaxValue.Value;
             Assert.Equal(min, default(DateTime).Constraint(min, max));
             Assert.Equal(new DateTime(2020, 1, 1), new DateTime(2020, 1, 1).Constraint(min, max));
@@ -65,7 +65,7 @@ namespace DueCore.Tests
         [Fact]
         public void UniqueDatesGiveDistinctCompactCodes()
         {
-            // J12: each sample product code comes from GetUniqueDate.
+            // Each sample product code comes from GetUniqueDate.
             string a = Due_DateUtils.GetCompactReverseDateTime(Due_DateUtils.GetUniqueDate());
             string b = Due_DateUtils.GetCompactReverseDateTime(Due_DateUtils.GetUniqueDate());
             Assert.NotEqual(a, b);

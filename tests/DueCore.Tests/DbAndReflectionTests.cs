@@ -8,7 +8,7 @@ using Xunit;
 
 namespace DueCore.Tests
 {
-    /// <summary>Connection strings of the editors and the bootstrapper (J4, J18, J23), and reflection helpers (J6, J14).</summary>
+    /// <summary>Connection strings of the editors and the bootstrapper, and reflection helpers.</summary>
     public class DbAndReflectionTests
     {
         [Fact]
@@ -59,7 +59,7 @@ namespace DueCore.Tests
         [Fact]
         public void CopyPropertiesCopiesMatchingNamesAndTypesOnly()
         {
-            // J6: the next version descriptor is copied into the downloadable version info.
+            // The next version descriptor is copied into the downloadable version info.
             var target = new Target { Size = "kept", Uri = "kept" };
             Due_ReflectionUtils.CopyProperties(new Source { Name = "Due", Version = new Version(2, 1), Size = 3 }, target);
             Assert.Equal("Due", target.Name);
@@ -71,7 +71,7 @@ namespace DueCore.Tests
         [Fact]
         public void VersionsAndIdsAreChecked()
         {
-            Assert.Equal(new Version(2, 1, 0, 0), Due_ReflectionUtils.To4Version("2.1"));     // J14
+            Assert.Equal(new Version(2, 1, 0, 0), Due_ReflectionUtils.To4Version("2.1"));
             Assert.Throws<ArgumentException>(() => Due_SoftwareUtils.CheckProductId(0, "get software version"));
             Assert.Throws<ArgumentNullException>(() => Due_SoftwareUtils.CheckVersion(null, "get software version"));
             Due_SoftwareUtils.CheckCustomerId(12, "notify the download completion");

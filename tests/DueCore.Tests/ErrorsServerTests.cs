@@ -10,7 +10,7 @@ using Xunit;
 namespace DueCore.Tests
 {
     /// <summary>
-    /// J22: the error report that SendToErrorsServer hands to the errors manager's client, against
+    /// The error report that SendToErrorsServer hands to the errors manager's client, against
     /// the replacement errors server (a copy of stubs/Due_ErrorsServerWS/site started by its run.sh).
     /// </summary>
     public class ErrorsServerTests

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace DueCore.Tests
 {
-    /// <summary>J30: the grid rows exported to XLSX and CSV.</summary>
+    /// <summary>The grid rows exported to XLSX and CSV.</summary>
     public class ExportTests
     {
         public class Row

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace DueCore.Tests
 {
-    /// <summary>CanLog decides whether the exporters append state text to a record (J24, J25, J27).</summary>
+    /// <summary>CanLog decides whether the exporters append state text to a record.</summary>
     public class LogTests
     {
         [Fact]

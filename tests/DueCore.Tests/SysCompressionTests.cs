@@ -7,7 +7,7 @@ using Xunit;
 namespace DueCore.Tests
 {
     /// <summary>
-    /// The bootstrapper's folder backup and upgrade extraction (J4): excluded folders and files
+    /// The bootstrapper's folder backup and upgrade extraction: excluded folders and files
     /// stay out of the ZIP, the rest comes back on extraction.
     /// </summary>
     public class SysCompressionTests

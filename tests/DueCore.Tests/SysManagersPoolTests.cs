@@ -6,7 +6,7 @@ using Xunit;
 namespace DueCore.Tests
 {
     /// <summary>
-    /// The managers pool that every job looks its managers up in (J3, J4, J5 start-ups add them,
+    /// The managers pool that every job looks its managers up in (the start-ups add them,
     /// the plug-ins and services fetch them).
     /// </summary>
     [Collection("ManagersPool")]
@@ -37,7 +37,7 @@ namespace DueCore.Tests
             var replacement = Due_ManagersPool.AddManager(new PoolTestDerivedManager());
             Assert.Same(replacement, Due_ManagersPool.GetManager<PoolTestDerivedManager>());
 
-            // The bootstrapper (J4) fetches its compression manager by interface.
+            // The bootstrapper fetches its compression manager by interface.
             var compression = Due_ManagersPool.AddManager(new Due_CompressionManager());
             Assert.Same(compression, Due_ManagersPool.GetManagerByInterface<Due_ICompressionManager>());
         }
@@ -66,7 +66,7 @@ namespace DueCore.Tests
         [Fact]
         public void ErrorsManagerSettingsAreCheckedOnlyWhenReportingIsEnabled()
         {
-            // J22: the errors-manager screen saves the settings, then refuses invalid ones.
+            // The errors-manager screen saves the settings, then refuses invalid ones.
             var errors = new Due_ErrorsManager();
             errors.IsEnabled = false;
             errors.ErrorReportsWebServiceUrl = string.Empty;

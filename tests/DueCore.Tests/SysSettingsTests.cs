@@ -9,8 +9,8 @@ using Xunit;
 namespace DueCore.Tests
 {
     /// <summary>
-    /// The application settings the managers read and write (J3/J4 start-ups load them, the
-    /// configuration screens of J18, J22-J28 save them).
+    /// The application settings the managers read and write (the start-ups load them, the
+    /// configuration screens save them).
     /// </summary>
     [Collection("ManagersPool")]
     public class SysSettingsTests

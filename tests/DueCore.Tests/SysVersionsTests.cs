@@ -8,7 +8,7 @@ using Xunit;
 namespace DueCore.Tests
 {
     /// <summary>
-    /// Versions of installations and upgrades (J4, J6): their trip through the upgrade web
+    /// Versions of installations and upgrades: their trip through the upgrade web
     /// services (XML serialization).
     /// </summary>
     public class SysVersionsTests

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DueCore.Tests
 {
-    /// <summary>J25 diagnostics: the site check answers green only for a site that answers without error.</summary>
+    /// <summary>Amazon diagnostics: the site check answers green only for a site that answers without error.</summary>
     public class WebChecksTests
     {
         [Fact]

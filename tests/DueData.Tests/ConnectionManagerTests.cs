@@ -9,7 +9,7 @@ using Xunit;
 namespace DueData.Tests
 {
     /// <summary>
-    /// The connection manager every data job (J10-J15, J6/J7) takes its connections from.
+    /// The connection manager every data job takes its connections from.
     /// </summary>
     [Collection("ManagersPool")]
     public class ConnectionManagerTests

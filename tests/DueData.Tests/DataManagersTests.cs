@@ -11,7 +11,7 @@ using Xunit;
 namespace DueData.Tests
 {
     /// <summary>
-    /// The branches of the 002 managers (J10-J15) that run before any database is reached.
+    /// The branches of the 002 managers that run before any database is reached.
     /// </summary>
     [Collection("ManagersPool")]
     public class DataManagersTests

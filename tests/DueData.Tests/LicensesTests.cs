@@ -6,7 +6,7 @@ using Xunit;
 namespace DueData.Tests
 {
     /// <summary>
-    /// The licence lookups of the upgrade server (J6/J7) refuse bad input before the licence
+    /// The licence lookups of the upgrade server refuse bad input before the licence
     /// database is reached.
     /// </summary>
     [Collection("ManagersPool")]

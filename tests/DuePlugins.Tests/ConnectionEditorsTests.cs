@@ -10,7 +10,7 @@ using Xunit;
 namespace DuePlugins.Tests
 {
     /// <summary>
-    /// J18: a connection saved by an editor is the one the connection manager builds from then on,
+    /// A connection saved by an editor is the one the connection manager builds from then on,
     /// the one the editor host preselects and the one the shell's settings hold at the next start;
     /// the plug-in offers the pooled connection manager.
     /// </summary>

@@ -7,7 +7,7 @@ using Xunit;
 namespace DuePlugins.Tests
 {
     /// <summary>
-    /// J19: "backup + execute" backs up through the pooled backup manager (which the shell
+    /// "backup + execute" backs up through the pooled backup manager (which the shell
     /// registers), and stops when that is missing. (The console's Execute itself names the WPF
     /// application, which Mono can't load.)
     /// </summary>

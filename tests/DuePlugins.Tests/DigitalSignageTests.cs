@@ -9,7 +9,7 @@ using Xunit;
 namespace DuePlugins.Tests
 {
     /// <summary>
-    /// J21: the slideshow's timing (interval of at least 3 seconds) and its pages (template
+    /// The slideshow's timing (interval of at least 3 seconds) and its pages (template
     /// placeholders, endless walk over the plan).
     /// </summary>
     [Collection("ManagersPool")]

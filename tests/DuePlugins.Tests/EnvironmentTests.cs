@@ -9,7 +9,7 @@ using Xunit;
 namespace DuePlugins.Tests
 {
     /// <summary>
-    /// J22: the environment plug-in pools the managers its screens look up, and its diagnostics
+    /// The environment plug-in pools the managers its screens look up, and its diagnostics
     /// command reports the errors-manager settings.
     /// </summary>
     [Collection("ManagersPool")]

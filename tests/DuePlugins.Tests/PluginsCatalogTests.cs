@@ -13,8 +13,8 @@ using Xunit;
 namespace DuePlugins.Tests
 {
     /// <summary>
-    /// J16-J22: the shell's catalog offers the plug-ins 006-011 as WPF Due_IPlugin exports;
-    /// J17/J20: their screens share the plug-in's pooled manager.
+    /// The shell's catalog offers the plug-ins 006-011 as WPF Due_IPlugin exports;
+    /// their screens share the plug-in's pooled manager.
     /// </summary>
     [Collection("ManagersPool")]
     public class PluginsCatalogTests

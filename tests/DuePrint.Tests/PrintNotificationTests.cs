@@ -12,7 +12,7 @@ using Xunit;
 namespace DuePrint.Tests
 {
     /// <summary>
-    /// J28: what the print monitor does with a job status change of a watched queue (the spooler
+    /// What the print monitor does with a job status change of a watched queue (the spooler
     /// itself is Windows only): the notification manager's rules (which statuses notify, grace
     /// time, which outputs) and the UDP message to the configured addresses. The managers'
     /// settings are shared application settings, so the tests run one at a time.

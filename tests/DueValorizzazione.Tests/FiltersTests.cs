@@ -6,7 +6,7 @@ using Xunit;
 namespace DueValorizzazione.Tests
 {
     /// <summary>
-    /// J29 filters: the panel fills a Due_ValorizzazioneMagazzinoFilters, hands it on as the
+    /// Filters: the panel fills a Due_ValorizzazioneMagazzinoFilters, hands it on as the
     /// Hashtable of the search arguments, and the GUI rebuilds the filters from it.
     /// </summary>
     public class FiltersTests

@@ -17,7 +17,7 @@ using Xunit;
 namespace DueValorizzazione.Tests
 {
     /// <summary>
-    /// J29 run and stop: FindByCriteria builds the manager's command on a new connection of the
+    /// Run and stop: FindByCriteria builds the manager's command on a new connection of the
     /// connection manager, with the filters as parameters, and a stop ends it before the
     /// connection is opened (SQL Server is not there).
     /// </summary>

@@ -14,7 +14,7 @@ using Xunit;
 namespace DueValorizzazione.Tests
 {
     /// <summary>
-    /// J29 in the shell: the four valuation plug-ins are WPF Due_IPlugin exports of the shell's
+    /// Valuation in the shell: the four valuation plug-ins are WPF Due_IPlugin exports of the shell's
     /// catalog, and the GUI makes each search's manager from the plug-in's DataProvider metadata.
     /// </summary>
     public class PluginsCompositionTests

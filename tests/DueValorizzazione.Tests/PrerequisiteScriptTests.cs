@@ -11,7 +11,7 @@ using Xunit;
 namespace DueValorizzazione.Tests
 {
     /// <summary>
-    /// J29 prerequisite: the shipped Res/SqlScripts/Due_ValorizzazioneMagazzino.sql, split on GO
+    /// Prerequisite: the shipped Res/SqlScripts/Due_ValorizzazioneMagazzino.sql, split on GO
     /// as Due_SqlScriptsManager splits it, parses as SQL Server 2008 T-SQL and creates the
     /// procedure each manager executes, with the manager's parameters, returning the discarded
     /// then the accepted result set with a column for every property the Materializer maps.

@@ -19,7 +19,7 @@ using Xunit;
 namespace DueWebShop.Tests
 {
     /// <summary>
-    /// J24 catalogue upload, web side: the uploader's five service proxies against a copy of the
+    /// Catalogue upload, web side: the uploader's five service proxies against a copy of the
     /// stand-in web shop site (stubs/FenreTix_WebBonesSite/site, the FenreTix web services started
     /// by its run.sh on a free loopback port). The queue of the local database stops at the connection.
     /// </summary>
@@ -27,7 +27,7 @@ namespace DueWebShop.Tests
     public class CatalogueUploadTests
     {
         [Fact]
-        public void J24_UploaderLogsIntoTheSite_AndSendsACategoryAndAProduct_UpToTheSiteDatabase()
+        public void UploaderLogsIntoTheSite_AndSendsACategoryAndAProduct_UpToTheSiteDatabase()
         {
             // A fresh copy of the site, without the storages and users of earlier runs.
             string siteFolder = SiteHost.FindSiteFolder("stubs", "FenreTix_WebBonesSite", "site");
@@ -91,7 +91,7 @@ namespace DueWebShop.Tests
         }
 
         [Fact]
-        public void J24_UploaderANewRelativeUrl_PointsTheProductsAndSharedFilesProxiesAtIt()
+        public void UploaderANewRelativeUrl_PointsTheProductsAndSharedFilesProxiesAtIt()
         {
             Due_WebBonesSyncManager sync = new Due_WebBonesSyncManager();
             sync.WebSiteUrl = "http://127.0.0.1:9/shop";

@@ -9,14 +9,14 @@ using Xunit;
 namespace DueWebShop.Tests
 {
     /// <summary>
-    /// J24 order download (the shared e-commerce proxy of the importer, the order import core) and
-    /// J26 XML data items (the plug-in's shared manager, enqueue).
+    /// Order download (the shared e-commerce proxy of the importer, the order import core) and
+    /// XML data items (the plug-in's shared manager, enqueue).
     /// </summary>
     [Collection("WebShop")]
     public class OrdersAndDataItemsTests
     {
         [Fact]
-        public void J24_OrderDownload_PointsTheSharedProxyAtTheSiteTransactions_AndStopsAtTheOrdersDatabase()
+        public void OrderDownload_PointsTheSharedProxyAtTheSiteTransactions_AndStopsAtTheOrdersDatabase()
         {
             Due_WebBonesSyncManager sync = new Due_WebBonesSyncManager();
             sync.WebSiteUrl = "http://127.0.0.1:9/shop";
@@ -32,7 +32,7 @@ namespace DueWebShop.Tests
         }
 
         [Fact]
-        public void J24_OrderDownload_ANewRelativeUrl_PointsTheSharedProxyAtIt()
+        public void OrderDownload_ANewRelativeUrl_PointsTheSharedProxyAtIt()
         {
             Due_WebBonesSyncManager sync = new Due_WebBonesSyncManager();
             sync.WebSiteUrl = "http://127.0.0.1:9/shop";
@@ -52,7 +52,7 @@ namespace DueWebShop.Tests
         }
 
         [Fact]
-        public void J24_OrderImportCore_ReadsThePlainTransactionCode_AndRefusesAnOrderWithoutOne()
+        public void OrderImportCore_ReadsThePlainTransactionCode_AndRefusesAnOrderWithoutOne()
         {
             Due.XmlFilesTransactionImporter.Due_XmlFilesTransactionsImporter settings = new Due.XmlFilesTransactionImporter.Due_XmlFilesTransactionsImporter();
             Due_TransactionsImporterCore core = new Due_TransactionsImporterCore(settings);
@@ -67,7 +67,7 @@ namespace DueWebShop.Tests
         }
 
         [Fact]
-        public void J26_XmlDataItems_ThePluginSharesOneManager_WhoseEnqueueNeedsTheDatabase()
+        public void XmlDataItems_ThePluginSharesOneManager_WhoseEnqueueNeedsTheDatabase()
         {
             Due_XmlDataItemsWpfPlugin plugin = new Due_XmlDataItemsWpfPlugin();
             Due_XmlDataItemsManager manager = plugin.XmlDataItemsManager;

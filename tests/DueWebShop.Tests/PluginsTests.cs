@@ -13,7 +13,7 @@ using Xunit;
 namespace DueWebShop.Tests
 {
     /// <summary>
-    /// J24/J26/J27: the shell's catalog offers 013, 014 and 015 as WPF plug-in exports; the loop
+    /// The shell's catalog offers 013, 014 and 015 as WPF plug-in exports; the loop
     /// mode of 015 restarts its timer when an import run stops.
     /// </summary>
     [Collection("WebShop")]
@@ -50,7 +50,7 @@ namespace DueWebShop.Tests
         }
 
         [Fact]
-        public void J27_LoopMode_TheImporterPluginPoolsOneManager_AndRestartsItsTimerWhenARunStops()
+        public void LoopMode_TheImporterPluginPoolsOneManager_AndRestartsItsTimerWhenARunStops()
         {
             Due_XmlFilesTransactionsImporterWpfPlugin plugin = new Due_XmlFilesTransactionsImporterWpfPlugin();
             Invoke(plugin, "LoadManagers");

@@ -19,7 +19,7 @@ using Xunit;
 namespace DueWebShop.Tests
 {
     /// <summary>
-    /// J24 catalogue upload, web side: prices lists, currencies, shared images and web users sent
+    /// Catalogue upload, web side: prices lists, currencies, shared images and web users sent
     /// through the uploader's proxies to a copy of the stand-in web shop site started by its run.sh.
     /// </summary>
     [Collection("WebShop")]
@@ -51,7 +51,7 @@ namespace DueWebShop.Tests
         }
 
         [Fact]
-        public void J24_PricesListsAndCurrencies_AreKeptInTheConfigurationOfTheSiteServices()
+        public void PricesListsAndCurrencies_AreKeptInTheConfigurationOfTheSiteServices()
         {
             WithLoggedInSite(site =>
             {
@@ -79,7 +79,7 @@ namespace DueWebShop.Tests
         }
 
         [Fact]
-        public void J24_VariantImage_IsUploadedAsASharedFile_AndComparedByChecksum()
+        public void VariantImage_IsUploadedAsASharedFile_AndComparedByChecksum()
         {
             WithLoggedInSite(site =>
             {
@@ -98,7 +98,7 @@ namespace DueWebShop.Tests
         }
 
         [Fact]
-        public void J24_WebUser_IsCreatedWithItsContactAndActivationMail_ThenUpdated()
+        public void WebUser_IsCreatedWithItsContactAndActivationMail_ThenUpdated()
         {
             WithLoggedInSite(site =>
             {

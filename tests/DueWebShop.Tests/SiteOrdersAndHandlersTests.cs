@@ -12,7 +12,7 @@ using Xunit;
 namespace DueWebShop.Tests
 {
     /// <summary>
-    /// J24 order download (the importer's e-commerce proxy) and J38 site handlers (051's handlers
+    /// Order download (the importer's e-commerce proxy) and site handlers (051's handlers
     /// proxy), against a copy of the stand-in web shop site started by its run.sh.
     /// </summary>
     [Collection("WebShop")]
@@ -28,7 +28,7 @@ namespace DueWebShop.Tests
         }
 
         [Fact]
-        public void J24_OrderDownload_ListsTheSiteOrdersFromADate_ReadsOne_AndNoLongerListsItOnceDelegated()
+        public void OrderDownload_ListsTheSiteOrdersFromADate_ReadsOne_AndNoLongerListsItOnceDelegated()
         {
             string siteFolder = SiteHost.FindSiteFolder("stubs", "FenreTix_WebBonesSite", "site");
             string site = SiteHost.CopySite(siteFolder, "due-webshop-orders-");
@@ -64,7 +64,7 @@ namespace DueWebShop.Tests
         }
 
         [Fact]
-        public void J38_ClearRenderingCache_RemovesTheContentItemsRenderingCacheOfTheSite()
+        public void ClearRenderingCache_RemovesTheContentItemsRenderingCacheOfTheSite()
         {
             string siteFolder = SiteHost.FindSiteFolder("stubs", "FenreTix_WebBonesSite", "site");
             string site = SiteHost.CopySite(siteFolder, "due-webshop-handlers-");

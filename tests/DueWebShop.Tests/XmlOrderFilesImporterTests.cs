@@ -9,7 +9,7 @@ using Xunit;
 namespace DueWebShop.Tests
 {
     /// <summary>
-    /// J27 XML order files importer: the queue folder's order files (*.njcxml, in name order) are
+    /// XML order files importer: the queue folder's order files (*.njcxml, in name order) are
     /// read one by one and each is moved to the succeeded or failed folder. The orders database
     /// can't be had (no connection is configured), so a well-formed order fails where the importer
     /// opens the database, and a malformed one before.
@@ -34,7 +34,7 @@ namespace DueWebShop.Tests
 </eCommerceTransaction>";
 
         [Fact]
-        public void J27_QueuedOrderFiles_AreMovedToTheFailedFolder_WithWhyEachFailed()
+        public void QueuedOrderFiles_AreMovedToTheFailedFolder_WithWhyEachFailed()
         {
             string queue = Path.Combine(_folder, "queue");
             Directory.CreateDirectory(queue);

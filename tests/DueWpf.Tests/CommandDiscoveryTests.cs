@@ -8,7 +8,7 @@ using Xunit;
 namespace DueWpf.Tests
 {
     /// <summary>
-    /// J3: the commands marked [Due_CommandDelegate] on a plug-in's GUIs, under the groups of the
+    /// The commands marked [Due_CommandDelegate] on a plug-in's GUIs, under the groups of the
     /// GUI's export metadata, as the shell puts them in the ribbon.
     /// </summary>
     public class CommandDiscoveryTests

@@ -10,7 +10,7 @@ using Xunit;
 namespace DueWpf.Tests
 {
     /// <summary>
-    /// J3/J16: the shell composes the WPF plug-ins of its catalog through the plug-ins manager.
+    /// The shell composes the WPF plug-ins of its catalog through the plug-ins manager.
     /// </summary>
     public class PluginsCompositionTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace FenreTix.Tests
 {
-    /// <summary>The rules J31-J37 rest on: codes and their prefixes, XML round trips of items, search matching.</summary>
+    /// <summary>The rules the FenreTix jobs rest on: codes and their prefixes, XML round trips of items, search matching.</summary>
     public class CodesAndXmlTests
     {
         [Fact]
@@ -102,7 +102,7 @@ namespace FenreTix.Tests
             c.Email1Address = "anna@rossi.example";
             MITEBEX_IItemHandler h = new MITEBEX_ItemHandler(c, default(MITEBEX_CacheBehaviour), null);
 
-            // All words, case-insensitive (AND) is the contact service's search, in the J31 test.
+            // All words, case-insensitive (AND) is the contact service's search, in the contacts test.
             Assert.True(new MITEBEX_ContactContainsWords("anna zurich", MITEBEX_MatchOperator.MatchOpOr).Match(h));
             Assert.False(new MITEBEX_ContactContainsWords("  ", MITEBEX_MatchOperator.MatchOpOr).Match(h));
             Assert.True(new MITEBEX_ContactContainsWords("ross", MITEBEX_MatchOperator.AND).Match(h));

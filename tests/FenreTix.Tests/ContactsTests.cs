@@ -11,7 +11,7 @@ using Xunit;
 
 namespace FenreTix.Tests
 {
-    /// <summary>J31 contacts through the plug-ins host: create, search, CSV import, vCard export and import.</summary>
+    /// <summary>Contacts through the plug-ins host: create, search, CSV import, vCard export and import.</summary>
     public class ContactsTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "ftx_ctc_" + Guid.NewGuid().ToString("N"));
@@ -23,7 +23,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J31_Contacts_CreateSearchImportAndVCardRoundTrip()
+        public void Contacts_CreateSearchImportAndVCardRoundTrip()
         {
             MITEBEX_SystemCore core = HostTests.StartHost(_folder, "FenreTix.Classes.Business.MITEBEX_ContactServicePlugin, FenreTixClasses");
             MITEBEX_ContactService contacts = core.FindService<MITEBEX_ContactService>();
@@ -57,7 +57,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J31_VCardImport_KeepsLabelledHandlesAndNotesOutOfNicknameAndDescription()
+        public void VCardImport_KeepsLabelledHandlesAndNotesOutOfNicknameAndDescription()
         {
             MITEBEX_SystemCore core = HostTests.StartHost(_folder, "FenreTix.Classes.Business.MITEBEX_ContactServicePlugin, FenreTixClasses");
             Thought.vCards.vCard card = new Thought.vCards.vCard();
@@ -74,7 +74,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J31_Contacts_WithTheSameCode_HaveTheSameHash()
+        public void Contacts_WithTheSameCode_HaveTheSameHash()
         {
             MITEBEX_Contact anna = new MITEBEX_Contact();
             anna.FirstName = "Anna";
@@ -87,7 +87,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J31_MembershipUser_BoundToANewContact_IsFoundByUsername()
+        public void MembershipUser_BoundToANewContact_IsFoundByUsername()
         {
             MITEBEX_SystemCore core = HostTests.StartHost(_folder, "FenreTix.Classes.Business.MITEBEX_ContactServicePlugin, FenreTixClasses");
             MITEBEX_ContactService contacts = core.FindService<MITEBEX_ContactService>();
@@ -107,7 +107,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J31_SavedContact_NotifiesByMail_TheContactThatTheConfiguredRuleNames()
+        public void SavedContact_NotifiesByMail_TheContactThatTheConfiguredRuleNames()
         {
             MITEBEX_ContactCode annaCode = new MITEBEX_ContactCode();
             RelationalContentTests.Store(_folder, "configuration", "MITEBEX_NotificationsService", "<MITEBEX_NotificationsService><rules><rule>" +
@@ -125,7 +125,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J31_ContactsDataSet_BySearchString_HoldsTheirExtendedProperties()
+        public void ContactsDataSet_BySearchString_HoldsTheirExtendedProperties()
         {
             MITEBEX_SystemCore core = HostTests.StartHost(_folder, "FenreTix.Classes.Business.MITEBEX_ContactServicePlugin, FenreTixClasses");
             MITEBEX_ContactService contacts = core.FindService<MITEBEX_ContactService>();

@@ -15,7 +15,7 @@ using Xunit;
 namespace FenreTix.Tests
 {
     /// <summary>
-    /// The jobs J31-J37 through the plug-ins host: the host creates the plug-ins, they connect
+    /// The FenreTix jobs through the plug-ins host: the host creates the plug-ins, they connect
     /// their services, the services read their configuration and find each other.
     /// </summary>
     public class HostTests : IDisposable
@@ -49,7 +49,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J32_CacheService_ConnectedByItsPlugin_ReadsItsArchive_AndUpdates()
+        public void CacheService_ConnectedByItsPlugin_ReadsItsArchive_AndUpdates()
         {
             MITEBEX_CacheService stored = new MITEBEX_CacheService(null);
             stored.AddOrUpdate(new MITEBEX_StringCode("home"), "Home page", "first");
@@ -67,7 +67,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J34_TaggingService_ConnectedByItsPlugin_RanksTags_WithoutIgnoredTokensOrHtml()
+        public void TaggingService_ConnectedByItsPlugin_RanksTags_WithoutIgnoredTokensOrHtml()
         {
             MITEBEX_TaggingService stored = new MITEBEX_TaggingService(null);
             stored.IgnoredTokens.Add("the");

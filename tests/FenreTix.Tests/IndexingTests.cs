@@ -9,7 +9,7 @@ using Xunit;
 
 namespace FenreTix.Tests
 {
-    /// <summary>J33 indexing and search through the plug-ins host, and its error paths.</summary>
+    /// <summary>Indexing and search through the plug-ins host, and its error paths.</summary>
     public class IndexingTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "ftx_idx_" + Guid.NewGuid().ToString("N"));
@@ -21,7 +21,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J33_Indexing_IndexesTheTagsOfATexts_FindsCodesAndCachedItemsByWord_AndRoundTrips()
+        public void Indexing_IndexesTheTagsOfATexts_FindsCodesAndCachedItemsByWord_AndRoundTrips()
         {
             MITEBEX_SystemCore core = HostTests.StartHost(_folder,
                 "FenreTix.Classes.Caching.MITEBEX_CachePlugin, FenreTixClassesCaching",

@@ -16,8 +16,8 @@ using Xunit;
 namespace FenreTix.Tests
 {
     /// <summary>
-    /// J35 products through the plug-ins host (create, find, update, delete in the products
-    /// storage) and J36 products requests (activation keys of the orders while their licence lasts,
+    /// Products through the plug-ins host (create, find, update, delete in the products
+    /// storage) and products requests (activation keys of the orders while their licence lasts,
     /// licence approval by mail).
     /// </summary>
     public class ProductsTests : IDisposable
@@ -51,7 +51,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J36_ProductsRequest_GivesTheStoredActivationKey_ToEqualCodes_OnlyWhileTheLicenseLasts()
+        public void ProductsRequest_GivesTheStoredActivationKey_ToEqualCodes_OnlyWhileTheLicenseLasts()
         {
             MITEBEX_SystemCore core = StartShop();
             MITEBEX_ProductsService products = core.FindService<MITEBEX_ProductsService>();
@@ -83,7 +83,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J36_LicenseApproval_SendsTheTemplatesMessages_AndStoresTheCustomersConfirmation()
+        public void LicenseApproval_SendsTheTemplatesMessages_AndStoresTheCustomersConfirmation()
         {
             using (SmtpTestListener smtp = new SmtpTestListener())
             {
@@ -130,7 +130,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J35_Products_CreatedFoundUpdatedAndDeleted_ThroughTheirServices()
+        public void Products_CreatedFoundUpdatedAndDeleted_ThroughTheirServices()
         {
             MITEBEX_SystemCore core = StartShop();
             MITEBEX_ProductsService products = core.FindService<MITEBEX_ProductsService>();
@@ -175,7 +175,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J35_XslHandlers_UseTheirOwnStorage_AndCacheEachQueryStringParameterSetApart()
+        public void XslHandlers_UseTheirOwnStorage_AndCacheEachQueryStringParameterSetApart()
         {
             MITEBEX_SystemCoreHost.SystemCore = StartShop();
             try

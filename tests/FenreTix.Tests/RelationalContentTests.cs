@@ -16,7 +16,7 @@ using Xunit;
 
 namespace FenreTix.Tests
 {
-    /// <summary>J37 relational content items through the plug-ins host: create, reference, search, render through XSL.</summary>
+    /// <summary>Relational content items through the plug-ins host: create, reference, search, render through XSL.</summary>
     public class RelationalContentTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "ftx_rci_" + Guid.NewGuid().ToString("N"));
@@ -41,7 +41,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J37_ContentItems_CreatedReferencedFoundAndRenderedThroughTheirStyle_ReadersFilteredByTheDefaultMapping()
+        public void ContentItems_CreatedReferencedFoundAndRenderedThroughTheirStyle_ReadersFilteredByTheDefaultMapping()
         {
             Store(_folder, "configuration", "MITEBEX_RelationalContentItemsService", ReadMapping);
             Store(_folder, "rciStyles", "Simple",
@@ -85,7 +85,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J37_EditorGivenAnItem_FindsItsCodeAgainAfterAPostback()
+        public void EditorGivenAnItem_FindsItsCodeAgainAfterAPostback()
         {
             MITEBEX_SystemCore core;
             MITEBEX_RelationalContentItem page = StartWithAPage(out core);
@@ -98,7 +98,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J37_ContentItemPublishedForAll_IsAllowedToEveryUser()
+        public void ContentItemPublishedForAll_IsAllowedToEveryUser()
         {
             MITEBEX_SystemCore core;
             MITEBEX_RelationalContentItem page = StartWithAPage(out core);
@@ -110,7 +110,7 @@ namespace FenreTix.Tests
         }
 
         [Fact]
-        public void J37_ContentItem_FoundByItsExtendedProperty_ThroughTheSearchWebService()
+        public void ContentItem_FoundByItsExtendedProperty_ThroughTheSearchWebService()
         {
             MITEBEX_SystemCore core;
             MITEBEX_RelationalContentItem page = StartWithAPage(out core);
