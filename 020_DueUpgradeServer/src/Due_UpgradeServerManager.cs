@@ -370,17 +370,17 @@ namespace Due.UpgradeServer
             if (versionInfo == null)
                 throw new ArgumentException(String.Format("No info found for product id {0} and version {1}", productId, requestedVersion));
 
-            Due_SoftwareVersionInfo versionInfo2 = new Due_SoftwareVersionInfo();
+            Due_SoftwareVersionInfo softwareVersionInfo = new Due_SoftwareVersionInfo();
             // Copies the matching properties of the stored descriptor; the size and checksum below
             // are then set on top of the copy.
-            Due_ReflectionUtils.CopyProperties(versionInfo, versionInfo2);
+            Due_ReflectionUtils.CopyProperties(versionInfo, softwareVersionInfo);
 
             // The size is 0 when the version folder has no installer file; a missing version
             // folder throws instead.
-            versionInfo2.PackageSize = this.GetPackageInstallerFileSize(productId, requestedVersion);
-            versionInfo2.PackageChecksum = this.GetPackageInstallerChecksum(productId, requestedVersion);
+            softwareVersionInfo.PackageSize = this.GetPackageInstallerFileSize(productId, requestedVersion);
+            softwareVersionInfo.PackageChecksum = this.GetPackageInstallerChecksum(productId, requestedVersion);
 
-            return versionInfo2;
+            return softwareVersionInfo;
         }
 
         /// <summary>
@@ -511,12 +511,12 @@ namespace Due.UpgradeServer
             if (info.PlatformInfo == null)
                 throw new ArgumentNullException("PlatformInfo can not be null");
 
-            String sqlServerFileUri = GetProductFullSetupDownloadUri(productId, reseller, info.PlatformInfo).ToString();
+            String productFullSetupFileUri = GetProductFullSetupDownloadUri(productId, reseller, info.PlatformInfo).ToString();
 
             return new Due_SoftwarePrerequisites()
             {
-                FileName = new MITEBEX_UrlBuilder(sqlServerFileUri).PageName,
-                DownloadUri = sqlServerFileUri,
+                FileName = new MITEBEX_UrlBuilder(productFullSetupFileUri).PageName,
+                DownloadUri = productFullSetupFileUri,
             };
         }
 
