@@ -79,17 +79,17 @@ namespace Due.UpgradeServer.WS
 
 		protected void Track(DateTime timestamp, string name, Version version)
 		{
-			DownloadTrackingManager.Track(ClientIpAddress, timestamp, name, version, (string)null);
+			DownloadTrackingManager.Track(ClientIpAddress, timestamp, name, version, null);
 		}
 
 		protected void Track(DateTime timestamp, string name, string url)
 		{
-			DownloadTrackingManager.Track(ClientIpAddress, timestamp, name, (Version)null, url);
+			DownloadTrackingManager.Track(ClientIpAddress, timestamp, name, null, url);
 		}
 
 		protected void Track(DateTime timestamp, string name)
 		{
-			DownloadTrackingManager.Track(ClientIpAddress, timestamp, name, (Version)null, (string)null);
+			DownloadTrackingManager.Track(ClientIpAddress, timestamp, name, null, null);
 		}
 
         #endregion
