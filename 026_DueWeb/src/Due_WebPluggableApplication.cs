@@ -85,8 +85,7 @@ namespace Due.Web
 			{
 				// Read on every access, not cached. True is passed as the fallback, so scripts run
 				// unless the setting says otherwise.
-				bool val = Due_MathUtils.ToBoolNotNullable(System.Web.Configuration.WebConfigurationManager.AppSettings["ExecuteSqlScriptsOnStartup"], true);
-				return val;
+				return Due_MathUtils.ToBoolNotNullable(System.Web.Configuration.WebConfigurationManager.AppSettings["ExecuteSqlScriptsOnStartup"], true);
 			}
 		}
 
@@ -200,8 +199,7 @@ namespace Due.Web
         protected bool ExecuteApplicationSqlScriptsOnRelativeSubFolder(string relativePath)
         {
             string absolutePath = this.GetAbsolutePath(relativePath);
-            bool res = this.ExecuteApplicationSqlScriptsOnAbsoluteFolder(absolutePath);
-            return res;
+            return this.ExecuteApplicationSqlScriptsOnAbsoluteFolder(absolutePath);
         }
 
         /// <summary>

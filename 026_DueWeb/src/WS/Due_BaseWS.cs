@@ -210,8 +210,7 @@ namespace Due.Web.WS
         ///<returns>Setting as generic type</returns>
         public T GetAbsoluteSetting<T>(string key, T defaultIfNull)
         {
-            T val = Due_SettingsUtils.GetAbsoluteSetting<T>(this.ManagerConfigurationSettings, this, key, defaultIfNull);
-            return val;
+            return Due_SettingsUtils.GetAbsoluteSetting<T>(this.ManagerConfigurationSettings, this, key, defaultIfNull);
         }
 
         /// <summary>
