@@ -318,8 +318,7 @@ namespace Due.Catalog
             // with a caller-chosen ID.
             int newId = -1;
             newId = context.GetNewId("tabArticoli", "idArticolo");
-            tabArticoli result = GetNewProduct(newId, name, categoryID, subCategoryID, familyID, subFamilyID, context);
-            return result;
+            return GetNewProduct(newId, name, categoryID, subCategoryID, familyID, subFamilyID, context);
         }
         public tabArticoli GetNewProduct(int id, string name, int categoryID, int subCategoryID, int familyID, int subFamilyID, Due_EntitiesDM context)
         {
@@ -632,8 +631,7 @@ namespace Due.Catalog
                 articoliRecord.HTMLCode8 + articoliRecord.HTMLCode9 + articoliRecord.HTMLCode10 + articoliRecord.HTMLCode11 + articoliRecord.HTMLCode12 + articoliRecord.HTMLCode13 + articoliRecord.HTMLCode14 +
                 articoliRecord.HTMLCode15 + articoliRecord.HTMLCode16 + articoliRecord.HTMLCode17 + articoliRecord.HTMLCode18 + articoliRecord.HTMLCode19 + articoliRecord.HTMLCode20;
 
-            var result = this.I18NManager.GetLocalizedStrings(articoliRecord.WebLongDescriptionID, false, internalProductWebDescription);
-            return result;
+            return this.I18NManager.GetLocalizedStrings(articoliRecord.WebLongDescriptionID, false, internalProductWebDescription);
         }
 
         public List<string> GetSupportedCulturesOnWeb()
@@ -793,8 +791,7 @@ namespace Due.Catalog
         {
             // Several barcodes can map to one product; FirstOrDefault returns null when the
             // barcode is unknown.
-            tabArticoli item = (from a in GetProductByBarcodeQuery(barcode, context) select a).FirstOrDefault<tabArticoli>();
-            return item;
+            return (from a in GetProductByBarcodeQuery(barcode, context) select a).FirstOrDefault<tabArticoli>();
         }
 
         /// <summary>
@@ -828,8 +825,7 @@ namespace Due.Catalog
             {
                 throw new ArgumentNullException("articoliRecord", "Cannot get the meta keywords for a null product");
             }
-            MITEBEX_LocalizedStrings result = this.I18NManager.GetLocalizedStrings(articoliRecord.WebMetaTagsKeywordsID, false, string.Empty);
-            return result;
+            return this.I18NManager.GetLocalizedStrings(articoliRecord.WebMetaTagsKeywordsID, false, string.Empty);
         }
         /// <summary>
         /// Recupera la descrizione di meta del prodotto
@@ -842,8 +838,7 @@ namespace Due.Catalog
             {
                 throw new ArgumentNullException("articoliRecord", "Cannot get the meta description for a null product");
             }
-            MITEBEX_LocalizedStrings result = this.I18NManager.GetLocalizedStrings(articoliRecord.WebMetaTagsDescriptionID, false, string.Empty);
-            return result;
+            return this.I18NManager.GetLocalizedStrings(articoliRecord.WebMetaTagsDescriptionID, false, string.Empty);
         }
         public tabMagazzini GetDefaultWarehouse(Due_EntitiesDM context)
         {
@@ -852,8 +847,7 @@ namespace Due.Catalog
             try
             {
                 int warehouseId = context.GetCurrentWarehouseId();
-                var result = (from s in context.tabMagazzinis where s.IdMagazzino == warehouseId select s).FirstOrDefault<tabMagazzini>();
-                return result;
+                return (from s in context.tabMagazzinis where s.IdMagazzino == warehouseId select s).FirstOrDefault<tabMagazzini>();
             }
             catch (Exception ex)
             {
@@ -866,8 +860,7 @@ namespace Due.Catalog
         {
             using (Due_EntitiesDM context = GetNewDataModel()) // Blocco autodispose del datamodel
             {
-                int result = context.LockCurrentWarehouse();
-                return result;
+                return context.LockCurrentWarehouse();
             }
         }
 
@@ -875,8 +868,7 @@ namespace Due.Catalog
         {
             using (Due_EntitiesDM context = GetNewDataModel()) // Blocco autodispose del datamodel
             {
-                int result = context.UnlockCurrentWarehouse();
-                return result;
+                return context.UnlockCurrentWarehouse();
             }
         }
 
@@ -900,8 +892,7 @@ namespace Due.Catalog
                     sqlCommand.CommandType = CommandType.Text;
 
                     // A DBNull or null scalar is read as false, meaning "not locked".
-                    bool result = sqlCommand.ExecuteScalar().ToBoolNotNullable(false);
-                    return result;
+                    return sqlCommand.ExecuteScalar().ToBoolNotNullable(false);
                 }
             }
         }
@@ -926,8 +917,7 @@ namespace Due.Catalog
                     sqlCommand.AddParameter("@barcode", barcode, DbType.String);
 
                     // If no stock rows match, SUM returns NULL, and that is read as 0.
-                    double result = sqlCommand.ExecuteScalar().ToDoubleNotNullable(0);
-                    return result;
+                    return sqlCommand.ExecuteScalar().ToDoubleNotNullable(0);
                 }
             }
         }
