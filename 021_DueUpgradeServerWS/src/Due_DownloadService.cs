@@ -20,9 +20,7 @@ namespace Due.UpgradeServer.WS
             if (nextVersion == null)
                 return null;
 
-            Due_SoftwareInstallerPackage result = UpgradeServerManager.GetInstallerPackage(nextVersion.Id, nextVersion.Version);
-
-            return result;
+            return UpgradeServerManager.GetInstallerPackage(nextVersion.Id, nextVersion.Version);
         }
     }
 }
