@@ -15,6 +15,7 @@ namespace Due.WebBones
     using Due.Utils;
     using System.Data.Objects;
     using Due.WebBones.Exporter.Handlers;
+    using Due.WebBones.Exporter.Core.V1;
     using System.Windows.Controls.Primitives;
 
     /// <summary>
@@ -82,13 +83,13 @@ namespace Due.WebBones
                     // subcategories, 4 variants, 5 extended-info definitions, 6 predefined values,
                     // 7 groups, 8 web users. Reordering that list rebinds these tabs to the wrong
                     // handler.
-                    var catsHandler = WebBonesSyncManager.ContentsUploader.UpdateRecordsDelegates[2];
+                    var catsHandler = WebBonesSyncManager.ContentsUploader.UpdateRecordsDelegates[UpdateRecordsDelegatesIds.CategoriesHandler];
                     this.CategoriesTI.DataContext = catsHandler;
                     // The checkbox gets the same context explicitly so it never inherits a context
                     // set higher up the tree.
                     this.EnableSafeAuthenticationCategorieCB.DataContext = catsHandler;
 
-                    var ssHandler = WebBonesSyncManager.ContentsUploader.UpdateRecordsDelegates[3];
+                    var ssHandler = WebBonesSyncManager.ContentsUploader.UpdateRecordsDelegates[UpdateRecordsDelegatesIds.SubCategoriesHandler];
                     this.SubcategoriesTI.DataContext = ssHandler;
                     this.EnableSafeAuthenticationSubCategoriesCB.DataContext = ssHandler;
 
@@ -105,7 +106,7 @@ namespace Due.WebBones
                     var eiPredefinedValuesHandler = WebBonesSyncManager.ContentsUploader.UpdateRecordsDelegates[6];
                     this.EnableSafeAuthenticationExtendedInfoPredefinedValuesCB.DataContext = eiPredefinedValuesHandler;
 
-                    var variantsHandler = WebBonesSyncManager.ContentsUploader.UpdateRecordsDelegates[4];
+                    var variantsHandler = WebBonesSyncManager.ContentsUploader.UpdateRecordsDelegates[UpdateRecordsDelegatesIds.VariantHandler];
                     this.EnableSafeAuthenticationVariantsCB.DataContext = variantsHandler;
 
                     var wuHandler = WebBonesSyncManager.ContentsUploader.UpdateRecordsDelegates[8];

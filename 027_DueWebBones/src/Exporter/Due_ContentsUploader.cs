@@ -2,6 +2,7 @@ using Due.Data;
 using Due.Sys;
 using Due.Utils;
 using Due.WebBones.Exporter.Core;
+using Due.WebBones.Exporter.Core.V1;
 using Due.WebBones.Exporter.Handlers;
 using log4net;
 using FenreTix.Classes;
@@ -85,9 +86,9 @@ namespace Due.WebBones.Exporter
             // needing a reference to the handler.
             productsHandler.CreatingOrUpdatingProductVariant += OnCreatingOrUpdatingProductVariant;
             UpdateRecordsDelegates.Add(1, productsHandler);
-            UpdateRecordsDelegates.Add(2, new Due_CategoriesHandler(this));
-            UpdateRecordsDelegates.Add(3, new Due_SubCategoriesHandler(this));
-            UpdateRecordsDelegates.Add(4, new Due_VariantHandler(this));
+            UpdateRecordsDelegates.Add(UpdateRecordsDelegatesIds.CategoriesHandler, new Due_CategoriesHandler(this));
+            UpdateRecordsDelegates.Add(UpdateRecordsDelegatesIds.SubCategoriesHandler, new Due_SubCategoriesHandler(this));
+            UpdateRecordsDelegates.Add(UpdateRecordsDelegatesIds.VariantHandler, new Due_VariantHandler(this));
             UpdateRecordsDelegates.Add(5, new Due_ExtendedInfoDefinitionHandler(this));
             UpdateRecordsDelegates.Add(6, new Due_ExtendedInfoPredefinedValueHandler(this));
             UpdateRecordsDelegates.Add(7, new Due_ExtendedInfoDefinitionGroupHandler(this));
