@@ -715,11 +715,11 @@ namespace Due.WebBones
                 // Entry 1 of UpdateRecordsDelegates is cast straight to Due_ProductsHandler. This
                 // cache method and the ones below depend on the uploader keeping that handler at
                 // that position.
-                var proxy = (Due_ProductsHandler) ContentsUploader.UpdateRecordsDelegates[1];
+                var productsHandler = (Due_ProductsHandler) ContentsUploader.UpdateRecordsDelegates[1];
                 // With no prices lists known, one generic cache is built by passing empty
                 // parameters. Otherwise a cache is built for each web prices list, keyed by its
                 // IdListino as XslPricesListCode.
-                if (proxy.AllPricesLists == null || proxy.AllPricesLists.Count() == 0)
+                if (productsHandler.AllPricesLists == null || productsHandler.AllPricesLists.Count() == 0)
                 {
                     if (_log.IsInfoEnabled)
                         _log.Info("Regenerating GENERIC promotional products cache...");
@@ -731,7 +731,7 @@ namespace Due.WebBones
                 {
                     // Only lists flagged IsWeb are sent. If the lists exist but none is IsWeb, no
                     // call is made at all and the generic branch does not run either.
-                    foreach (TabTipoListini apl in proxy.AllPricesLists.Where(apl=>apl.IsWeb))
+                    foreach (TabTipoListini apl in productsHandler.AllPricesLists.Where(apl=>apl.IsWeb))
                     {
                         var ht = new Hashtable();
                         // For example, a web list with IdListino 3 sends XslPricesListCode "3" and
@@ -751,8 +751,8 @@ namespace Due.WebBones
         {
             if (RegenerateNewProductsCache || force)
             {
-                var proxy = (Due_ProductsHandler) ContentsUploader.UpdateRecordsDelegates[1];
-                if (proxy.AllPricesLists == null || proxy.AllPricesLists.Count() == 0)
+                var productsHandler = (Due_ProductsHandler) ContentsUploader.UpdateRecordsDelegates[1];
+                if (productsHandler.AllPricesLists == null || productsHandler.AllPricesLists.Count() == 0)
                 {
                     if (_log.IsInfoEnabled)
                         _log.Info("Regenerating GENERIC new products cache...");
@@ -762,7 +762,7 @@ namespace Due.WebBones
                 }
                 else
                 {
-                    foreach (TabTipoListini apl in proxy.AllPricesLists.Where(apl=>apl.IsWeb))
+                    foreach (TabTipoListini apl in productsHandler.AllPricesLists.Where(apl=>apl.IsWeb))
                     {
                         var ht = new Hashtable();
                         ht["XslPricesListCode"] = apl.IdListino.ToString();
@@ -780,8 +780,8 @@ namespace Due.WebBones
         {
             if (RegeneratePromotionalProductsBoxCache || force)
             {
-                var proxy = (Due_ProductsHandler) ContentsUploader.UpdateRecordsDelegates[1];
-                if (proxy.AllPricesLists == null || proxy.AllPricesLists.Count() == 0)
+                var productsHandler = (Due_ProductsHandler) ContentsUploader.UpdateRecordsDelegates[1];
+                if (productsHandler.AllPricesLists == null || productsHandler.AllPricesLists.Count() == 0)
                 {
                     if (_log.IsInfoEnabled)
                         _log.Info("Regenerating GENERIC promotional ProductsBox cache...");
@@ -791,7 +791,7 @@ namespace Due.WebBones
                 }
                 else
                 {
-                    foreach (TabTipoListini apl in proxy.AllPricesLists.Where(apl=>apl.IsWeb))
+                    foreach (TabTipoListini apl in productsHandler.AllPricesLists.Where(apl=>apl.IsWeb))
                     {
                         var ht = new Hashtable();
                         ht["XslPricesListCode"] = apl.IdListino.ToString();
@@ -809,8 +809,8 @@ namespace Due.WebBones
         {
             if (RegenerateNewProductsBoxCache || force)
             {
-                var proxy = (Due_ProductsHandler) ContentsUploader.UpdateRecordsDelegates[1];
-                if (proxy.AllPricesLists == null || proxy.AllPricesLists.Count() == 0)
+                var productsHandler = (Due_ProductsHandler) ContentsUploader.UpdateRecordsDelegates[1];
+                if (productsHandler.AllPricesLists == null || productsHandler.AllPricesLists.Count() == 0)
                 {
                     if (_log.IsInfoEnabled)
                         _log.Info("Regenerating GENERIC new ProductsBox cache...");
@@ -820,7 +820,7 @@ namespace Due.WebBones
                 }
                 else
                 {
-                    foreach (TabTipoListini apl in proxy.AllPricesLists.Where(apl=>apl.IsWeb))
+                    foreach (TabTipoListini apl in productsHandler.AllPricesLists.Where(apl=>apl.IsWeb))
                     {
                         var ht = new Hashtable();
                         ht["XslPricesListCode"] = apl.IdListino.ToString();
@@ -921,17 +921,17 @@ namespace Due.WebBones
                 throw new InvalidOperationException("Login failed");
             // Unlike the cache methods, this method throws when no prices lists exist, because a
             // default list must be chosen.
-            var proxy = (Due_ProductsHandler) ContentsUploader.UpdateRecordsDelegates[1];
-            if (proxy.AllPricesLists == null || proxy.AllPricesLists.Count() == 0)
+            var productsHandler = (Due_ProductsHandler) ContentsUploader.UpdateRecordsDelegates[1];
+            if (productsHandler.AllPricesLists == null || productsHandler.AllPricesLists.Count() == 0)
                 throw new InvalidOperationException("Cannot find a valid set of prices lists");
             // The list flagged IsWebDefault wins. Without one, the first list of any kind becomes
             // the default, even one not flagged IsWeb, so the id sent can be missing from the list
             // set sent with it.
-            TabTipoListini defApl = proxy.AllPricesLists.Where(apl=>apl.IsWebDefault).FirstOrDefault();
+            TabTipoListini defApl = productsHandler.AllPricesLists.Where(apl=>apl.IsWebDefault).FirstOrDefault();
             if (defApl == null)
-                defApl = proxy.AllPricesLists.FirstOrDefault();
+                defApl = productsHandler.AllPricesLists.FirstOrDefault();
             var pll = new MITEBEX_ProductsPricesListsList();
-            foreach (TabTipoListini apl in proxy.AllPricesLists.Where(apl=>apl.IsWeb))
+            foreach (TabTipoListini apl in productsHandler.AllPricesLists.Where(apl=>apl.IsWeb))
                 pll.Add(new MITEBEX_ProductsPricesList()
                             {
                                 CodeString = apl.IdListino.ToString(),
@@ -946,10 +946,10 @@ namespace Due.WebBones
             if (!Due_WebBonesExporterHandler.Login())
                 throw new InvalidOperationException("Login failed");
             var lstCurrencyDescriptors = new MITEBEX_CurrencyDescriptorsList();
-            var proxy = (Due_ProductsHandler) ContentsUploader.UpdateRecordsDelegates[1];
+            var productsHandler = (Due_ProductsHandler) ContentsUploader.UpdateRecordsDelegates[1];
             // The data model is disposed before the web call, so the database context stays open
             // only while the currency rows are read.
-            using (var dataModel = proxy.GetNewDataModel())
+            using (var dataModel = productsHandler.GetNewDataModel())
             {
                 var tabValuteList = dataModel.tabValutes.ToList();
                 // The base currency is the first one whose exchange rate is exactly 1; a null rate

@@ -357,13 +357,13 @@ namespace Due.WebBones {
                         // Picks the first registered update delegate whose exact runtime type is
                         // Due_ProductsHandler; subclasses do not match. With none registered, the
                         // image is left as it was.
-                        Due_ProductsHandler wurutd = (Due_ProductsHandler)this.WebBonesSyncManager.ContentsUploader.UpdateRecordsDelegates.Values.Where(urd => urd.GetType() == typeof(Due_ProductsHandler)).FirstOrDefault();
+                        Due_ProductsHandler productsHandler = (Due_ProductsHandler)this.WebBonesSyncManager.ContentsUploader.UpdateRecordsDelegates.Values.Where(urd => urd.GetType() == typeof(Due_ProductsHandler)).FirstOrDefault();
 
-                        if (wurutd != null) {
+                        if (productsHandler != null) {
                             // The product's own image is used only when the path is non-empty and
                             // the file exists; otherwise the handler's default image path is
                             // tried.
-                            var imageFilePath = Due_StringUtils.HasContent(e.Value.Immagine) && File.Exists(e.Value.Immagine) ? e.Value.Immagine : wurutd.DefaultSafeImageFilePath;
+                            var imageFilePath = Due_StringUtils.HasContent(e.Value.Immagine) && File.Exists(e.Value.Immagine) ? e.Value.Immagine : productsHandler.DefaultSafeImageFilePath;
 
                             // The fallback path is checked too; when neither file exists, only the
                             // image is hidden and the group box stays visible with the new data
