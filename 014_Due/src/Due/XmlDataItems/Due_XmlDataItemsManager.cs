@@ -35,18 +35,18 @@ namespace Due.XmlDataItems
             {
                 // The ObjectParameter receives the new row ID as an output of the stored procedure
                 // call below.
-                var q = new System.Data.Objects.ObjectParameter("newXmlDataItemId", typeof(int));
-                dm.EnqueueXmlDataItem(typeID, contextName, contextDescription, targetUserIDsCSV, data, q);
-                if (q == null)
+                var newIdParameter = new System.Data.Objects.ObjectParameter("newXmlDataItemId", typeof(int));
+                dm.EnqueueXmlDataItem(typeID, contextName, contextDescription, targetUserIDsCSV, data, newIdParameter);
+                if (newIdParameter == null)
                     throw new InvalidOperationException("EnqueueXmlDataItemEnqueueXmlDataItem: New ID parameter is null");
                 // A null output means the procedure produced no ID; this throws instead of
                 // returning a value that looks like an ID.
-                if (q.Value == null)
+                if (newIdParameter.Value == null)
                     throw new InvalidOperationException("EnqueueXmlDataItemEnqueueXmlDataItem: New ID parameter VALUE is null");
 
                 // The value is known to be non-null here, so the -1 fallback applies only if it
                 // cannot be converted to an int.
-                return q.Value.ToInt32NotNullable(-1);
+                return newIdParameter.Value.ToInt32NotNullable(-1);
             }
         }
 
@@ -59,15 +59,15 @@ namespace Due.XmlDataItems
             using (var dm = GetNewDataModel())
             {
                 // Output parameter for the ID of the new tracking row written by the procedure.
-                var q = new System.Data.Objects.ObjectParameter("newXmlDataItemTrackingId", typeof(int));
-                dm.TraceXmlDataItemHandling(xmlDataItemID, handlingState, handlingResultDescription, q);
-                if (q == null)
+                var newIdParameter = new System.Data.Objects.ObjectParameter("newXmlDataItemTrackingId", typeof(int));
+                dm.TraceXmlDataItemHandling(xmlDataItemID, handlingState, handlingResultDescription, newIdParameter);
+                if (newIdParameter == null)
                     throw new InvalidOperationException("TraceXmlDataItemHandling: New ID parameter is null");
                 // Throws rather than return an ID when the procedure set no output value.
-                if (q.Value == null)
+                if (newIdParameter.Value == null)
                     throw new InvalidOperationException("TraceXmlDataItemHandling: New ID parameter VALUE is null");
 
-                return q.Value.ToInt32NotNullable(-1);
+                return newIdParameter.Value.ToInt32NotNullable(-1);
             }
         }
 
