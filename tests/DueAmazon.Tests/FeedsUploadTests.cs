@@ -64,7 +64,7 @@ namespace DueAmazon.Tests
         private DirectoryInfo UseTempFolder(Due_AmazonBaseExportHandler handler)
         {
             DirectoryInfo dir = Directory.CreateDirectory(Path.Combine(_folder, handler.FolderName));
-            typeof(Due_AmazonBaseExportHandler).GetField("_lazyPendingFilesFolder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(handler, dir);
+            typeof(Due_AmazonBaseExportHandler).GetField("_lazyLogFilesFolder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(handler, dir);
             return dir;
         }
 

@@ -148,22 +148,22 @@ namespace Due.Amazon.Export
             OnWorkItemPending(updateRecord, dm);
         }
 
-        private DirectoryInfo _lazyPendingFilesFolder;
+        private DirectoryInfo _lazyLogFilesFolder;
         private DirectoryInfo LogFilesFolder
         {
             get
             {
-                if (_lazyPendingFilesFolder == null)
+                if (_lazyLogFilesFolder == null)
                 {
                     // One local folder per FolderName, created on first use. Request and response
                     // files of every run accumulate there.
-                    _lazyPendingFilesFolder = Due_ApplicationStaticEnvironment.GetPluginLocalDataFolder(typeof(Due_AmazonSyncWpfPlugin), this.FolderName);
-                    if (!_lazyPendingFilesFolder.Exists)
+                    _lazyLogFilesFolder = Due_ApplicationStaticEnvironment.GetPluginLocalDataFolder(typeof(Due_AmazonSyncWpfPlugin), this.FolderName);
+                    if (!_lazyLogFilesFolder.Exists)
                     {
-                        _lazyPendingFilesFolder.Create();
+                        _lazyLogFilesFolder.Create();
                     }
                 }
-                return _lazyPendingFilesFolder;
+                return _lazyLogFilesFolder;
             }
         }
         private string GetRequestDataFilePath()
