@@ -68,8 +68,7 @@ namespace Due.XmlFilesTransactionImporter
                     // for the options tab with the plugin instance, and the two inner controls
                     // override again for their own subtrees.
                     MainTC.DataContext = WebBonesSyncManager.TransactionsImporter;
-                    var t = PluginsManager.GetPlugin<Due_XmlFilesTransactionsImporterWpfPlugin>();
-                    OptionsTI.DataContext = t;
+                    OptionsTI.DataContext = PluginsManager.GetPlugin<Due_XmlFilesTransactionsImporterWpfPlugin>();
                     // The parallel-execution setting lives on the manager, not on the importer, so
                     // this checkbox needs its own context.
                     AllowParallelExecutionCB.DataContext = WebBonesSyncManager;

@@ -98,8 +98,7 @@ namespace Due.Amazon.Export
         {
             // Only the first of the distinct enabled endpoints is used, so marketplaces on other
             // endpoints are not covered by this feed. The result is null when none is enabled.
-            var url = AmazonSyncManager.GetDistinctEnabledMarketPlacesEndPoints().FirstOrDefault();
-            return url;
+            return AmazonSyncManager.GetDistinctEnabledMarketPlacesEndPoints().FirstOrDefault();
         }
         protected abstract void ExecuteForInsertOrUpdate(GetAmazonExportQueue_Result parameters, Due_EntitiesDM dm);
 

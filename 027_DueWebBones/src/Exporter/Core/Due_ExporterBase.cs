@@ -195,8 +195,7 @@ namespace Due.WebBones.Exporter.Core
             }
 
             AppendStateDescription(Due_LogLevels.Info, updateRecord, string.Format("Record '{0}'/'{1}' ({2}) has NOT been correctly handled, and will be marked as FAILED", updateRecord.Codice1, updateRecord.Codice2, updateRecord.DescrizioneBreve));
-            var v = dm.tabWeb_Aggiornamenti.Where(c => c.id == updateRecord.id);
-            tabWeb_Aggiornamenti rowToMark = v.FirstOrDefault();
+            tabWeb_Aggiornamenti rowToMark = dm.tabWeb_Aggiornamenti.Where(c => c.id == updateRecord.id).FirstOrDefault();
             // If the row has already gone from the table, this throws instead of failing quietly,
             // and the record's log shows the missing ID.
             if (rowToMark == null)

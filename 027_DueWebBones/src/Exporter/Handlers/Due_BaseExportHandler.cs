@@ -63,8 +63,7 @@ namespace Due.WebBones.Exporter.Handlers
             }
 
             AppendStateDescription(Due_LogLevels.Info, updateRecord, string.Format("Record '{0}'/'{1}' ({2}) has been correctly handled, and will be marked as processed", updateRecord.Codice1, updateRecord.Codice2, updateRecord.DescrizioneBreve));
-            var v = dm.tabWeb_Aggiornamenti.Where(c => c.id == updateRecord.id);
-            tabWeb_Aggiornamenti rowToMark = v.FirstOrDefault();
+            tabWeb_Aggiornamenti rowToMark = dm.tabWeb_Aggiornamenti.Where(c => c.id == updateRecord.id).FirstOrDefault();
             if (rowToMark == null)
             {
                 string s = string.Format("Cannot mark the record with ID={0} because it was not found", updateRecord.id);
@@ -93,8 +92,7 @@ namespace Due.WebBones.Exporter.Handlers
                 return null;
             }
 
-            string s = prefix + webPubblicationUri.Replace(' ', '+');
-            return s;
+            return prefix + webPubblicationUri.Replace(' ', '+');
         }
         #endregion
     }

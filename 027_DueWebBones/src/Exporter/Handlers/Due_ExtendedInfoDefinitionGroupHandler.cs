@@ -122,8 +122,7 @@ namespace Due.WebBones.Exporter.Handlers {
         private static int GetDefinitionGroupID(GetPendingWebUpdatesView_Result updateRecord, Due_EntitiesDM dm) {
             // A missing or unparsable Codice1 gives -1, which usually matches no row and leads to
             // the not-found path.
-            int definitionID = Due_MathUtils.ToInt32NotNullable(updateRecord.Codice1, -1);
-            return definitionID;
+            return Due_MathUtils.ToInt32NotNullable(updateRecord.Codice1, -1);
         }
 
         private MITEBEX_LocalizedStrings GetExtendedInfoDefinitionGroupName(tabDatiUlteriori_Gruppi r) {

@@ -127,8 +127,7 @@ namespace Due.WebBones.Exporter.Handlers {
         }
 
         private MITEBEX_LocalizedStrings GetExtendedInfoDefinitionName(tabDatiUlteriori_DefinizioneDati r) {
-            var groupLSN = I18NManager.GetLocalizedStrings(r.DescriptionID, false, r.DescrizioneCampo);
-            return groupLSN;
+            return I18NManager.GetLocalizedStrings(r.DescriptionID, false, r.DescrizioneCampo);
         }
 
 

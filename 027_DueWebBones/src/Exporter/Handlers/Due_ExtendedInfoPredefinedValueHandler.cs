@@ -124,8 +124,7 @@ namespace Due.WebBones.Exporter.Handlers {
 		private static int GetPredefinedValueID(GetPendingWebUpdatesView_Result updateRecord, Due_EntitiesDM dm)
 		{
 			// Codice2 holds the preset value ID. If it is missing or unparsable, the result is -1.
-			int definitionID = Due_MathUtils.ToInt32NotNullable(updateRecord.Codice2, -1);
-			return definitionID;
+			return Due_MathUtils.ToInt32NotNullable(updateRecord.Codice2, -1);
 		}
 
 		private static int GetDefinitionID(GetPendingWebUpdatesView_Result updateRecord, Due_EntitiesDM dm) {
@@ -135,9 +134,7 @@ namespace Due.WebBones.Exporter.Handlers {
 
 	    internal MITEBEX_LocalizedStrings GetExtendedInfoDefinitionName(tabDatiUlteriori_datiPredefiniti r) {
 			// ValoreText is passed together with DescriptionID.
-			var groupLSN = I18NManager.GetLocalizedStrings(r.DescriptionID, false, r.ValoreText);
-
-			return groupLSN;
+			return I18NManager.GetLocalizedStrings(r.DescriptionID, false, r.ValoreText);
 		}
     }
 }

@@ -23,8 +23,7 @@ namespace Due.WebBones.Exporter.Handlers
             // parameter is not used here.
             var parentCategoryCode = updateRecord.Codice1;
             var childCategoryCode = updateRecord.Codice2;
-            var reply = GetCustomSubCategoryCode(parentCategoryCode, childCategoryCode);
-            return reply;
+            return GetCustomSubCategoryCode(parentCategoryCode, childCategoryCode);
         }
 
         /// <summary>

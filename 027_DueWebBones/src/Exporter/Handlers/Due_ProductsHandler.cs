@@ -789,9 +789,7 @@ namespace Due.WebBones.Exporter.Handlers {
 		}
 
 		private tabBarcode GetBarcodeRecord(string customProductVariantCode, Due_EntitiesDM dm) {
-			tabBarcode barcodeRecord;
-			barcodeRecord = dm.tabBarcodes.Where(v => v.BarCode == customProductVariantCode).FirstOrDefault();
-			return barcodeRecord;
+			return dm.tabBarcodes.Where(v => v.BarCode == customProductVariantCode).FirstOrDefault();
 		}
 
 		public MITEBEX_ProductExtendedInfoList GetProductExtendedInfo(GetPendingWebUpdatesView_Result updateRecord, Due_EntitiesDM dm, tabArticoli product) {

@@ -240,14 +240,12 @@ namespace Due.WebBones.Exporter.Handlers
 
         private string GetUsernameByCustomerId(int customerId, Due_EntitiesDM dm)
         {
-            var v = dm.tabClientis.Where(c => c.IdCLiente == customerId).Select(c=>c.WebUsername);
-            return v.FirstOrDefault();
+            return dm.tabClientis.Where(c => c.IdCLiente == customerId).Select(c=>c.WebUsername).FirstOrDefault();
         }
 
         private tabClienti GetCustomerByCustomerId(int customerId, Due_EntitiesDM dm)
         {
-            var v = dm.tabClientis.Where(c => c.IdCLiente == customerId);
-            return v.FirstOrDefault();
+            return dm.tabClientis.Where(c => c.IdCLiente == customerId).FirstOrDefault();
         }
         private void CreateOrUpdateUser(GetPendingWebUpdatesView_Result updateRecord, Due_EntitiesDM dm)
         {
