@@ -108,7 +108,7 @@ namespace Due.Amazon
         {
             get
             {
-                return Due_DbUtils.GetFullDbName(((Due_IDbConnectionProvider)ConnectionManager).GetNewConnection());
+                return Due_DbUtils.GetFullDbName(ConnectionManager.GetNewConnection());
             }
         }
 
@@ -229,7 +229,7 @@ namespace Due.Amazon
         /// </summary>
         public TimeSpan WebBonesWsTimeoutTS
         {
-            get { return TimeSpan.FromMilliseconds((double)WebBonesWsTimeout); }
+            get { return TimeSpan.FromMilliseconds(WebBonesWsTimeout); }
         }
 
         public Int32 RequestWaitTimeDefaultValue
@@ -251,7 +251,7 @@ namespace Due.Amazon
         }
         public TimeSpan RequestWaitTimeTS
         {
-            get { return TimeSpan.FromMilliseconds((double)RequestWaitTime); }
+            get { return TimeSpan.FromMilliseconds(RequestWaitTime); }
         }
 
         public Int32 FeedSizeDefaultValue
@@ -317,7 +317,7 @@ namespace Due.Amazon
         }
         public TimeSpan AmazonWsTimeoutTS
         {
-            get { return TimeSpan.FromMilliseconds((double)AmazonWsTimeout); }
+            get { return TimeSpan.FromMilliseconds(AmazonWsTimeout); }
         }
         #endregion
         #endregion Properties

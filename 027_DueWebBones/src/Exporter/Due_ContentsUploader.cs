@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Objects;
-using System.Data.Objects.DataClasses;
 using System.Linq;
 using System.Web;
 using System.Web.Services.Protocols;
@@ -604,7 +603,7 @@ namespace Due.WebBones.Exporter
                                 }
                             }
                         };
-                        ((StructuralObject)updateRecord).PropertyChanged += loggingSubscriber;
+                        updateRecord.PropertyChanged += loggingSubscriber;
                     }
 
                     // Checked before each record, so a run can be stopped between items but never
