@@ -296,8 +296,8 @@ namespace Due.ValorizzazioneMagazzino
 				return;
 			}
 
-			Type ty = att.Value as Type;
-			this._currentDataProvider = (ty == null) ? null : Activator.CreateInstance(ty) as Due_IValorizzazioneMagazzinoManager;
+			Type providerType = att.Value as Type;
+			this._currentDataProvider = (providerType == null) ? null : Activator.CreateInstance(providerType) as Due_IValorizzazioneMagazzinoManager;
 		}
 
 		//------------------------------------------------------------------------------

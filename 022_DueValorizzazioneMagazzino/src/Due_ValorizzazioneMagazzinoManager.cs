@@ -333,11 +333,11 @@ namespace Due.ValorizzazioneMagazzino {
 			using(var dataModel = this.GetNewDataModel()) {
 				// The state row is looked up by the concrete subclass name, so renaming a subclass
 				// loses its stored state.
-				string storeCommand = this.GetType().Name;
+				string handlerName = this.GetType().Name;
 
                 // Returns null when no row matches this handler.
                 state = (from s in dataModel.WarehouseValorizationStates
-                         where s.HandlerName == storeCommand
+                         where s.HandlerName == handlerName
                          select s).FirstOrDefault();
 
 			}

@@ -34,8 +34,8 @@ namespace Due.Windows.Wpf
             }
 
             Type t = typeof(T);
-            List<PropertyInfo> l = GetProperties(t);
-            foreach (PropertyInfo pi in l)
+            List<PropertyInfo> properties = GetProperties(t);
+            foreach (PropertyInfo pi in properties)
             {
                 if (IsVisibleProperty(culture, pi))
                 {

@@ -258,12 +258,12 @@ namespace Due.Windows.Wpf
             // here.
             if (lastIndex < 0)
                 throw new InvalidOperationException("Invalid path, no slashes found");
-            string k = RegistryKeyFullPathSourceConnectionString.Substring(0, lastIndex);
-            string v = RegistryKeyFullPathSourceConnectionString.Substring(lastIndex + 1);
+            string keyName = RegistryKeyFullPathSourceConnectionString.Substring(0, lastIndex);
+            string valueName = RegistryKeyFullPathSourceConnectionString.Substring(lastIndex + 1);
 
 
             // estraggo il valore
-            object regVal = Registry.GetValue(k, v, null);
+            object regVal = Registry.GetValue(keyName, valueName, null);
 
             // A missing key or value gives null from Registry.GetValue, which is converted to a
             // null string here.

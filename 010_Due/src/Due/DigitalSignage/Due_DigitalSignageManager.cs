@@ -270,11 +270,11 @@ namespace Due.DigitalSignage
         {
             try
             {
-                string tmp = Due_StringUtils.ToString(imgPath, string.Empty).Replace("\\", "\\\\");
+                string escapedPath = Due_StringUtils.ToString(imgPath, string.Empty).Replace("\\", "\\\\");
 
-                if (!Due_StringUtils.HasContent(tmp)) return null;
+                if (!Due_StringUtils.HasContent(escapedPath)) return null;
 
-                Uri uri = new Uri(tmp);
+                Uri uri = new Uri(escapedPath);
                 return uri.AbsoluteUri;
             }
             catch (Exception ex)

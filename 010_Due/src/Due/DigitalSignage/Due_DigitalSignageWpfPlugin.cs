@@ -92,10 +92,10 @@ namespace Due.DigitalSignage
                 if (GetAbsoluteSetting<int>("SlideTimerIntervalSeconds", SlideTimerDefaultIntervalSeconds) == value)
                     return;
 
-                int tmp = Due_MathUtils.Constraint(value, SlideTimerMinimumIntervalSeconds, int.MaxValue);
-                SetAbsoluteSetting<int>("SlideTimerIntervalSeconds", tmp);
+                int clampedSeconds = Due_MathUtils.Constraint(value, SlideTimerMinimumIntervalSeconds, int.MaxValue);
+                SetAbsoluteSetting<int>("SlideTimerIntervalSeconds", clampedSeconds);
                 if (_slideTimer != null)
-                    _slideTimer.Interval = TimeSpan.FromSeconds(tmp);
+                    _slideTimer.Interval = TimeSpan.FromSeconds(clampedSeconds);
                 OnPropertyChanged("SlideTimerIntervalSeconds");
                 OnPropertyChanged("SlideTimerInterval");
             }
