@@ -112,13 +112,11 @@ namespace Due.Windows.Wpf
             {
                 // {0:C} uses the culture's currency symbol, e.g. 1234.5 shows as the symbol plus
                 // 1,234.50 in an English culture.
-                Binding b = new Binding(pi.Name) { StringFormat = "{0:C}", ConverterCulture = culture };
-                col.Binding = b;
+                col.Binding = new Binding(pi.Name) { StringFormat = "{0:C}", ConverterCulture = culture };
             }
             else
             {
-                Binding b = new Binding(pi.Name) { ConverterCulture = culture };
-                col.Binding = b;
+                col.Binding = new Binding(pi.Name) { ConverterCulture = culture };
             }
         }
 
@@ -126,8 +124,7 @@ namespace Due.Windows.Wpf
         {
             // Only properties carrying an attribute named DataMemberAttribute become columns; a
             // type without any yields no columns at all.
-            List<PropertyInfo> l = t.GetProperties().Where(p => p.GetCustomAttributes(true).Cast<Attribute>().Where(a => a.GetType().Name == "DataMemberAttribute").Count() > 0).ToList();
-            return l;
+            return t.GetProperties().Where(p => p.GetCustomAttributes(true).Cast<Attribute>().Where(a => a.GetType().Name == "DataMemberAttribute").Count() > 0).ToList();
         }
 
     }

@@ -163,8 +163,7 @@ namespace Due.Windows.Wpf.DataGuis {
                 // Replace removes every occurrence of the extension text, not only the trailing
                 // one.
                 string name = file.Name.Replace(file.Extension, string.Empty);
-                string rep_name = Due_StringUtils.FromCamelCasingToPhrase(name);
-                AddCrystalReportItem(file, rep_name);
+                AddCrystalReportItem(file, Due_StringUtils.FromCamelCasingToPhrase(name));
             }
         }
 

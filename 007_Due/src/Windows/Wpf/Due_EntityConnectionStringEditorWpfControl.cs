@@ -117,8 +117,7 @@ namespace Due.Windows.Wpf
         public override IDbConnection GetNewConnection()
         {
             var constring = Due_DbUtils.GetEntityConnectionString(ServerTB.Text, DbNameTB.Text, UsernameTB.Text, PasswordTB.Text, ModelNameTB.Text);
-            var result = Due_DbUtils.GetNewConnection(constring, Due_DbConnectionTypeAliases.ENTITY);
-            return result;
+            return Due_DbUtils.GetNewConnection(constring, Due_DbConnectionTypeAliases.ENTITY);
         }
         private void LoadFromRegistryBTN_Click(object sender, RoutedEventArgs e)
         {

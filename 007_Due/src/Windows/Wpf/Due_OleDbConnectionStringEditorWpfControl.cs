@@ -123,8 +123,7 @@ namespace Due.Windows.Wpf
         public override IDbConnection GetNewConnection()
         {
             var constring = Due_DbUtils.GetOleDbConnectionString(ProviderTB.Text, DataSourceTB.Text, UsernameTB.Text, PasswordTB.Text);
-            var result = Due_DbUtils.GetNewConnection(constring, Due_DbConnectionTypeAliases.OLE_DB);
-            return result;
+            return Due_DbUtils.GetNewConnection(constring, Due_DbConnectionTypeAliases.OLE_DB);
         }
     }
 }

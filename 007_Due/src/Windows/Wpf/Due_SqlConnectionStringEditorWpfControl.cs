@@ -120,8 +120,7 @@ namespace Due.Windows.Wpf
         /// </summary>
         public override IDbConnection GetNewConnection()
         {
-            var result = Due_DbUtils.GetNewSqlConnection(ServerTB.Text, DbNameTB.Text, UsernameTB.Text, PasswordTB.Text);
-            return result;
+            return Due_DbUtils.GetNewSqlConnection(ServerTB.Text, DbNameTB.Text, UsernameTB.Text, PasswordTB.Text);
         }
     }
 }

@@ -50,8 +50,7 @@ namespace Due.Data
                 throw new InvalidOperationException("Cannot backup without a valid Connection Manager");
             }
             SqlConnection cn = cnmgr.GetNewSqlConnection();
-            var backupfile = backupmanager.ExecuteFullBackup(cn);
-            return backupfile;
+            return backupmanager.ExecuteFullBackup(cn);
         }
 
         public List<DataTable> Execute(string commands, string transactionName, bool unhookSyncToolBefore, bool hookSyncToolAfterIfNeeded, bool simulationMode, EventHandler<Due_EventArgs> messagesHandler)
@@ -109,8 +108,7 @@ namespace Due.Data
                     // kept even if execution fails.
                     var dbfilename = Due_DateUtils.GetCompactReverseDateTime(DateTime.Now) + "__" + filename + ".sql";
                     Due_ApplicationStaticEnvironment.GetCurrentApplication().SaveApplicationManualSqlScripts(dbfilename, commands);
-                    var res = sqlmgr.Execute(commands, transactionName, messagesHandler);
-                    return res;
+                    return sqlmgr.Execute(commands, transactionName, messagesHandler);
                 }
                 finally
                 {

@@ -81,8 +81,7 @@ namespace Due.Data
         {
             base.LoadGuis();
             // Exactly one editor GUI is created per plugin load.
-            var gui = new Due_DbEditorGUI(); ;
-            this.Guis.Add(gui);
+            this.Guis.Add(new Due_DbEditorGUI());
         }
 
     }

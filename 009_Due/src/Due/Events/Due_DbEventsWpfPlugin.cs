@@ -104,8 +104,7 @@ namespace Due.Events
         {
             base.LoadGuis();
 
-            var synchronizationGui = new Due_DbEventsGUI();
-            this.Guis.Add(synchronizationGui);
+            this.Guis.Add(new Due_DbEventsGUI());
         }
 
         protected override void LoadConfigGuis()

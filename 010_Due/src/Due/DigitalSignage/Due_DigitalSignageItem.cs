@@ -41,9 +41,7 @@ namespace Due.DigitalSignage
             get
             {
                 if (PageUri == null) return null;
-                string tmp = string.Format("{0}?RND={1}", PageUri.AbsoluteUri, _rnd.Next());
-                Uri res =new Uri(tmp, true);
-                return res;
+                return new Uri(string.Format("{0}?RND={1}", PageUri.AbsoluteUri, _rnd.Next()), true);
             }
         }
 

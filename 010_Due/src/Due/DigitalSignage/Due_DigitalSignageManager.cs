@@ -274,8 +274,7 @@ namespace Due.DigitalSignage
 
                 if (!Due_StringUtils.HasContent(escapedPath)) return null;
 
-                Uri uri = new Uri(escapedPath);
-                return uri.AbsoluteUri;
+                return new Uri(escapedPath).AbsoluteUri;
             }
             catch (Exception ex)
             {

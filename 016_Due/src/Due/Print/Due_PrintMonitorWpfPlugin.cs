@@ -393,8 +393,7 @@ namespace Due.Print
         {
             base.LoadGuis();
             // A single monitor GUI is added on top of those from the base class.
-            var g1 = new Due_PrintMonitorGUI();
-            Guis.Add(g1);
+            Guis.Add(new Due_PrintMonitorGUI());
         }
 
         protected override void LoadConfigGuis()
