@@ -579,7 +579,7 @@ namespace Due.ValorizzazioneMagazzino
 										// the log invokes around it, rounded to whole seconds; for
 										// example, 75.6 s gives 76 if ToInt32NotNullable rounds,
 										// with 0 used as its fallback value.
-										this.ProgressionGui.UpdateGui(0, 0, String.Format(GetLocalizedString("SearchResultReport"), ((double)elapsedTime.TotalSeconds).ToInt32NotNullable(0), acceptedItemsCount, discardedItemsCount));
+										this.ProgressionGui.UpdateGui(0, 0, String.Format(GetLocalizedString("SearchResultReport"), elapsedTime.TotalSeconds.ToInt32NotNullable(0), acceptedItemsCount, discardedItemsCount));
 									}
 									catch (Exception ex)
 									{

@@ -207,7 +207,7 @@ namespace Due.ValorizzazioneMagazzino {
                         command.CommandText = this.GetStoreCommand();
                         command.CommandType = CommandType.Text;
                         // set parameters
-                        command.AddParameter("@p_date", (object)filter.Date, DbType.DateTime);
+                        command.AddParameter("@p_date", filter.Date, DbType.DateTime);
                         // Empty or missing strings and negative ids become DBNull, which the
                         // routine reads as no filter on that field.
                         command.AddParameter("@p_barcode", filter.Barcode.HasContent() ? filter.Barcode : (object)DBNull.Value, DbType.String);

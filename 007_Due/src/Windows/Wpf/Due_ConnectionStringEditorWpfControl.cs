@@ -218,8 +218,8 @@ namespace Due.Windows.Wpf
             editor_host.ReportErrorsImmediately = ReportErrorsImmediately;
 
             // imposto l'allineamento
-            ((FrameworkElement)editor_host).HorizontalAlignment = System.Windows.HorizontalAlignment.Stretch;
-            ((FrameworkElement)editor_host).VerticalAlignment = System.Windows.VerticalAlignment.Stretch;
+            editor_host.HorizontalAlignment = System.Windows.HorizontalAlignment.Stretch;
+            editor_host.VerticalAlignment = System.Windows.VerticalAlignment.Stretch;
 
 
             // controllo se mi hanno già fatto i settg di un tipo di connessione nel core
