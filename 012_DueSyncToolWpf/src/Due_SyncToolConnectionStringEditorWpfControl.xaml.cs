@@ -319,9 +319,9 @@ namespace Due.SyncTool.Wpf
                     try
                     {
                         _log.Error("SyncToolManager_ErrorRestoringNewClientDatabase");
-                        // The 1000 and the Error kind are passed through to AppendLogMessage
+                        // The line cap and the Error kind are passed through to AppendLogMessage
                         // exactly as in the other error handlers.
-                        CurrentStateBusyMessage = Due_WPFUtils.AppendLogMessage(LogTB, "Errore durante il restore del database: " + e, 1000, Due_GenericOperations.Error);
+                        CurrentStateBusyMessage = Due_WPFUtils.AppendLogMessage(LogTB, "Errore durante il restore del database: " + e, Due_WPFUtils.DefaultLogTextBoxMaxLines, Due_GenericOperations.Error);
                         this.IsGuiBusy = false;
                         this.InstallBTN.IsEnabled = true;
                         Due_WPFUtils.GuiErrorMessageBox(
@@ -592,7 +592,7 @@ namespace Due.SyncTool.Wpf
                         _log.Error("SyncToolManager_NewClientGenerationFailedOnServer");
                         CurrentStateBusyMessage = Due_WPFUtils.AppendLogMessage(LogTB, "Fallita generazione di un nuovo client nel server remoto: " +
                             Environment.NewLine +
-                            e.Exception, 1000, Due_GenericOperations.Error);
+                            e.Exception, Due_WPFUtils.DefaultLogTextBoxMaxLines, Due_GenericOperations.Error);
                         this.IsGuiBusy = false;
                         this.InstallBTN.IsEnabled = true;
                         Due_WPFUtils.GuiErrorMessageBox(
@@ -624,7 +624,7 @@ namespace Due.SyncTool.Wpf
                         _log.Error("SyncToolManager_NewClientGenerationUnexpectedError");
                         CurrentStateBusyMessage = Due_WPFUtils.AppendLogMessage(LogTB, "Errore inatteso durante la generazione di un nuovo client nel server remoto." +
                             Environment.NewLine +
-                            e.Exception, 1000, Due_GenericOperations.Error);
+                            e.Exception, Due_WPFUtils.DefaultLogTextBoxMaxLines, Due_GenericOperations.Error);
                         this.IsGuiBusy = false;
                         this.InstallBTN.IsEnabled = true;
                         Due_WPFUtils.GuiErrorMessageBox(
@@ -987,7 +987,7 @@ namespace Due.SyncTool.Wpf
                 // install stops, so the user can review it and press the button again.
                 if (schemas == null)
                 {
-                    this.CurrentStateBusyMessage = Due_WPFUtils.AppendLogMessage(LogTB, "Nessuno schema di esclusione caricato", 1000, Due_GenericOperations.Warning);
+                    this.CurrentStateBusyMessage = Due_WPFUtils.AppendLogMessage(LogTB, "Nessuno schema di esclusione caricato", Due_WPFUtils.DefaultLogTextBoxMaxLines, Due_GenericOperations.Warning);
 
                     MessageBox.Show(
                         "Non è stata scaricata la lista degli schemi di esclusione !\r\n" +
@@ -1003,7 +1003,7 @@ namespace Due.SyncTool.Wpf
                 else 
                 if (schemas.Length == 0)
                 {
-                    this.CurrentStateBusyMessage = Due_WPFUtils.AppendLogMessage(LogTB, String.Format("{0} schemi di esclusione sono stati caricati, ma nessuno è stato selezionato", ExclusionsDG.Items.Count), 1000, Due_GenericOperations.Warning);
+                    this.CurrentStateBusyMessage = Due_WPFUtils.AppendLogMessage(LogTB, String.Format("{0} schemi di esclusione sono stati caricati, ma nessuno è stato selezionato", ExclusionsDG.Items.Count), Due_WPFUtils.DefaultLogTextBoxMaxLines, Due_GenericOperations.Warning);
 
                     if (
                         MessageBox.Show(
@@ -1019,12 +1019,12 @@ namespace Due.SyncTool.Wpf
                             MessageBoxResult.Yes
                     )
                     {
-                        this.CurrentStateBusyMessage = Due_WPFUtils.AppendLogMessage(LogTB, "Nessuno schema di esclusione selezionato, procedura abortita dall'utente", 1000, Due_GenericOperations.Warning);
+                        this.CurrentStateBusyMessage = Due_WPFUtils.AppendLogMessage(LogTB, "Nessuno schema di esclusione selezionato, procedura abortita dall'utente", Due_WPFUtils.DefaultLogTextBoxMaxLines, Due_GenericOperations.Warning);
                         return;
                     }
                     else
                     {
-                        this.CurrentStateBusyMessage = Due_WPFUtils.AppendLogMessage(LogTB, "Nessuno schema di esclusione selezionato: l'utente decide di procedere ugualmente", 1000, Due_GenericOperations.Warning);
+                        this.CurrentStateBusyMessage = Due_WPFUtils.AppendLogMessage(LogTB, "Nessuno schema di esclusione selezionato: l'utente decide di procedere ugualmente", Due_WPFUtils.DefaultLogTextBoxMaxLines, Due_GenericOperations.Warning);
                     }
                 }
             }
