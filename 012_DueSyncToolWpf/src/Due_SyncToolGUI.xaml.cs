@@ -926,7 +926,7 @@ namespace Due.SyncTool.Wpf
             {
                 try
                 {
-                    string clientExceptionMsg = System.Environment.NewLine + ((System.Exception)exc).Message;
+                    string clientExceptionMsg = System.Environment.NewLine + exc.Message;
 
                     // When AutomaticallyUpgradeServerIfNeeded is set, the || short-circuits and
                     // the upgrade runs with no prompt; otherwise the operator must answer Yes.

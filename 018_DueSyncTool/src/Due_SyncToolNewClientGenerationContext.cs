@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Due.Sys;
 using Due.Utils;
-using Due.SyncTool.Web;
 
 namespace Due.SyncTool
 {
@@ -127,7 +126,7 @@ namespace Due.SyncTool
             // the remaining checks still run.
             try
             {
-                SyncToolManager.CheckWebServiceAvailability((Due_SyncToolWebServiceProxy)null, ServiceBaseUri, ServiceUid, ServicePwd, true, true, false);
+                SyncToolManager.CheckWebServiceAvailability(null, ServiceBaseUri, ServiceUid, ServicePwd, true, true, false);
                 descriptors.Add(new Due_DiagnosysDescriptor(this, GetLocalizedString("CheckWebServiceAvailability"), Due_StringUtils.OK, Due_DiagnosysResult.Ok));
             }
             catch (Exception ex)
