@@ -251,9 +251,9 @@ namespace Due.SyncTool.Wpf
 		/// <returns>descrizione</returns>
 		private static string GetPrimaryKeyColumnsDescription(List<SqlParameter> commandParameters, List<string> pkColsNames)
 		{
-			StringBuilder wType = new StringBuilder();
-			Due_DbUtils.DescribeCommandParameters(commandParameters, wType, true, pkColsNames);
-			string ret = wType.ToString();
+			StringBuilder description = new StringBuilder();
+			Due_DbUtils.DescribeCommandParameters(commandParameters, description, true, pkColsNames);
+			string ret = description.ToString();
 			return ret;
 		}
 
@@ -265,11 +265,11 @@ namespace Due.SyncTool.Wpf
 		/// <returns>descrizione</returns>
 		private static string GetDataColumnsDescription(List<SqlParameter> commandParameters, List<string> pkColsNames)
 		{
-			StringBuilder wType = new StringBuilder();
+			StringBuilder description = new StringBuilder();
 			// Data columns are the parameters whose names, with "@" removed, are not primary key
 			// columns; e.g. @ID,@Name with PK ID gives Name.
-			Due_DbUtils.DescribeCommandParameters(commandParameters, wType, true, commandParameters.Select(c => c.ParameterName.Replace("@", string.Empty)).Except(pkColsNames).ToList());
-			string ret = wType.ToString();
+			Due_DbUtils.DescribeCommandParameters(commandParameters, description, true, commandParameters.Select(c => c.ParameterName.Replace("@", string.Empty)).Except(pkColsNames).ToList());
+			string ret = description.ToString();
 			return ret;
 		}
 
