@@ -764,8 +764,7 @@ namespace Due.SyncTool.Wpf
                 ModelNameTB.Text
                 );
 
-            var conn = Due_DbUtils.GetNewConnection(connStr, Due_DbConnectionTypeAliases.DbConnectionTypeAlias_SyncTool);
-            return conn;
+            return Due_DbUtils.GetNewConnection(connStr, Due_DbConnectionTypeAliases.DbConnectionTypeAlias_SyncTool);
         }
 
         #region "gui event handlers"
@@ -1131,8 +1130,7 @@ namespace Due.SyncTool.Wpf
             }
 
             // Only schemas ticked as excluded are returned. Null means no list has been loaded.
-            var selectedItems = items.Where(e => e.IsExcluded == true).ToArray();
-            return selectedItems;
+            return items.Where(e => e.IsExcluded == true).ToArray();
         }
         
         /// <summary>
@@ -1149,9 +1147,7 @@ namespace Due.SyncTool.Wpf
             }
 
             var exclusions = selectedItems.Select(a => a.ID).Cast<object>().ToArray();
-            var csv = Due_StringUtils.ToCsv(exclusions);
-
-            return csv.ToString();
+            return Due_StringUtils.ToCsv(exclusions).ToString();
         }
 
         /// <summary>
@@ -1163,8 +1159,7 @@ namespace Due.SyncTool.Wpf
             // Scarica gli schemi di esclusione 
             if ((this.ExclusionsDG.ItemsSource == null) || force)
             {
-                var wsres = SyncToolManager.GetServerExclusionSchemas(ServiceBaseUriTB.Text, ServiceUidTB.Text, ServicePwdTB.Password);
-                this.ExclusionsDG.ItemsSource = wsres;
+                this.ExclusionsDG.ItemsSource = SyncToolManager.GetServerExclusionSchemas(ServiceBaseUriTB.Text, ServiceUidTB.Text, ServicePwdTB.Password);
             }
         }
         

@@ -253,8 +253,7 @@ namespace Due.SyncTool.Wpf
 		{
 			StringBuilder description = new StringBuilder();
 			Due_DbUtils.DescribeCommandParameters(commandParameters, description, true, pkColsNames);
-			string ret = description.ToString();
-			return ret;
+			return description.ToString();
 		}
 
 		/// <summary>
@@ -269,8 +268,7 @@ namespace Due.SyncTool.Wpf
 			// Data columns are the parameters whose names, with "@" removed, are not primary key
 			// columns; e.g. @ID,@Name with PK ID gives Name.
 			Due_DbUtils.DescribeCommandParameters(commandParameters, description, true, commandParameters.Select(c => c.ParameterName.Replace("@", string.Empty)).Except(pkColsNames).ToList());
-			string ret = description.ToString();
-			return ret;
+			return description.ToString();
 		}
 
 		private void StrategyHandlerRadioButtonChecked(object sender, RoutedEventArgs e)
