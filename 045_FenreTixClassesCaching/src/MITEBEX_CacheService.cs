@@ -132,7 +132,7 @@ namespace FenreTix.Classes.Caching
 			// tag inside the same parent node.
 			base.SerializeIntoXmlNode(parentNode);
 
-			((MITEBEX_IXmlSerializer)SerializationProcessor).SerializeIntoXmlNode(parentNode, _list, _listTagName, default(MITEBEX_TypeSerializationMode));
+			SerializationProcessor.SerializeIntoXmlNode(parentNode, _list, _listTagName, default(MITEBEX_TypeSerializationMode));
 			}
 
 		/// <summary>
@@ -147,7 +147,7 @@ namespace FenreTix.Classes.Caching
 			// The list is replaced by whatever the deserializer returns, with the current list
 			// passed in; the same "cacheArchive" tag must be used on both write and read.
 			_list =
-				((MITEBEX_IXmlDeserializer)SerializationProcessor).FromParentXmlNode<MITEBEX_CacheItemsList>(nodo, _list, _listTagName);
+				SerializationProcessor.FromParentXmlNode<MITEBEX_CacheItemsList>(nodo, _list, _listTagName);
 			}
 		#endregion // Overridden serialization/deserialization methods
 		}
