@@ -45,42 +45,42 @@ namespace FenreTix.Classes.Business
 			// The handler's DynamicReference must hold an MITEBEX_Contact; any other object makes
 			// this cast throw InvalidCastException, and a null handler throws
 			// NullReferenceException.
-			MITEBEX_Contact miniloc = (MITEBEX_Contact)s.DynamicReference;
+			MITEBEX_Contact contact = (MITEBEX_Contact)s.DynamicReference;
 			// Starting from an empty string keeps the result non-null even when every field is
 			// null, since concatenating null adds nothing.
 			string toRet = String.Empty;
 			// Fields are joined with no separator, so the end of one field and the start of the
 			// next form one run of text; for example city "Bern" followed by country "CH" gives
 			// "BernCH".
-			toRet += miniloc.BusinessAddressCity;
-			toRet += miniloc.BusinessAddressCountry;
-			toRet += miniloc.BusinessAddressPostalCode;
-			toRet += miniloc.BusinessAddressState;
-			toRet += miniloc.BusinessAddressStreet;
-			toRet += miniloc.BusinessCodeNumber;
-			toRet += miniloc.BusinessFaxNumber;
-			toRet += miniloc.BusinessTelephoneNumber;
-			toRet += miniloc.CarTelephoneNumber;
-			toRet += miniloc.CompanyName;
-			toRet += miniloc.CodeString;
-			toRet += miniloc.Email1Address;
-			toRet += miniloc.Email2Address;
-			toRet += miniloc.Email3Address;
+			toRet += contact.BusinessAddressCity;
+			toRet += contact.BusinessAddressCountry;
+			toRet += contact.BusinessAddressPostalCode;
+			toRet += contact.BusinessAddressState;
+			toRet += contact.BusinessAddressStreet;
+			toRet += contact.BusinessCodeNumber;
+			toRet += contact.BusinessFaxNumber;
+			toRet += contact.BusinessTelephoneNumber;
+			toRet += contact.CarTelephoneNumber;
+			toRet += contact.CompanyName;
+			toRet += contact.CodeString;
+			toRet += contact.Email1Address;
+			toRet += contact.Email2Address;
+			toRet += contact.Email3Address;
 			// ExtendedProperties is not a plain string, so it goes through SafeCastToString before
 			// being appended.
-			toRet += MITEBEX_Utils.SafeCastToString(miniloc.ExtendedProperties);
-			toRet += miniloc.FileAs;
-			toRet += miniloc.FirstName;
-			toRet += miniloc.FriendlyDescription;
-			toRet += miniloc.MiddleName;
-			toRet += miniloc.LastName;
-			toRet += miniloc.MobileTelephoneNumber;
-			toRet += miniloc.Nickname;
-			toRet += miniloc.RadioTelephoneNumber;
+			toRet += MITEBEX_Utils.SafeCastToString(contact.ExtendedProperties);
+			toRet += contact.FileAs;
+			toRet += contact.FirstName;
+			toRet += contact.FriendlyDescription;
+			toRet += contact.MiddleName;
+			toRet += contact.LastName;
+			toRet += contact.MobileTelephoneNumber;
+			toRet += contact.Nickname;
+			toRet += contact.RadioTelephoneNumber;
 			// CodeString is appended a second time here, so its text appears twice in the matched
 			// string.
-			toRet += miniloc.CodeString;
-			toRet += miniloc.WebPage;
+			toRet += contact.CodeString;
+			toRet += contact.WebPage;
 			return toRet;
 		}
 	}

@@ -61,8 +61,8 @@ namespace FenreTix.Classes.RelationalContents.Web
                 //if the referrer is null then mode will be equal to empty string
                 if (Request.UrlReferrer == null) return string.Empty;
                 //read the mode from the referrer querystring
-                MITEBEX_UrlBuilder mealsURLSourcePage = new MITEBEX_UrlBuilder(Request.UrlReferrer);
-                return MITEBEX_Utils.SafeCastToString(mealsURLSourcePage[BodyEditorModeQueryStringKey]);
+                MITEBEX_UrlBuilder referrerUrl = new MITEBEX_UrlBuilder(Request.UrlReferrer);
+                return MITEBEX_Utils.SafeCastToString(referrerUrl[BodyEditorModeQueryStringKey]);
             }
         }
 
