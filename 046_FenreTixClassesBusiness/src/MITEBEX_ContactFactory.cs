@@ -98,7 +98,7 @@ namespace FenreTix.Classes.Business
 			}
 			// Building the contact code from key.Value can throw for a value it does not accept;
 			// the result itself is not used afterwards.
-			MITEBEX_ContactCode htk = new MITEBEX_ContactCode(key.Value);
+			new MITEBEX_ContactCode(key.Value);
 			// Every key that gets this far maps to the contact type.
 			return typeof(MITEBEX_Contact);
 		}

@@ -60,11 +60,9 @@ namespace FenreTix.Classes.Business
             // present; otherwise they are skipped silently.
             if (contentsWebService != null)
             {
-                var handler1 = new MITEBEX_ContentItemReferenceTypeHandlerContact(contactsSSS);
-                contentsWebService.SupportedContentItemsReferencesTypes.Add(handler1);
+                contentsWebService.SupportedContentItemsReferencesTypes.Add(new MITEBEX_ContentItemReferenceTypeHandlerContact(contactsSSS));
 
-                var handler2 = new MITEBEX_ContentItemReferenceTypeHandlerUsername(contactsSSS);
-                contentsWebService.SupportedContentItemsReferencesTypes.Add(handler2);
+                contentsWebService.SupportedContentItemsReferencesTypes.Add(new MITEBEX_ContentItemReferenceTypeHandlerUsername(contactsSSS));
             }            
 
             var vCardFactory = new Business.VCard.MITEBEX_VCardFactory(this.Host);
