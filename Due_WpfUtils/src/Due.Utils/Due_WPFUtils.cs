@@ -100,7 +100,7 @@ namespace Due.Utils
         /// Appends a time-stamped line to a log text box, keeping at most maxLines lines, styled by
         /// the operation state. Returns the message.
         /// </summary>
-        public static string AppendLogMessage(this TextBox logTextBox, string message, int maxLines = 1000, Due_GenericOperations operation = Due_GenericOperations.None)
+        public static string AppendLogMessage(this TextBox logTextBox, string message, int maxLines = DefaultLogTextBoxMaxLines, Due_GenericOperations operation = Due_GenericOperations.None)
         {
             if (logTextBox == null)
                 return message;
