@@ -31,7 +31,7 @@ namespace FenreTix.Classes.Codes
                 }
                 try
                 {
-                    result.Add((TImpl)Activator.CreateInstance(typeof(TImpl), (MITEBEX_ICode)c));
+                    result.Add((TImpl)Activator.CreateInstance(typeof(TImpl), c));
                 }
                 catch (System.Reflection.TargetInvocationException ex)
                 {

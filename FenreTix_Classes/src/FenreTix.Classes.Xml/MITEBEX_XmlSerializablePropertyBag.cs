@@ -125,7 +125,7 @@ namespace FenreTix.Classes.Xml
                 if (typeof(MITEBEX_IXmlDeserializable).IsAssignableFrom(typeof(T)))
                 {
                     KeyValuePair<string, T> template = GetNewKVPInstance();
-                    object instance = template.Value != null ? (object)template.Value : Activator.CreateInstance(typeof(T), true);
+                    object instance = template.Value != null ? template.Value : Activator.CreateInstance(typeof(T), true);
                     ((MITEBEX_IXmlDeserializable)instance).FromXmlNode(e);
                     value = (T)instance;
                 }

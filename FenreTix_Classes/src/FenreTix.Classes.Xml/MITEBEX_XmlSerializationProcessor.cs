@@ -199,7 +199,7 @@ namespace FenreTix.Classes.Xml
             if (typeof(MITEBEX_IXmlDeserializable).IsAssignableFrom(targetType))
             {
                 object instance = currentValue != null && currentValue.GetType() == targetType
-                    ? (object)currentValue
+                    ? currentValue
                     : Activator.CreateInstance(targetType, true);
                 ((MITEBEX_IXmlDeserializable)instance).FromXmlNode(e);
                 return (T)instance;
