@@ -132,8 +132,7 @@ namespace Due.Sys
                         resourceManager = new ResourceManager(assembly.GetName().Name + ".Resources", assembly);
                         _resourceManagers[assembly] = resourceManager;
                     }
-                    string value = resourceManager.GetString(resourceKey);
-                    return value ?? defaultValue;
+                    return resourceManager.GetString(resourceKey) ?? defaultValue;
                 }
                 catch (MissingManifestResourceException)
                 {

@@ -55,8 +55,7 @@ namespace Due.Utils
             if (value == null || value is DBNull)
                 return defaultValue;
 
-            string result = value.ToString();
-            return result ?? defaultValue;
+            return value.ToString() ?? defaultValue;
         }
 
         /// <summary>The text of the value, or null when it is null or DBNull.</summary>
