@@ -227,7 +227,7 @@ namespace FenreTix.Classes.Business.VCard
             contact.LinkedInUID = GetNickName(card, "LinkedIn: ");
             contact.LiveMessengerEncodedUID = GetNickName(card, "Live Messenger: ");
 
-            vCardNote descriptionNote = card.Notes.Cast<vCardNote>().FirstOrDefault(p => p != null && (p.Text == null || (!p.Text.StartsWith("Codice fiscale: ") && !p.Text.StartsWith("Partita IVA: "))));
+            vCardNote descriptionNote = card.Notes.FirstOrDefault(p => p != null && (p.Text == null || (!p.Text.StartsWith("Codice fiscale: ") && !p.Text.StartsWith("Partita IVA: "))));
             if (descriptionNote != null)
                 contact.ShortDescription = descriptionNote.Text;
 
