@@ -26,6 +26,7 @@ namespace FenreTix.Classes.Products
         /// </summary>
         private const string _representationTypeTagName = "rt";
         private const string _typeTagName = "t";
+        private const string _availableValuesTagName = "availableValues";
         
         //campi privati
         private MITEBEX_ICode _code;
@@ -68,6 +69,7 @@ namespace FenreTix.Classes.Products
             SerializationProcessor.SerializeIntoXmlNode_IXmlSerializable(parentNode, Group, _groupTagName);
 
             SerializationProcessor.SerializeIntoXmlNode_Int32(parentNode, ViewPriority, _viewPriorityTagName);
+            SerializationProcessor.SerializeIntoXmlNode_IXmlSerializable(parentNode, AvailableValues, _availableValuesTagName);
 
             // both are stored as plain integers with no range check here, and a missing tag reads
             // back as 0.
@@ -92,6 +94,7 @@ namespace FenreTix.Classes.Products
             //gruppo
             Group = DeserializationProcessor.FromParentXmlNode_IXmlDeserializable(nodo, _groupTagName, new MITEBEX_ProductExtendedInfoDefinitionGroup());
             ViewPriority = DeserializationProcessor.FromParentXmlNode_Int32(nodo, _viewPriorityTagName, 0);
+            AvailableValues = DeserializationProcessor.FromParentXmlNode_IXmlDeserializable(nodo, _availableValuesTagName, AvailableValues);
 
             RepresentationType = DeserializationProcessor.FromParentXmlNode_Int32(nodo, _representationTypeTagName, 0);
             Type = DeserializationProcessor.FromParentXmlNode_Int32(nodo, _typeTagName, 0);

@@ -16,6 +16,7 @@ namespace FenreTix.Classes.Products
         private const string _codeTagName = "code";
         private const string _nameTagName = "name";
         private const string _viewPriorityTagName = "viewPriority";
+        private const string _availableValuesTagName = "availableValues";
 
         //campi privati
         private MITEBEX_ICode _code;
@@ -52,6 +53,7 @@ namespace FenreTix.Classes.Products
             SerializationProcessor.SerializeIntoXmlNode_IXmlSerializable(parentNode, Name, _nameTagName);
             SerializationProcessor.SerializeIntoXmlNode_IXmlSerializable(parentNode, Code, _codeTagName);
             SerializationProcessor.SerializeIntoXmlNode_Int32(parentNode, ViewPriority, _viewPriorityTagName);
+            SerializationProcessor.SerializeIntoXmlNode_IXmlSerializable(parentNode, AvailableValues, _availableValuesTagName);
             // this literal tag name must stay equal to the one read back in FromXmlNode.
             SerializationProcessor.SerializeIntoXmlNode_Bool(parentNode, IsFocused, "IsFocused");
         }
@@ -71,6 +73,7 @@ namespace FenreTix.Classes.Products
             Name = DeserializationProcessor.FromParentXmlNode_IXmlDeserializable(nodo, _nameTagName, new MITEBEX_LocalizedStrings());
             Code = DeserializationProcessor.FromParentXmlNode_IXmlDeserializable(nodo, _codeTagName, new MITEBEX_StringCode(string.Empty));
             ViewPriority = DeserializationProcessor.FromParentXmlNode_Int32(nodo, _viewPriorityTagName, 0);
+            AvailableValues = DeserializationProcessor.FromParentXmlNode_IXmlDeserializable(nodo, _availableValuesTagName, AvailableValues);
             // a missing IsFocused tag keeps the current value, which is false on a new instance
             // because Reset does not touch it; the definition class defaults to true instead.
             IsFocused = DeserializationProcessor.FromParentXmlNode_Bool(nodo, "IsFocused", IsFocused);

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Xml;
 using FenreTix.Classes.Business;
 using FenreTix.Classes.Caching;
 using FenreTix.Classes.Codes;
 using FenreTix.Classes.DesignPatterns.Provider;
+using FenreTix.Classes.Products;
 using FenreTix.Classes.RelationalContents;
 using FenreTix.Classes.Text;
 using FenreTix.Classes.Utils;
@@ -73,6 +75,27 @@ namespace FenreTix.Tests
             Assert.Equal(new DateTime(1980, 5, 17), back.BirthDate);
             Assert.Equal(46.95, back.GeoLocation.Latitude);
             Assert.Equal("1", back.ExtendedProperties["vip"]);
+        }
+
+        private class ExtendedInfoValues : FenreTix.Classes.Xml.MITEBEX_XmlSerializablePropertyBag<MITEBEX_ProductExtendedInfo>
+        {
+            protected override KeyValuePair<string, MITEBEX_ProductExtendedInfo> GetNewKVPInstance()
+            {
+                return new KeyValuePair<string, MITEBEX_ProductExtendedInfo>(null, new MITEBEX_ProductExtendedInfo());
+            }
+        }
+
+        [Fact]
+        public void ProductExtendedInfoDefinition_RoundTripsItsAvailableValuesThroughXml()
+        {
+            MITEBEX_ProductExtendedInfoDefinition colour = new MITEBEX_ProductExtendedInfoDefinition();
+            colour.CodeString = "colour";
+            colour.AvailableValues = new ExtendedInfoValues { { "red", new MITEBEX_ProductExtendedInfo { Value = "Red" } } };
+
+            MITEBEX_ProductExtendedInfoDefinition back = new MITEBEX_ProductExtendedInfoDefinition();
+            back.FromXmlDom(colour.ToXmlDom());
+
+            Assert.Equal("Red", back.AvailableValues["red"].Value);
         }
 
         [Fact]
