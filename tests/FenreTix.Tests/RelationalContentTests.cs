@@ -11,6 +11,7 @@ using FenreTix.Classes.Globalization;
 using FenreTix.Classes.RelationalContents;
 using FenreTix.Classes.RelationalContents.Web;
 using FenreTix.Classes.Security;
+using FenreTix.Classes.Text;
 using FenreTix.Classes.SystemCore;
 using Xunit;
 
@@ -75,6 +76,31 @@ namespace FenreTix.Tests
             core = HostTests.StartHost(_folder, "FenreTix.Classes.RelationalContents.MITEBEX_RelationalContentItemsServicePlugin, FenreTixClassesRelationalContent");
             return (MITEBEX_RelationalContentItem)core.FindService<MITEBEX_RelationalContentItemsService>().GetNewItem(HostTests.Admin, "news", "News", "Today",
                 core.FindService<MITEBEX_GlobalizationService>().SupportedCultures.GetFirstCultureInfo(), true).DynamicReference;
+        }
+
+        [Fact]
+        public void MultiCultureItems_NewDefaultItemAndNewTranslation_AreStoredWithTheirDescriptions()
+        {
+            Store(_folder, "configuration", "MITEBEX_GlobalizationService", "<MITEBEX_GlobalizationService><supportedCultures>en-US,it-IT</supportedCultures></MITEBEX_GlobalizationService>");
+            Store(_folder, "configuration", "MITEBEX_RelationalContentItemsService", ReadMapping);
+            MITEBEX_RelationalContentItemsService contents = HostTests.StartHost(_folder,
+                "FenreTix.Classes.RelationalContents.MITEBEX_RelationalContentItemsServicePlugin, FenreTixClassesRelationalContent").FindService<MITEBEX_RelationalContentItemsService>();
+            MITEBEX_LocalizedTextParagraphsLists description = new MITEBEX_LocalizedTextParagraphsLists();
+            description["en-US"] = new MITEBEX_TextParagraphList { new MITEBEX_TextParagraph("Boots", "Warm leather boots") };
+
+            MITEBEX_IItemHandler item = contents.GetNewMultiCultureItem(HostTests.Admin, null, null, null, null, description)[0];
+            Assert.Contains("Warm leather boots", Stored(contents, item.Code).Description.ToString());
+
+            MITEBEX_RelationalContentItem page = (MITEBEX_RelationalContentItem)contents.GetNewItem(HostTests.Admin, "news", "News", "Today", new System.Globalization.CultureInfo("en-US"), true).DynamicReference;
+            page.Description = new MITEBEX_TextParagraphList { new MITEBEX_TextParagraph("News", "Fresh news") };
+            page.SaveData(MITEBEX_DataSourceSaveMode.Update, HostTests.Admin);
+            MITEBEX_IItemHandler translation = Assert.Single(contents.EnsureMultiCultureItem(HostTests.Admin, (MITEBEX_ContentItemCode)page.Code));
+            Assert.Contains("Fresh news", Stored(contents, translation.Code).Description.ToString());
+        }
+
+        private static MITEBEX_RelationalContentItem Stored(MITEBEX_RelationalContentItemsService contents, MITEBEX_ICode code)
+        {
+            return (MITEBEX_RelationalContentItem)contents.GetItem(code, MITEBEX_CacheBehaviour.Renew, HostTests.Admin).DynamicReference;
         }
 
         private class EditorControl : MITEBEX_ContentItemsEditorBaseUserControl

@@ -617,14 +617,13 @@ namespace FenreTix.Classes.RelationalContents.Web
                 newItem = GetNewItem(identity, defaultShortName, defaultName, defaultShortDescription, SupportedCultures.GetFirstCultureInfo(), true);
             }            
 
-            // The default item's names and description are set only in memory here. Unlike the
-            // translations, it is not saved again in this method, so these values persist only if
-            // the caller saves it.
+            // The default item's names and description are saved like the translations below.
             var newRciReference = newItem.DynamicReference as MITEBEX_RelationalContentItem;           
             newRciReference.ShortName = defaultShortName;
             newRciReference.Name = defaultName;
             newRciReference.ShortDescription = defaultShortDescription;
             newRciReference.Description = defaultDescription;
+            newRciReference.SaveData(MITEBEX_DataSourceSaveMode.UpdateOverride, identity);
 
             var icode = newRciReference.Code as MITEBEX_ContentItemCode;
 
@@ -728,6 +727,7 @@ namespace FenreTix.Classes.RelationalContents.Web
                     {
                         var newItem = GetNewItem(identity, newItemCode, currentRCIItem.ShortName, currentRCIItem.Name, currentRCIItem.ShortDescription, true);
                         (newItem.DynamicReference as MITEBEX_RelationalContentItem).Description = currentRCIItem.Description;
+                        (newItem.DynamicReference as MITEBEX_RelationalContentItem).SaveData(MITEBEX_DataSourceSaveMode.UpdateOverride, identity);
                         returnedItems.Add(newItem);
                     }
                 }
