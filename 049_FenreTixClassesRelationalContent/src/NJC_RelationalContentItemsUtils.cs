@@ -316,15 +316,17 @@ namespace FenreTix.Classes.RelationalContents
 			{
 				_log.InfoFormat("AddImageReference: RCI='{0}'; file='{1}'; fileName='{2}'; imageResampleSize='{3}'; referenceType='{4}'", new object[]{rci, fileDescriptor, fileName, imageResampleSize, referenceType});
 			}
-			var orig = new System.IO.MemoryStream(fileDescriptor.Value);
-			// The streams and image are not disposed here.
-			var img = System.Drawing.Image.FromStream(orig);
-			var res = new System.IO.MemoryStream();
-			ts.GenerateThumbnail(img, res, System.Drawing.Color.Transparent, imageResampleSize);
-			// save the main image
-			var resappedResourceCodes = rci.CreatorFactory.Source.SaveResource(rci.Code,
-			                                                          new Classes.Codes.MITEBEX_StringCode(fileName),
-			                                                          res);
+			Classes.Codes.MITEBEX_ICode[] resappedResourceCodes;
+			using (var orig = new System.IO.MemoryStream(fileDescriptor.Value))
+			using (var img = System.Drawing.Image.FromStream(orig))
+			using (var res = new System.IO.MemoryStream())
+			{
+				ts.GenerateThumbnail(img, res, System.Drawing.Color.Transparent, imageResampleSize);
+				// save the main image
+				resappedResourceCodes = rci.CreatorFactory.Source.SaveResource(rci.Code,
+				                                                      new Classes.Codes.MITEBEX_StringCode(fileName),
+				                                                      res);
+			}
 			foreach (var resourceCode in resappedResourceCodes)
 			{
 				var savedResource = rci.CreatorFactory.Source.FindResourceByCode(rci.Code, resourceCode, false);
