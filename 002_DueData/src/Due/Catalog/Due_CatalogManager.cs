@@ -349,8 +349,12 @@ namespace Due.Catalog
             using (Due_EntitiesDM context = GetNewDataModel()) // Blocco autodispose del datamodel
             {
 
-                // Barcodes go first because they point at the product through idArticolo; deleting
-                // the product first could be refused by the database.
+                // The rows that point at the product (the tables DeleteAllProducts clears first) go
+                // first; deleting the product first could be refused by the database.
+                context.ExecuteStoreCommand("delete from tabScortaArticoli where idArticolo=@idArticolo", new SqlParameter { ParameterName = "@idArticolo", Value = id });
+                context.ExecuteStoreCommand("delete from tabArticoliCorrelati where idArticolo=@idArticolo or idArticoloCorrelato=@idArticolo", new SqlParameter { ParameterName = "@idArticolo", Value = id });
+                context.ExecuteStoreCommand("delete from TabArticoliFornitori where IdArticolo=@idArticolo", new SqlParameter { ParameterName = "@idArticolo", Value = id });
+                context.ExecuteStoreCommand("delete from tabPrezziVendita where IdArticolo=@idArticolo", new SqlParameter { ParameterName = "@idArticolo", Value = id });
                 context.ExecuteStoreCommand("delete from tabBarcode where idArticolo=@idArticolo", new SqlParameter { ParameterName = "@idArticolo", Value = id });
                 context.ExecuteStoreCommand("delete from tabArticoli where idArticolo=@idArticolo", new SqlParameter { ParameterName = "@idArticolo", Value = id });
             }
