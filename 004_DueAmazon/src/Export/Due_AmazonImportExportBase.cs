@@ -250,9 +250,8 @@ namespace Due.Amazon.Export
             }
 
 
-            // This text is added after SaveChanges, so the exception message and the final status
-            // only reach the in-memory record; they are stored only if the record is copied to the
-            // database again later.
+            // The queue row has no state description column (CopyTo leaves it out), so this text,
+            // like the lines before it, reaches only the in-memory record.
             AppendStateDescription(Due_LogLevels.WARN, updateRecord, exc == null ? "ERROR" : exc.Message);
         }
 
