@@ -11,8 +11,8 @@ using FenreTix.Classes.Globalization;
 using FenreTix.Classes.RelationalContents;
 using FenreTix.Classes.RelationalContents.Web;
 using FenreTix.Classes.Security;
-using FenreTix.Classes.Text;
 using FenreTix.Classes.SystemCore;
+using FenreTix.Classes.Text;
 using Xunit;
 
 namespace FenreTix.Tests
